@@ -1,0 +1,8 @@
+namespace Evsalin.Domain.Storage {
+	/// <summary>
+	/// Keeps raw object creation away from a specific storage implementation.
+	/// </summary>
+	public interface IRawObjectCreator {
+		IRawObject CreateRawObject();
+	}
+}

@@ -1,0 +1,46 @@
+using Evsalin.Domain;
+using Evsalin.Domain.DTO;
+using Evsalin.Domain.Object;
+using Evsalin.Domain.Storage;
+using System.Text;
+
+namespace DomainExternalDataSourceRepositoryNS.DTO
+{
+/// <summary>
+/// Request base for resource pool updates, with no fields of its own.
+/// </summary>
+public class BaseResourcePoolUpdateRequest : BaseAPIRequest
+{
+public BaseResourcePoolUpdateRequest()
+{
+}
+
+/// <summary>
+/// Passes through to BaseAPIRequest, so the stored form matches it.
+/// </summary>
+protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
+{
+	base.ToRawImpl(rawConvertor, raw);
+					
+            }
+
+
+protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
+{
+	base.FillFromRawImpl(rawConvertor, raw);
+					
+            }
+
+protected override void AddFieldsToJSON(StringBuilder _str_)
+{
+				
+}
+protected override DomainType GetDomainType()
+{
+return DomainType;
+}
+
+public static readonly DomainType DomainType =
+	new DomainType(typeof(BaseResourcePoolUpdateRequest), "BaseResourcePoolUpdateRequest", () => new BaseResourcePoolUpdateRequest(), -2);
+}
+}

@@ -1,0 +1,57 @@
+using Evsalin.Domain;
+using Evsalin.Domain.Object;
+using Evsalin.Domain.Storage;
+using DomainDTO;
+using System.Linq;
+using System.Text;
+
+namespace DomainExternalDataSourceRepositoryNS.DTO
+{
+	/// <summary>
+	/// Resource pool update response listing the group objects that were created.
+	/// </summary>
+	public class CreateGroupsResponse : BaseResourcePoolUpdateResponse
+	{
+		// REFERENCE FIELDS
+		public DomainCollection<GroupDTO> groupDTOs;
+	
+		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
+		{
+			// Base fields first, then the list; the read below follows this order.
+			base.ToRawImpl(rawConvertor, raw);
+			
+			// Reference Fields
+			AddField(rawConvertor, raw, DtoClassesIds.CreateGroupsResponse_groupDTOs, groupDTOs);
+		}
+		/// <summary>
+		/// Must mirror ToRawImpl, reading groupDTOs under the same field id.
+		/// </summary>
+		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
+		{
+			base.FillFromRawImpl(rawConvertor, raw);
+			 
+			// Reference Fields
+			GetField(rawConvertor, raw, DtoClassesIds.CreateGroupsResponse_groupDTOs , out groupDTOs);
+		}
+	
+		/// <summary>
+		/// The leading ", " separates this field from the base fields already written.
+		/// </summary>
+		protected override void AddFieldsToJSON(StringBuilder _str_)
+		{
+			// Reference Fields
+			Utils.AppendJSONStringValue(_str_.Append(", ")
+				  .Append("\"groupDTOs\" : "), groupDTOs);
+			
+		}
+		
+
+		protected override DomainType GetDomainType()
+		{
+			return DomainType;
+		}
+
+		public static readonly DomainType DomainType = new DomainType(typeof(CreateGroupsResponse), "CreateGroupsResponse", () => new CreateGroupsResponse(), -2);
+	
+	}
+}

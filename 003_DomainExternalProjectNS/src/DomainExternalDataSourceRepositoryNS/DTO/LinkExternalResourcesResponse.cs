@@ -1,0 +1,32 @@
+namespace DomainExternalDataSourceRepositoryNS.DTO
+{
+  /// <summary>
+  /// Reply with no fields of its own; everything stored or sent comes from the base response type.
+  /// </summary>
+  public class LinkExternalResourcesResponse : global::DomainExternalDataSourceRepositoryNS.DTO.BaseAPIResponse
+  {
+    public LinkExternalResourcesResponse () {}
+    /// <summary>
+    /// Only the base fields are written, so the stored form matches a bare base response.
+    /// </summary>
+    protected override void ToRawImpl <TRaw>(global::Evsalin.Domain.Storage.IRawConvertor<TRaw> rawConvertor, TRaw raw)
+    {
+      base.ToRawImpl(rawConvertor, raw);
+    }
+    protected override void FillFromRawImpl <TRaw>(global::Evsalin.Domain.Storage.IRawConvertor<TRaw> rawConvertor, TRaw raw)
+    {
+      base.FillFromRawImpl(rawConvertor, raw);
+    }
+    /// <summary>
+    /// Left empty because the base type already writes the surrounding object and its fields.
+    /// </summary>
+    protected override void AddFieldsToJSON (global::System.Text.StringBuilder _str_)
+    {
+    }
+    protected override global::Evsalin.Domain.DomainType GetDomainType ()
+    {
+      return DomainType;
+    }
+    public static readonly global::Evsalin.Domain.DomainType DomainType = new global::Evsalin.Domain.DomainType(typeof(LinkExternalResourcesResponse), "LinkExternalResourcesResponse", () => new LinkExternalResourcesResponse(), -2);
+  }
+}

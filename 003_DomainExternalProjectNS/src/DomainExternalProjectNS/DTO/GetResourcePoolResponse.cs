@@ -1,0 +1,41 @@
+using System.Linq;
+using System.Text;
+using Evsalin.Domain.Object;
+using Evsalin.Domain.Storage;
+using DomainDTO;
+
+namespace DomainExternalProjectNS.DTO
+{
+    /// <summary>
+    /// Wraps the external system's resource pool result unchanged.
+    /// </summary>
+    public class GetResourcePoolResponse : BaseAPIResponse
+    {
+        public GESGetResourcePoolResponse result;
+
+        protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
+        {
+            base.ToRawImpl(rawConvertor, raw);
+            // Stored as a single nested object under one field id.
+            AddField(rawConvertor, raw, DtoClassesIds.GetResourcePoolResponse_result, result);
+        }
+
+        protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
+        {
+            base.FillFromRawImpl(rawConvertor, raw);
+            GetField(rawConvertor, raw, DtoClassesIds.GetResourcePoolResponse_result, out result);
+        }
+
+        protected override void AddFieldsToJSON(StringBuilder _str_)
+        {
+            Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"result\" : "), result);
+        }
+
+        protected override Evsalin.Domain.DomainType GetDomainType()
+        {
+            return DomainType;
+        }
+
+        public static readonly Evsalin.Domain.DomainType DomainType = new Evsalin.Domain.DomainType(typeof(GetResourcePoolResponse), "GetResourcePoolResponse", () => new GetResourcePoolResponse(), -2);
+    }
+}

@@ -1,0 +1,40 @@
+namespace FenvaLio.Anonymization;
+using System;
+
+public class DataGuardFieldMappingProvider
+{
+    private readonly Func<string, int[]> dataguardFieldMapping;
+    private readonly Func<DataGuardOptions> _optionsProvider;
+
+    public DataGuardFieldMappingProvider(Func<string, int[]> dataguardFieldMapping,Func<DataGuardOptions> optionsProvider)
+    {
+        this.dataguardFieldMapping = dataguardFieldMapping;
+        _optionsProvider = optionsProvider;
+    }
+
+    /// <summary>
+    /// Returns null when no mapping exists, the index is past the array end, or the stored id is
+    /// zero; zero marks an unmapped field.
+    /// </summary>
+    public int? GetGuardFieldId(string guardId, int internalMapping)
+    {
+        var allSettings = dataguardFieldMapping(guardId);
+
+        // A negative internalMapping is not caught here and throws on indexing.
+        if (allSettings == null || allSettings.Length == 0 || allSettings.Length <= internalMapping)
+            return null;
+
+        var settings = allSettings[internalMapping];
+
+        return settings == 0 ? null : settings;
+    }
+
+    /// <summary>
+    /// The delegate is called on every request, so changed options show up without rebuilding the
+    /// provider.
+    /// </summary>
+    public DataGuardOptions GetOptions()
+    {
+        return  _optionsProvider();
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenvaLio{
+    public enum FileOpenState {
+        /// <summary>
+        /// Open state of the file.
+        /// </summary>
+        Open,
+        Closed,
+        ReadOnly
+    }
+}

@@ -1,0 +1,10 @@
+namespace FenvaLio
+{
+    public enum TaskFieldValueType
+    {
+        /// <summary>
+        /// Value kinds of task fields.
+        /// </summary>
+        String, Integer, Boolean, Double, DateTime
+    }
+}

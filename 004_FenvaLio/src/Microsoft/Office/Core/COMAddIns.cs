@@ -1,0 +1,32 @@
+using System.Collections;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Core
+{
+    /// <summary>
+    /// TypeIdentifier with this Guid lets the type stand in for the interop assembly's type.
+    /// </summary>
+    [Guid("000C0339-0000-0000-C000-000000000046")]
+    [DefaultMember("Item")]
+    [TypeIdentifier]
+    [ComImport]
+    public interface COMAddIns : _IMsoDispObj, IEnumerable
+    {
+        /// <summary>
+        /// Index is passed by ref as a VARIANT, so it can be a number or a name.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(0)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        COMAddIn Item([In] [MarshalAs(UnmanagedType.Struct)] ref object Index);
+
+        /// <summary>
+        /// Update refreshes the list from the registry.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(2)]
+        void Update();
+    }
+}
