@@ -16,8 +16,8 @@ namespace DomainExternalDataSourceRepositoryNS.DTO {
     /// </summary>
     public class GroupTaskListStepFilter: GroupTaskListFilterBase {
 	public string name;             
-	public DomainCollection<Evsalin.Domain.Workflow.TaskStage> stage;     
-	public DomainCollection<Evsalin.Domain.Workflow.InProgressStatus> status;    
+	public DomainCollection<TaskStage> stage;     
+	public DomainCollection<InProgressStatus> status;    
 	public GroupTaskListSkillFilter skill;           
 	public GroupTaskListTagFilter tag;
 	public GroupTaskListAttributeFilter attribute;
@@ -53,8 +53,8 @@ namespace DomainExternalDataSourceRepositoryNS.DTO {
 		AddField<TRaw>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_name, name);
 		// Collections and nested filters use the two-type overload. Strings use the single-type
 		// form.
-		AddField<TRaw, DomainCollection<Evsalin.Domain.Workflow.TaskStage>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_stage, stage);
-		AddField<TRaw, DomainCollection<Evsalin.Domain.Workflow.InProgressStatus>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_status, status);
+		AddField<TRaw, DomainCollection<TaskStage>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_stage, stage);
+		AddField<TRaw, DomainCollection<InProgressStatus>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_status, status);
 		AddField<TRaw, GroupTaskListSkillFilter>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_skill, skill);
 		AddField<TRaw, GroupTaskListTagFilter>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_tag, tag);
 		AddField<TRaw, GroupTaskListAttributeFilter>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_attribute, attribute);
@@ -85,8 +85,8 @@ namespace DomainExternalDataSourceRepositoryNS.DTO {
 		// Every field is assigned through an out argument, so each one is overwritten here
 		// regardless of what it held before.
 		GetField<TRaw>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_name, out name); 
-		GetField<TRaw, DomainCollection<Evsalin.Domain.Workflow.TaskStage>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_stage, out stage); 
-		GetField<TRaw, DomainCollection<Evsalin.Domain.Workflow.InProgressStatus>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_status, out status); 
+		GetField<TRaw, DomainCollection<TaskStage>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_stage, out stage); 
+		GetField<TRaw, DomainCollection<InProgressStatus>>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_status, out status); 
 		GetField<TRaw, GroupTaskListSkillFilter>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_skill, out skill); 
 		GetField<TRaw, GroupTaskListTagFilter>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_tag, out tag); 
 		GetField<TRaw, GroupTaskListAttributeFilter>(rawConvertor, raw, DtoClassesIds.GroupTaskListStepFilter_attribute, out attribute); 

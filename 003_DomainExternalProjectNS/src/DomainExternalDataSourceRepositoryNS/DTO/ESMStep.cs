@@ -28,7 +28,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
         public  string hid;
         public  string name;
         public  System.String summaryId;
-        public  DomainDTO.DomainCollection<ESMStepLink> stepLinks;
+        public  DomainCollection<ESMStepLink> stepLinks;
         public  string status;
         public  string hyperlink;
         public  string remark1;
@@ -36,9 +36,9 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
         public  string remark3;
         public  string skills;
         public  string notes;
-        public  DomainDTO.DomainCollection<string> tags;
-        public  DomainDTO.DomainCollection<ESMStepComment> comments;
-        public  DomainDTO.DomainCollection<string> phaseIds;
+        public  DomainCollection<string> tags;
+        public  DomainCollection<ESMStepComment> comments;
+        public  DomainCollection<string> phaseIds;
         public  string bookingId;
         public  string attributes;
         public  string locationAttribute;
@@ -175,26 +175,26 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
         /// Only id is a bare string; the changed fields are all wrapped in holders.
         /// </summary>
         public  string id;
-        public  DomainDTO.StringHolder hid;
-        public  DomainDTO.StringHolder name;
-        public  DomainDTO.IntegerHolder summaryId;
+        public  StringHolder hid;
+        public  StringHolder name;
+        public  IntegerHolder summaryId;
         /// <summary>
         /// Link changes use ESMStepLinksHolder, which keeps added and removed link lists apart.
         /// </summary>
         public  ESMStepLinksHolder stepLinks;
-        public  DomainDTO.StringHolder status;
-        public  DomainDTO.StringHolder hyperlink;
-        public  DomainDTO.StringHolder remark1;
-        public  DomainDTO.StringHolder remark2;
-        public  DomainDTO.StringHolder remark3;
-        public  DomainDTO.StringHolder skills;
-        public  DomainDTO.StringHolder notes;
-        public  DomainDTO.StringsHolder tags;
-        public  DomainDTO.IntegersHolder phases;
-        public  DomainDTO.IntegerHolder budgetStepId;
-        public  DomainDTO.StringHolder bookingId;
-        public  DomainDTO.IntegersHolder attributes;
-        public  DomainDTO.DecimalHolder priority;
+        public  StringHolder status;
+        public  StringHolder hyperlink;
+        public  StringHolder remark1;
+        public  StringHolder remark2;
+        public  StringHolder remark3;
+        public  StringHolder skills;
+        public  StringHolder notes;
+        public  StringsHolder tags;
+        public  IntegersHolder phases;
+        public  IntegerHolder budgetStepId;
+        public  StringHolder bookingId;
+        public  IntegersHolder attributes;
+        public  DecimalHolder priority;
 
         public ESMStepChange()
         {
@@ -378,7 +378,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
                 () => new ESMStepLink(), -2);
 
         public  string stepId;
-        public  DomainDTO.ESMLinkType type;
+        public  ESMLinkType type;
 
         public ESMStepLink()
         {
@@ -431,8 +431,8 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
             new Evsalin.Domain.DomainType(	typeof(ESMStepLinksHolder),	"ESMStepLinksHolder",	
                 () => new ESMStepLinksHolder(), -2);
 
-        public  DomainDTO.DomainCollection<string> newStepLinks;
-        public  DomainDTO.DomainCollection<string> removed;
+        public  DomainCollection<string> newStepLinks;
+        public  DomainCollection<string> removed;
 
         public ESMStepLinksHolder()
         {
@@ -583,7 +583,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
             new Evsalin.Domain.DomainType(	typeof(ESMTeamsOverview),	"ESMTeamsOverview",	
                 () => new ESMTeamsOverview(), -2);
 
-        public  DomainDTO.DomainCollection<ESMTeamAndPercentage> teamsPercentage;
+        public  DomainCollection<ESMTeamAndPercentage> teamsPercentage;
 
         public ESMTeamsOverview()
         {

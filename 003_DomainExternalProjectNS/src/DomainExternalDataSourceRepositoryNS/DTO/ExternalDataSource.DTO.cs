@@ -48,9 +48,9 @@ public class ExternalResourceLinkedRequest : BaseExternalDataSourceRepositoryReq
   protected override void AddFieldsToJSON(StringBuilder _str_) {
     // esmResourceId is a string while the two ids below are ints, so the same helper prints both
     // text and numbers.
-    AppendJSONStringValue(_str_.Append(", ").Append("\"esmResourceId\" : "), esmResourceId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"externalResourceId\" : "), externalResourceId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"linkedResourceId\" : "), linkedResourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"esmResourceId\" : "), esmResourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"externalResourceId\" : "), externalResourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"linkedResourceId\" : "), linkedResourceId);
   }
   
   protected override DomainType GetDomainType() {
@@ -86,7 +86,7 @@ public class ExternalResourcePoolCreatedRequest : BaseExternalDataSourceReposito
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"externalResourcePoolId\" : "), externalResourcePoolId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"externalResourcePoolId\" : "), externalResourcePoolId);
   }
   
   protected override DomainType GetDomainType() {
@@ -120,7 +120,7 @@ public class ExternalResourcesLinkedRequest : BaseExternalDataSourceRepositoryRe
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"requests\" : "), requests);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"requests\" : "), requests);
   }
   
   protected override DomainType GetDomainType() {
@@ -152,7 +152,7 @@ public class GetAllowedProjectIdsForLinkedGroupIdsRequest : BaseExternalResource
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"groupIds\" : "), groupIds);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"groupIds\" : "), groupIds);
   }
   
   protected override DomainType GetDomainType() {
@@ -184,7 +184,7 @@ public class GetBusinessElementForCopyAPIResponse : BaseBusinessElementResponse
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"businessElement\" : "), businessElement);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"businessElement\" : "), businessElement);
   }
   
   protected override DomainType GetDomainType() {
@@ -242,7 +242,7 @@ public class GetExternalResourcePoolRequest : BaseExternalResourcePoolRequest
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"revision\" : "), revision);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"revision\" : "), revision);
   }
   
   protected override DomainType GetDomainType() {
@@ -284,10 +284,10 @@ public class GetPossibleAssignmentsAPIRequest : BaseExternalResourcePoolRequest
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"projectId\" : "), projectId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"stepId\" : "), stepId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"summaryId\" : "), summaryId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"userId\" : "), userId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"projectId\" : "), projectId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"stepId\" : "), stepId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"summaryId\" : "), summaryId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"userId\" : "), userId);
   }
   
   protected override DomainType GetDomainType() {
@@ -345,7 +345,7 @@ public class ImportProjectFromFileResponse : BaseImportFromFileResponse
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"projectId\" : "), projectId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"projectId\" : "), projectId);
   }
   
   protected override DomainType GetDomainType() {
@@ -380,8 +380,8 @@ public class LinkExternalResourceRequest : BaseExternalResourcePoolRequest
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"resourceId\" : "), resourceId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"externalResourceId\" : "), externalResourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"resourceId\" : "), resourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"externalResourceId\" : "), externalResourceId);
   }
   
   protected override DomainType GetDomainType() {
@@ -413,7 +413,7 @@ public class LinkExternalResourcesRequest : BaseExternalResourcePoolRequest
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"requests\" : "), requests);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"requests\" : "), requests);
   }
   
   protected override DomainType GetDomainType() {
@@ -451,9 +451,9 @@ public class MarkAsErrorDuringCreationRequest : BaseExternalDataSourceRepository
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"projectDataSourceId\" : "), projectDataSourceId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"extProjectId\" : "), extProjectId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"internalProjectId\" : "), internalProjectId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"projectDataSourceId\" : "), projectDataSourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"extProjectId\" : "), extProjectId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"internalProjectId\" : "), internalProjectId);
   }
   
   protected override DomainType GetDomainType() {
@@ -485,7 +485,7 @@ public class RemoveLinkedESMProjectsRequest : BaseExternalResourcePoolRequest
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"data\" : "), data);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"data\" : "), data);
   }
   
   protected override DomainType GetDomainType() {
@@ -520,8 +520,8 @@ public class RemoveLinkFromExternalProjectRequest : BaseExternalResourcePoolRequ
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"resourceId\" : "), resourceId);
-    AppendJSONStringValue(_str_.Append(", ").Append("\"projectId\" : "), projectId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"resourceId\" : "), resourceId);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"projectId\" : "), projectId);
   }
   
   protected override DomainType GetDomainType() {
@@ -552,7 +552,7 @@ public class ResourcePoolUserGroupChangedMessage : BaseResourcePoolUpdateRequest
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
-    AppendJSONStringValue(_str_.Append(", ").Append("\"revision\" : "), revision);
+    DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"revision\" : "), revision);
   }
   
   protected override DomainType GetDomainType() {

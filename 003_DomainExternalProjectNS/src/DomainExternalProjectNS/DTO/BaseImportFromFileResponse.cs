@@ -19,7 +19,7 @@ namespace DomainExternalProjectNS.DTO
         /// Stays null until set or read back; the write, read and JSON paths pass it on as is,
         /// without a null check of their own.
         /// </summary>
-        public global::Evsalin.Domain.DomainCollection<string>  skippedLines;
+        public DomainCollection<string>  skippedLines;
       
          /// <summary>
          /// The DomainType factory below calls this constructor, so it must stay public and take no
@@ -34,7 +34,7 @@ namespace DomainExternalProjectNS.DTO
             // The base fields are written first; FillFromRawImpl reads in the same order, base
             // first.
             base.ToRawImpl(rawConvertor, raw);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BaseImportFromFileResponse_skippedLines, skippedLines);
+            base.AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BaseImportFromFileResponse_skippedLines, skippedLines);
         }
 
 		protected override void FillFromRawImpl<TRaw>(Evsalin.Domain.Storage.IRawConvertor<TRaw> rawConvertor, TRaw raw)
@@ -42,7 +42,7 @@ namespace DomainExternalProjectNS.DTO
 			base.FillFromRawImpl(rawConvertor, raw);
             // Read by the same DtoClassesIds key that ToRawImpl writes under; renaming or reusing
             // that key breaks data stored earlier.
-            base.GetField<TRaw, global::Evsalin.Domain.DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BaseImportFromFileResponse_skippedLines, out skippedLines);
+            base.GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BaseImportFromFileResponse_skippedLines, out skippedLines);
 		}
        
        protected override void AddFieldsToJSON(global::System.Text.StringBuilder _str_)

@@ -17,7 +17,7 @@ namespace DomainExternalProjectNS.DTO
         /// <summary>
         /// The tag list may be null; the write, read and JSON paths pass it on as is.
         /// </summary>
-        public global::Evsalin.Domain.DomainCollection<string>  tags;
+        public DomainCollection<string>  tags;
       
          /// <summary>
          /// The DomainType factory calls this constructor, so keep it public and without arguments.
@@ -30,7 +30,7 @@ namespace DomainExternalProjectNS.DTO
         {
             // The base detector fields are written first; the read follows the same order.
             base.ToRawImpl(rawConvertor, raw);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BudgetTaskDetectorByAnyTag_tags, tags);
+            base.AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BudgetTaskDetectorByAnyTag_tags, tags);
         }
 
 		protected override void FillFromRawImpl<TRaw>(Evsalin.Domain.Storage.IRawConvertor<TRaw> rawConvertor, TRaw raw)
@@ -38,7 +38,7 @@ namespace DomainExternalProjectNS.DTO
 			base.FillFromRawImpl(rawConvertor, raw);
             // Read under the same key that ToRawImpl writes, with the collection type named
             // explicitly for the generic call.
-            base.GetField<TRaw, global::Evsalin.Domain.DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BudgetTaskDetectorByAnyTag_tags, out tags);
+            base.GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.BudgetTaskDetectorByAnyTag_tags, out tags);
 		}
        
        protected override void AddFieldsToJSON(global::System.Text.StringBuilder _str_)

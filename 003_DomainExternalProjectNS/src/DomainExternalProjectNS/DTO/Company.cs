@@ -23,14 +23,14 @@ namespace DomainExternalProjectNS.DTO
         /// Keyed by int; the map, and any of the maps below, may be null, and it is written, read
         /// and printed as is.
         /// </summary>
-        public global::Evsalin.Domain.DomainMap<int, global::DomainExternalProjectNS.DTO.ProjectPlanningSummary>  projectPlannings;
+        public DomainMap<int, global::DomainExternalProjectNS.DTO.ProjectPlanningSummary>  projectPlannings;
         public double defaultProjectBuffer;
-        public global::Evsalin.Domain.DomainMap<int, global::DomainExternalProjectNS.DTO.PhaseType>  phaseTypes;
+        public DomainMap<int, global::DomainExternalProjectNS.DTO.PhaseType>  phaseTypes;
         /// <summary>
         /// Unlike the two int-keyed maps above, the two filter maps are keyed by string.
         /// </summary>
-        public global::Evsalin.Domain.DomainMap<string, global::DomainExternalProjectNS.DTO.TimesheetFilter>  timesheetFilters;
-        public global::Evsalin.Domain.DomainMap<string, global::DomainExternalProjectNS.DTO.GroupTaskListFilter>  groupTaskListFilters;
+        public DomainMap<string, global::DomainExternalProjectNS.DTO.TimesheetFilter>  timesheetFilters;
+        public DomainMap<string, global::DomainExternalProjectNS.DTO.GroupTaskListFilter>  groupTaskListFilters;
         /// <summary>
         /// Written and read through the date-specific helpers, not plain AddField; AddDateField and
         /// GetDateField must stay paired.
@@ -62,11 +62,11 @@ namespace DomainExternalProjectNS.DTO
             // and the read and JSON methods list them in the same order.
             base.ToRawImpl(rawConvertor, raw);
             base.AddField(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_workingDays, workingDays);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainMap<int, global::DomainExternalProjectNS.DTO.ProjectPlanningSummary>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_projectPlannings, projectPlannings);
+            base.AddField<TRaw, DomainMap<int, global::DomainExternalProjectNS.DTO.ProjectPlanningSummary>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_projectPlannings, projectPlannings);
             base.AddField(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_defaultProjectBuffer, defaultProjectBuffer);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainMap<int, global::DomainExternalProjectNS.DTO.PhaseType>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_phaseTypes, phaseTypes);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainMap<string, global::DomainExternalProjectNS.DTO.TimesheetFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_timesheetFilters, timesheetFilters);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainMap<string, global::DomainExternalProjectNS.DTO.GroupTaskListFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_groupTaskListFilters, groupTaskListFilters);
+            base.AddField<TRaw, DomainMap<int, global::DomainExternalProjectNS.DTO.PhaseType>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_phaseTypes, phaseTypes);
+            base.AddField<TRaw, DomainMap<string, global::DomainExternalProjectNS.DTO.TimesheetFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_timesheetFilters, timesheetFilters);
+            base.AddField<TRaw, DomainMap<string, global::DomainExternalProjectNS.DTO.GroupTaskListFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_groupTaskListFilters, groupTaskListFilters);
             // Only this field uses AddDateField; if it is switched to plain AddField, values
             // stored earlier may no longer read back the same way.
             base.AddDateField(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_createdOn, createdOn);
@@ -83,11 +83,11 @@ namespace DomainExternalProjectNS.DTO
 			// older stored data only affects that one field.
 			base.FillFromRawImpl(rawConvertor, raw);
             base.GetField(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_workingDays, out workingDays);
-            base.GetField<TRaw, global::Evsalin.Domain.DomainMap<int, global::DomainExternalProjectNS.DTO.ProjectPlanningSummary>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_projectPlannings, out projectPlannings);
+            base.GetField<TRaw, DomainMap<int, global::DomainExternalProjectNS.DTO.ProjectPlanningSummary>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_projectPlannings, out projectPlannings);
             base.GetField(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_defaultProjectBuffer, out defaultProjectBuffer);
-            base.GetField<TRaw, global::Evsalin.Domain.DomainMap<int, global::DomainExternalProjectNS.DTO.PhaseType>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_phaseTypes, out phaseTypes);
-            base.GetField<TRaw, global::Evsalin.Domain.DomainMap<string, global::DomainExternalProjectNS.DTO.TimesheetFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_timesheetFilters, out timesheetFilters);
-            base.GetField<TRaw, global::Evsalin.Domain.DomainMap<string, global::DomainExternalProjectNS.DTO.GroupTaskListFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_groupTaskListFilters, out groupTaskListFilters);
+            base.GetField<TRaw, DomainMap<int, global::DomainExternalProjectNS.DTO.PhaseType>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_phaseTypes, out phaseTypes);
+            base.GetField<TRaw, DomainMap<string, global::DomainExternalProjectNS.DTO.TimesheetFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_timesheetFilters, out timesheetFilters);
+            base.GetField<TRaw, DomainMap<string, global::DomainExternalProjectNS.DTO.GroupTaskListFilter>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_groupTaskListFilters, out groupTaskListFilters);
             // Must match AddDateField in ToRawImpl; a plain GetField here would read the value in
             // a different form.
             base.GetDateField(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.Company_createdOn, out createdOn);

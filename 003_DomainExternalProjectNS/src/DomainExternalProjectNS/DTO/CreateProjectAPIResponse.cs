@@ -20,7 +20,7 @@ namespace DomainExternalProjectNS.DTO
         /// Keys and values are both int, so nothing in the type keeps a key from being read as a
         /// value or the other way round; the map may be null.
         /// </summary>
-        public global::Evsalin.Domain.DomainMap<int, int> createdStepsIdMapping;
+        public DomainMap<int, int> createdStepsIdMapping;
       
          /// <summary>
          /// The DomainType factory calls this constructor, so keep it public and without arguments.
@@ -35,7 +35,7 @@ namespace DomainExternalProjectNS.DTO
             // read.
             base.ToRawImpl(rawConvertor, raw);
             base.AddField<TRaw, global::DomainExternalProjectNS.DTO.ProjectDTO>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.CreateProjectAPIResponse_projectDTO, projectDTO);
-            base.AddField<TRaw, global::Evsalin.Domain.DomainMap<int, int>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.CreateProjectAPIResponse_createdStepsIdMapping, createdStepsIdMapping);
+            base.AddField<TRaw, DomainMap<int, int>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.CreateProjectAPIResponse_createdStepsIdMapping, createdStepsIdMapping);
         }
 
 		protected override void FillFromRawImpl<TRaw>(Evsalin.Domain.Storage.IRawConvertor<TRaw> rawConvertor, TRaw raw)
@@ -44,7 +44,7 @@ namespace DomainExternalProjectNS.DTO
             // Each field is read by its own key with the type named explicitly, so the nested
             // ProjectDTO is built as that type.
             base.GetField<TRaw, global::DomainExternalProjectNS.DTO.ProjectDTO>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.CreateProjectAPIResponse_projectDTO, out projectDTO);
-            base.GetField<TRaw, global::Evsalin.Domain.DomainMap<int, int>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.CreateProjectAPIResponse_createdStepsIdMapping, out createdStepsIdMapping);
+            base.GetField<TRaw, DomainMap<int, int>>(rawConvertor, raw, global::DomainExternalProjectNS.DTO.DtoClassesIds.CreateProjectAPIResponse_createdStepsIdMapping, out createdStepsIdMapping);
 		}
        
        protected override void AddFieldsToJSON(global::System.Text.StringBuilder _str_)

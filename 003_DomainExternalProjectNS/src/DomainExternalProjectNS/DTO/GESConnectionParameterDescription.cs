@@ -7,7 +7,6 @@ using Evsalin.Domain.DTO;
 using Evsalin.Domain.Object;
 using Evsalin.Domain.Exceptions;
 using Evsalin.Domain.Storage;
-using Evsalin.Domain.Type;
 using DomainExternalProjectNS.DTO;
 
 namespace DomainExternalProjectNS.DTO

@@ -4,6 +4,7 @@ using Evsalin.Domain.DTO;
 using Evsalin.Domain.Object;
 using Evsalin.Domain.Storage;
 using Evsalin.Collections;
+using Evsalin.Domain;
 
 
 namespace DomainExternalProjectNS.DTO

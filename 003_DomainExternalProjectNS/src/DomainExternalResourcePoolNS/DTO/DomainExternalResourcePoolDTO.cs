@@ -32,17 +32,17 @@ namespace DomainExternalResourcePoolNS.DTO
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
 			// The field id is cast to uint because the convertor keys fields by number. Reusing an
 			// id that another field uses would mix up their values on read.
-			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, (uint)DtoClassesIds.GroupTaskListTagFilter_tags, tags);
+			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.GroupTaskListTagFilter_tags, tags);
 			// The operator is written through the enum form of the call, not the plain one.
-			AddEnumField<TRaw, GroupTaskListFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.GroupTaskListTagFilter_op, op);
+			AddEnumField<TRaw, GroupTaskListFilterOperator>(rawConvertor, raw, DtoClassesIds.GroupTaskListTagFilter_op, op);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
 			// FillFromRawImpl must read each field with the same id ToRawImpl wrote it under. A
 			// changed id on one side alone makes the read give the wrong value.
-			GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, (uint)DtoClassesIds.GroupTaskListTagFilter_tags, out tags);
-			GetEnumField<TRaw, GroupTaskListFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.GroupTaskListTagFilter_op, out op);
+			GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.GroupTaskListTagFilter_tags, out tags);
+			GetEnumField<TRaw, GroupTaskListFilterOperator>(rawConvertor, raw, DtoClassesIds.GroupTaskListTagFilter_op, out op);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -108,12 +108,12 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.IntegerValueHolder_value, value);
+			AddField<TRaw>(rawConvertor, raw, DtoClassesIds.IntegerValueHolder_value, value);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.IntegerValueHolder_value, out value);
+			GetField<TRaw>(rawConvertor, raw, DtoClassesIds.IntegerValueHolder_value, out value);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -146,12 +146,12 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.IntermediateAPIResponse_progress, progress);
+			AddField<TRaw>(rawConvertor, raw, DtoClassesIds.IntermediateAPIResponse_progress, progress);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.IntermediateAPIResponse_progress, out progress);
+			GetField<TRaw>(rawConvertor, raw, DtoClassesIds.IntermediateAPIResponse_progress, out progress);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -277,12 +277,12 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.LongValueHolder_value, value);
+			AddField<TRaw>(rawConvertor, raw, DtoClassesIds.LongValueHolder_value, value);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.LongValueHolder_value, out value);
+			GetField<TRaw>(rawConvertor, raw, DtoClassesIds.LongValueHolder_value, out value);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -315,14 +315,14 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw, DomainCollection<PipelineAttributeFilterItem>>(rawConvertor, raw, (uint)DtoClassesIds.PipelineAttributeFilter_attributes, attributes);
-			AddEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.PipelineAttributeFilter_op, op);
+			AddField<TRaw, DomainCollection<PipelineAttributeFilterItem>>(rawConvertor, raw, DtoClassesIds.PipelineAttributeFilter_attributes, attributes);
+			AddEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, DtoClassesIds.PipelineAttributeFilter_op, op);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw, DomainCollection<PipelineAttributeFilterItem>>(rawConvertor, raw, (uint)DtoClassesIds.PipelineAttributeFilter_attributes, out attributes);
-			GetEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.PipelineAttributeFilter_op, out op);
+			GetField<TRaw, DomainCollection<PipelineAttributeFilterItem>>(rawConvertor, raw, DtoClassesIds.PipelineAttributeFilter_attributes, out attributes);
+			GetEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, DtoClassesIds.PipelineAttributeFilter_op, out op);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -351,12 +351,12 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.PipelineFilterIntegerItem_value, value);
+			AddField<TRaw>(rawConvertor, raw, DtoClassesIds.PipelineFilterIntegerItem_value, value);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.PipelineFilterIntegerItem_value, out value);
+			GetField<TRaw>(rawConvertor, raw, DtoClassesIds.PipelineFilterIntegerItem_value, out value);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -386,14 +386,14 @@ namespace DomainExternalResourcePoolNS.DTO
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
 			// The priority is written before the condition, and the read keeps the same order.
-			AddField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.PipelinePriorityFilter_priority, priority);
-			AddEnumField<TRaw, PipelinePriorityFilterCondition>(rawConvertor, raw, (uint)DtoClassesIds.PipelinePriorityFilter_condition, condition);
+			AddField<TRaw>(rawConvertor, raw, DtoClassesIds.PipelinePriorityFilter_priority, priority);
+			AddEnumField<TRaw, PipelinePriorityFilterCondition>(rawConvertor, raw, DtoClassesIds.PipelinePriorityFilter_condition, condition);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.PipelinePriorityFilter_priority, out priority);
-			GetEnumField<TRaw, PipelinePriorityFilterCondition>(rawConvertor, raw, (uint)DtoClassesIds.PipelinePriorityFilter_condition, out condition);
+			GetField<TRaw>(rawConvertor, raw, DtoClassesIds.PipelinePriorityFilter_priority, out priority);
+			GetEnumField<TRaw, PipelinePriorityFilterCondition>(rawConvertor, raw, DtoClassesIds.PipelinePriorityFilter_condition, out condition);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -423,14 +423,14 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw, DomainCollection<PipelineSkillFilterItem>>(rawConvertor, raw, (uint)DtoClassesIds.PipelineSkillFilter_skills, skills);
-			AddEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.PipelineSkillFilter_op, op);
+			AddField<TRaw, DomainCollection<PipelineSkillFilterItem>>(rawConvertor, raw, DtoClassesIds.PipelineSkillFilter_skills, skills);
+			AddEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, DtoClassesIds.PipelineSkillFilter_op, op);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw, DomainCollection<PipelineSkillFilterItem>>(rawConvertor, raw, (uint)DtoClassesIds.PipelineSkillFilter_skills, out skills);
-			GetEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.PipelineSkillFilter_op, out op);
+			GetField<TRaw, DomainCollection<PipelineSkillFilterItem>>(rawConvertor, raw, DtoClassesIds.PipelineSkillFilter_skills, out skills);
+			GetEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, DtoClassesIds.PipelineSkillFilter_op, out op);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -460,14 +460,14 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, (uint)DtoClassesIds.PipelineTagFilter_tags, tags);
-			AddEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.PipelineTagFilter_op, op);
+			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.PipelineTagFilter_tags, tags);
+			AddEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, DtoClassesIds.PipelineTagFilter_op, op);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, (uint)DtoClassesIds.PipelineTagFilter_tags, out tags);
-			GetEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.PipelineTagFilter_op, out op);
+			GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.PipelineTagFilter_tags, out tags);
+			GetEnumField<TRaw, PipelineTagFilterOperator>(rawConvertor, raw, DtoClassesIds.PipelineTagFilter_op, out op);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -498,14 +498,14 @@ namespace DomainExternalResourcePoolNS.DTO
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
 			// The map is written as a whole under one field id, with keys as strings and values as
 			// ValueHolder kinds.
-			AddField<TRaw, DomainMap<string, ValueHolder>>(rawConvertor, raw, (uint)DtoClassesIds.PropertiesValueHolder_values, values);
+			AddField<TRaw, DomainMap<string, ValueHolder>>(rawConvertor, raw, DtoClassesIds.PropertiesValueHolder_values, values);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
 			// On read the map is built from the raw data. Each entry needs its own type record, so
 			// any ValueHolder kind not registered with a DomainType cannot be read back.
-			GetField<TRaw, DomainMap<string, ValueHolder>>(rawConvertor, raw, (uint)DtoClassesIds.PropertiesValueHolder_values, out values);
+			GetField<TRaw, DomainMap<string, ValueHolder>>(rawConvertor, raw, DtoClassesIds.PropertiesValueHolder_values, out values);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -557,12 +557,12 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, (uint)DtoClassesIds.StringsValueHolder_values, values);
+			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.StringsValueHolder_values, values);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, (uint)DtoClassesIds.StringsValueHolder_values, out values);
+			GetField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.StringsValueHolder_values, out values);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -590,12 +590,12 @@ namespace DomainExternalResourcePoolNS.DTO
 		protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			AddField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.StringValueHolder_value, value);
+			AddField<TRaw>(rawConvertor, raw, DtoClassesIds.StringValueHolder_value, value);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw>(rawConvertor, raw, (uint)DtoClassesIds.StringValueHolder_value, out value);
+			GetField<TRaw>(rawConvertor, raw, DtoClassesIds.StringValueHolder_value, out value);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
@@ -629,14 +629,14 @@ namespace DomainExternalResourcePoolNS.DTO
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
 			// The attributes list is written under its own id, and the operator goes in the next
 			// field.
-			AddField<TRaw, DomainCollection<TimesheetAttribute>>(rawConvertor, raw, (uint)DtoClassesIds.TimesheetAttributeFilter_attributes, attributes);
-			AddEnumField<TRaw, TimesheetFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.TimesheetAttributeFilter_op, op);
+			AddField<TRaw, DomainCollection<TimesheetAttribute>>(rawConvertor, raw, DtoClassesIds.TimesheetAttributeFilter_attributes, attributes);
+			AddEnumField<TRaw, TimesheetFilterOperator>(rawConvertor, raw, DtoClassesIds.TimesheetAttributeFilter_op, op);
 		}
 		protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
 		{
 			base.FillFromRawImpl<TRaw>(rawConvertor, raw);
-			GetField<TRaw, DomainCollection<TimesheetAttribute>>(rawConvertor, raw, (uint)DtoClassesIds.TimesheetAttributeFilter_attributes, out attributes);
-			GetEnumField<TRaw, TimesheetFilterOperator>(rawConvertor, raw, (uint)DtoClassesIds.TimesheetAttributeFilter_op, out op);
+			GetField<TRaw, DomainCollection<TimesheetAttribute>>(rawConvertor, raw, DtoClassesIds.TimesheetAttributeFilter_attributes, out attributes);
+			GetEnumField<TRaw, TimesheetFilterOperator>(rawConvertor, raw, DtoClassesIds.TimesheetAttributeFilter_op, out op);
 		}
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{

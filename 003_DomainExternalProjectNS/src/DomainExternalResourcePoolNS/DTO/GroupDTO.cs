@@ -21,13 +21,13 @@ namespace DomainExternalResourcePoolNS.DTO {
       /// Nested DTOs, each converted by its own ToRawImpl and FillFromRawImpl when this group is
       /// stored or loaded.
       /// </summary>
-      public Evsalin.Domain.DomainCollection<DomainExternalResourcePoolNS.DTO.GroupMembersAssignmentDTO> members;
-      public Evsalin.Domain.Color color;
+      public DomainCollection<DomainExternalResourcePoolNS.DTO.GroupMembersAssignmentDTO> members;
+      public Color color;
       public Boolean isSuperGroup;
       /// <summary>
       /// Integer ids of other groups, not embedded group objects.
       /// </summary>
-      public Evsalin.Domain.DomainCollection<System.Int32> subGroups;
+      public DomainCollection<System.Int32> subGroups;
       public double rate;
       public double averageRate;
       /// <summary>
@@ -47,15 +47,15 @@ namespace DomainExternalResourcePoolNS.DTO {
       public double materialRate;
       public double materialCost;
       public Boolean isUCLT;
-      public Evsalin.Domain.DomainCollection<System.String> tags;
+      public DomainCollection<System.String> tags;
       public int primaryGroupId;
       public String bookingId;
-      public Evsalin.Domain.DomainCollection<System.Int32> attributeIds;
+      public DomainCollection<System.Int32> attributeIds;
       /// <summary>
       /// Keys are integers and values are ValueHolder instances, so each entry converts through
       /// ValueHolder's own storage form.
       /// </summary>
-      public Evsalin.Domain.DomainMap<System.Int32, ValueHolder> customFields;
+      public DomainMap<System.Int32, ValueHolder> customFields;
       public String customGroupId;
 
       protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)

@@ -18,7 +18,7 @@ namespace DomainExternalResourcePoolNS.DTO {
       /// <summary>
       /// Integer user ids, not embedded user objects.
       /// </summary>
-      public Evsalin.Domain.DomainCollection<System.Int32> subUsers;
+      public DomainCollection<System.Int32> subUsers;
 
       protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
       {

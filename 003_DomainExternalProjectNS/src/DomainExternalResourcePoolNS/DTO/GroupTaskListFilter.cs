@@ -29,7 +29,7 @@ namespace DomainExternalResourcePoolNS.DTO {
       /// <summary>
       /// Holds TaskListColumn entries for the columns the list shows.
       /// </summary>
-      public Evsalin.Domain.DomainCollection<DomainExternalResourcePoolNS.DTO.TaskListColumn> shownFields;
+      public DomainCollection<DomainExternalResourcePoolNS.DTO.TaskListColumn> shownFields;
 
       protected override void ToRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)
       {

@@ -25,7 +25,7 @@ namespace DomainExternalResourcePoolNS.DTO {
       /// Keys are 64-bit integers, unlike the 32-bit keys in GroupDTO.customFields. Each value is
       /// an LvlResourceLevelingMethod DTO that converts itself.
       /// </summary>
-      public Evsalin.Domain.DomainMap<System.Int64, DomainExternalResourcePoolNS.DTO.LvlResourceLevelingMethod> levelingOptionsMap;
+      public DomainMap<System.Int64, DomainExternalResourcePoolNS.DTO.LvlResourceLevelingMethod> levelingOptionsMap;
       /// <summary>
       /// An integer user id, written together with updatedOn as the last-change stamp.
       /// </summary>
