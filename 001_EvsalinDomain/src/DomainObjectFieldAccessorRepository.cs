@@ -1,5 +1,4 @@
 using Evsalin.Domain.Object;
-using System;
 using System.Collections.Generic;
 
 namespace Evsalin.Domain
@@ -24,8 +23,7 @@ namespace Evsalin.Domain
         }
 
         /// <summary>
-        /// False when the model has no such field. Enum fields are read as their underlying
-        /// number, the form in which DTOs write them.
+        /// False when the model has no such field.
         /// </summary>
         public bool Get<T>(IRawConvertible raw, int fieldId, out T value)
         {
@@ -34,11 +32,7 @@ namespace Evsalin.Domain
                 value = default(T);
                 return false;
             }
-            var result = accessor.GetValue(raw);
-            if (result == null || result is T)
-                value = (T)result;
-            else
-                value = (T)Convert.ChangeType(result, typeof(T));
+            value = (T)accessor.GetValue(raw);
             return true;
         }
     }

@@ -79,10 +79,13 @@ namespace DomainDTO
 
         /// <summary>
         /// Numbers and other values are written without quotes; overload resolution picks this for
-        /// any T that does not bind more exactly to an overload above.
+        /// any T that does not bind more exactly to an overload above, strings in generic code
+        /// included.
         /// </summary>
         public static StringBuilder AppendJSONStringValue<T>(this StringBuilder sb, T value)
         {
+            // Generic callers such as collections reach here with strings too; they are quoted.
+            if (value is string s) return sb.AppendJSONStringValue(s);
             return sb.AppendJSONString(value);
         }
     }
