@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -7,6 +8,8 @@ using System.Net.Sockets;
 using System.Threading;
 using System.Threading.Tasks;
 using FenvaLio;
+using FenvaLio.Connectors;
+using SignIn;
 using Microsoft.Win32;
 using Xunit;
 
@@ -73,7 +76,7 @@ namespace Enterprise.Tests
             browser.Dispose();
         }
 
-        internal static int FreePort()
+        private static int FreePort()
         {
             var l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
@@ -125,6 +128,74 @@ namespace Enterprise.Tests
 
             await Assert.ThrowsAnyAsync<OperationCanceledException>(() => wait);
             await Assert.ThrowsAnyAsync<HttpRequestException>(() => http.GetAsync(Callback + "?sessionId=late"));
+        }
+
+        private static readonly string Users = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SignIn", "users.json");
+        private readonly int signInPort = FreePort();
+        private string SignInEndpoint => $"http://127.0.0.1:{signInPort}";
+
+        private (oAuthOKTAClient client, Task<RefreshableIdentity> login) StartOktaLogin()
+        {
+            var client = new oAuthOKTAClient(SignInEndpoint, "fenvalio-plugin", $"http://localhost:{port}/okta-callback");
+            return (client, Task.Run(() => client.Login()));
+        }
+
+        /// <summary>What the user does in the browser: open the authorize page, sign in, follow the redirect.</summary>
+        private async Task SignInAtAuthorizePage(string user, string password)
+        {
+            var url = browser.WaitForUrl();
+            Assert.StartsWith(SignInEndpoint + "/oauth2/default/v1/authorize?client_id=fenvalio-plugin&response_type=code", url);
+            Assert.Contains("<form method=\"post\">", await http.GetStringAsync(url));
+            var form = new FormUrlEncodedContent(new Dictionary<string, string> { { "username", user }, { "password", password } });
+            Assert.Contains("You can close it", await (await http.PostAsync(url, form)).Content.ReadAsStringAsync());
+        }
+
+        [Fact]
+        public async Task OktaLoginYieldsTheSignInServicesAccessToken()
+        {
+            using (new SignInServer(SignInEndpoint, Users))
+            {
+                var (client, login) = StartOktaLogin();
+                await SignInAtAuthorizePage("anna", "anna-pass");
+                var identity = await login;
+
+                Assert.Equal("anna", client.Token.Subject);
+                Assert.Equal(SignInEndpoint + "/oauth2/default", client.Token.Issuer);
+                Assert.Equal(client.Token.RawData, await identity.GetAccessToken());
+            }
+        }
+
+        [Fact]
+        public async Task ExpiredOktaAccessTokenIsRefreshedOnce()
+        {
+            using (new SignInServer(SignInEndpoint, Users, accessTokenSeconds: 2))
+            {
+                var (client, login) = StartOktaLogin();
+                await SignInAtAuthorizePage("ben", "ben-pass");
+                var identity = await login;
+                Assert.Equal(client.Token.RawData, await identity.GetAccessToken());
+
+                Thread.Sleep(client.Token.ValidTo - DateTime.UtcNow + TimeSpan.FromMilliseconds(100));
+                var refreshed = await identity.GetAccessToken();
+
+                Assert.NotEqual(client.Token.RawData, refreshed);
+                Assert.Equal("ben", new System.IdentityModel.Tokens.Jwt.JwtSecurityToken(refreshed).Subject);
+                Assert.Equal(refreshed, await identity.GetAccessToken());
+            }
+        }
+
+        [Fact]
+        public async Task RefusedOktaCodeEndsLoginWithTheTokenEndpointsError()
+        {
+            using (new SignInServer(SignInEndpoint, Users))
+            {
+                var (_, login) = StartOktaLogin();
+                await SignInAtAuthorizePage("anna", "wrong");
+
+                var error = await Assert.ThrowsAsync<WebException>(() => login);
+                Assert.Equal(HttpStatusCode.BadRequest, ((HttpWebResponse)error.Response).StatusCode);
+                Assert.Contains("invalid_grant", new StreamReader(error.Response.GetResponseStream()).ReadToEnd());
+            }
         }
     }
 }

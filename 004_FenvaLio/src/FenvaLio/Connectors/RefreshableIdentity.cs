@@ -103,7 +103,7 @@ namespace FenvaLio.Connectors
 
 			var formContent = string.Join("&", values.Select(x => x.Key + "=" + x.Value));
 
-			var url = string.Format("{0}://{1}", endpoint.Scheme, endpoint.Host) + "/oauth2/" + @authServer + "/v1/token";
+			var url = string.Format("{0}://{1}", endpoint.Scheme, endpoint.Authority) + "/oauth2/" + @authServer + "/v1/token";
 
 			var resultString = webClient.UploadString(url, formContent);
 			var json_tr = JObject.Parse(resultString);

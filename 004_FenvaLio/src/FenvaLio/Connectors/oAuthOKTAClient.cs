@@ -55,7 +55,7 @@ namespace FenvaLio.Connectors
 
         private string GetAuthorizationCode()
         {
-            string URI = (_endpoint.Scheme + "://" + _endpoint.Host +"/oauth2/"+AuthServer+ "/v1/authorize"
+            string URI = (_endpoint.Scheme + "://" + _endpoint.Authority +"/oauth2/"+AuthServer+ "/v1/authorize"
                 + "?client_id=" + _clientId
                 + "&response_type=code"
                 + "&scope=" + getScope()
@@ -99,7 +99,7 @@ namespace FenvaLio.Connectors
 
             var postData = string.Join("&", content.Select(x => x.Key + "=" + x.Value));
 
-            var uri = _endpoint.Scheme + "://" + _endpoint.Host + "/oauth2/" + AuthServer + "/v1/token";
+            var uri = _endpoint.Scheme + "://" + _endpoint.Authority + "/oauth2/" + AuthServer + "/v1/token";
 
             return webClient.UploadString(uri, postData);
         }
