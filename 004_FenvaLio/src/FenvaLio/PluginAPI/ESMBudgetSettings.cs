@@ -1,0 +1,17 @@
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DomainMSPNS.API.MSProjectAPI")]
+    public class ESMBudgetSettings
+    {
+        [DataMember]
+        public bool enabled { get; set; }
+
+        [DataMember]
+        public string identifier { get; set; }
+
+        [DataMember]
+        public string identifierValue { get; set; }
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DomainMSPNS.API.MSProjectAPI")]
+    public class ESMMilestone : ESMStep
+    {
+        [DataMember]
+        public DateTime deadline { get; set; }
+    }
+}

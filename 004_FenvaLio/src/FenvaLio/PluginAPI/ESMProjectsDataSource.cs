@@ -1,0 +1,11 @@
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DomainMSPNS.API.MSProjectAPI")]
+    public class ESMProjectsDataSource : ESMDataSource
+    {
+        [DataMember]
+        public ESMProject project { get; set; }
+    }
+}

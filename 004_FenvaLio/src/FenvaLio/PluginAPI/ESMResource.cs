@@ -1,0 +1,26 @@
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DomainMSPNS.API.MSProjectAPI")]
+    public class ESMResource
+    {
+        [DataMember]
+        public string id { get; set; }
+
+        [DataMember]
+        public string name { get; set; }
+
+        [DataMember]
+        public string email { get; set; }
+
+        [DataMember]
+        public string skills { get; set; }
+
+        [DataMember]
+        public string initials { get; set; }
+
+        [DataMember]
+        public string[] groups { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DomainMSPNS.API.MSProjectAPI")]
+    public class ESMResourceGroup
+    {
+        [DataMember]
+        public string id { get; set; }
+
+        [DataMember]
+        public string name { get; set; }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/DomainMSPNS.API.MSProjectAPI")]
+    public class ESMResourcePoolDataSource : ESMDataSource
+    {
+        [DataMember]
+        public ESMResource[] resources { get; set; }
+
+        [DataMember]
+        public ESMResourceGroup[] groups { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace FenvaLio.PluginAPI
+{
+    [DataContract(Namespace = "http://schemas.datacontract.org/2004/07/MppConnector")]
+    public class GetUnpermitedTasksResponse
+    {
+    }
+}
