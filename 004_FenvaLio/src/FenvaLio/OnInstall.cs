@@ -129,7 +129,7 @@ namespace FenvaLio
                     }
                 }
 
-                if (RegistryExists(Registry.LocalMachine.Name + "\\Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio"))
+                if (RegistryExists(Registry.LocalMachine, "Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio"))
                 {
                     Registry.LocalMachine.DeleteSubKey("Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio", false);
                 }

@@ -24,7 +24,6 @@ namespace FenvaLio.Installation
 
 		public UrlReservationForm(StringDictionary contextParameters)
 		{
-            Debugger.Launch();
             this.contextParameters = contextParameters;
 
             InitializeComponent();
@@ -93,7 +92,7 @@ namespace FenvaLio.Installation
                 int exitCode = netshProc.ExitCode;
 
                 // This exception is not caught by the handlers below and leaves the click handler.
-                if (exitCode != 0) throw new Exception("dddd");
+                if (exitCode != 0) throw new Exception("netsh exited with code " + exitCode);
             }
             catch (FileNotFoundException)
             {
