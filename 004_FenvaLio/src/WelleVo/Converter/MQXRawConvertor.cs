@@ -972,6 +972,7 @@ namespace WelleVo.Converter
         
         private static Range<DateTime> DecodeDateRange(long value)
         {
+            if (value == 0) return null;
             var v0 = (int)(((ulong)value >> 32) & 0xffffffff);
             var s = startDateForDates.AddDays((uint)value & 0xffffffff);
             return RangeExtension.To(s, s.AddDays(v0-1000));

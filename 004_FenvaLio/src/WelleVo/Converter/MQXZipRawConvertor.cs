@@ -15,7 +15,7 @@ namespace WelleVo.Converter
 
 	public partial class MQXZipRawConvertor : IRawConvertor<XObject>
 	{
-		private static readonly int MAX_FIELD_ID = 10000;
+		private static readonly int MAX_FIELD_ID = 16000;
 
 		private const DateTimeKind DateTimeKindUsed = DateTimeKind.Local;
 		private static readonly DateTime startDateForDates = new DateTime(1, 1, 1, 0, 0, 0, DateTimeKind.Local);
@@ -653,6 +653,8 @@ namespace WelleVo.Converter
 				_objectIdsPool.Release(this._objectIds);
 			if (this._wTypes != null)
 				this._wTypes.Clear();
+			this._objects = null;
+			this._objectIds = null;
 
 			if (_pFields != null)
 				ReleaseParsedFields();
@@ -661,6 +663,7 @@ namespace WelleVo.Converter
 			// reused.
 			_buffer.Dispose();
 			_buffer = null;
+			_isTransaction = false;
 			_status = 0;
 		}
 
@@ -970,12 +973,11 @@ namespace WelleVo.Converter
 		{
 			using (var ms = new MemoryStream(this._buffer.Length))
 			{
-				using (var gz = new GZipStream(ms, CompressionLevel.Fastest))
+				using (var gz = new GZipStream(ms, CompressionLevel.Fastest, true))
 				{
 					this._buffer.CopyTo(gz);
-					gz.Flush();
-					// Rewinds to read the stream back while the gzip stream is still open, so the
-					// compressed bytes already flushed are what get copied.
+					// Closing writes the gzip trailer; the memory stream is left open to be read back.
+					gz.Close();
 					ms.Position = 0;
 					var r = ByteString.FromStream(ms);
 					return r;
@@ -1562,6 +1564,7 @@ namespace WelleVo.Converter
 		/// </summary>
 		private static Range<DateTime> DecodeDateRange(long value)
 		{
+			if (value == 0) return null;
 			var days = (int)(value >> 32);
 			var start = MQXZipRawConvertor.startDateForDates.AddDays((int)(value & 0xFFFFFFFF));
 			return start.To(start.AddDays(days - 1000));

@@ -18,7 +18,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
     {
         private const bool UseX = true;
         private const bool UseXforStorage = false;
-        private static readonly int MAX_FIELD_ID = 10000;
+        private static readonly int MAX_FIELD_ID = 16000;
 
         private sealed class ParsedObjectInfo
         {
@@ -822,9 +822,9 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
                 case WelleVo.Value.ValueOneofCase.None:
                     throw new ArgumentException("value for field is Empty");
                 case WelleVo.Value.ValueOneofCase.BoolValue: return (T)(object)value.BoolValue;
-                case WelleVo.Value.ValueOneofCase.IntValue: return (T)(object)value.IntValue;
+                case WelleVo.Value.ValueOneofCase.IntValue: return typeof(T) == typeof(byte) ? (T)(object)(byte)value.IntValue : (T)(object)value.IntValue;
                 case WelleVo.Value.ValueOneofCase.UintValue: return (T)(object)value.UintValue;
-                case WelleVo.Value.ValueOneofCase.DoubleValue: return (T)(object)value.DoubleValue;
+                case WelleVo.Value.ValueOneofCase.DoubleValue: return typeof(T) == typeof(float) ? (T)(object)(float)value.DoubleValue : (T)(object)value.DoubleValue;
                 case WelleVo.Value.ValueOneofCase.LongValue: return (T)(object)value.LongValue;
                 case WelleVo.Value.ValueOneofCase.UlongValue: return (T)(object)value.UlongValue;
                 case WelleVo.Value.ValueOneofCase.DateTimeValue: return (T)(object)ReadDateTime(value.DateTimeValue);
