@@ -1,0 +1,58 @@
+// Stand-in for the Elvenix server: serves ElvenixService (the plug-in API) over plain http on
+// 127.0.0.1 at http://127.0.0.1:PORT/pluginapi until Ctrl+C.
+// Usage: mono ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]
+using System;
+using System.Globalization;
+using System.ServiceModel;
+using System.Threading;
+using System.Xml;
+using FenvaLio.PluginAPI;
+
+namespace ElvenixServer
+{
+    public sealed class ElvenixHost : IDisposable
+    {
+        private readonly ServiceHost host;
+
+        public ElvenixHost(int port, string dataFolder, TimeSpan sessionLifetime)
+        {
+            Service = new ElvenixService(dataFolder, sessionLifetime);
+            Address = $"http://127.0.0.1:{port}/pluginapi";
+            host = new ServiceHost(Service);
+            var binding = new BasicHttpBinding
+            {
+                MaxReceivedMessageSize = int.MaxValue,
+                ReaderQuotas = XmlDictionaryReaderQuotas.Max,
+                HostNameComparisonMode = HostNameComparisonMode.Exact,
+            };
+            host.AddServiceEndpoint(typeof(IPluginDataSource), binding, Address);
+            host.Open();
+        }
+
+        public ElvenixService Service { get; }
+
+        public string Address { get; }
+
+        public void Dispose() => host.Close();
+    }
+
+    public static class Program
+    {
+        public static void Main(string[] args)
+        {
+            if (args.Length < 2)
+            {
+                Console.Error.WriteLine("Usage: ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]");
+                Environment.Exit(2);
+            }
+            var minutes = args.Length > 2 ? double.Parse(args[2], CultureInfo.InvariantCulture) : 60;
+            var stop = new ManualResetEvent(false);
+            Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
+            using (var server = new ElvenixHost(int.Parse(args[0]), args[1], TimeSpan.FromMinutes(minutes)))
+            {
+                Console.WriteLine("Elvenix stand-in listening on " + server.Address);
+                stop.WaitOne();
+            }
+        }
+    }
+}
