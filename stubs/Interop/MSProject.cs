@@ -25,6 +25,7 @@ namespace Microsoft.Office.Interop.MSProject
         string FullName { get; }
         Tasks Tasks { get; }
         Resources Resources { get; }
+        Task ProjectSummaryTask { get; }
         dynamic ProjectFinish { get; }
         object CustomDocumentProperties { get; }
         string ResourcePoolName { get; }

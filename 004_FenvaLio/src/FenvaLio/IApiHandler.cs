@@ -9,7 +9,7 @@ namespace FenvaLio {
     public interface IApiHandler {
         LoginInfo Login(string username, string password, string endpoint);
         LoginInfo2 Login2(string username, string password, string endpoint, Dictionary<string, string> properties);
-        LoginInfo2 LoginWithSessionId(string sessionId, string endpoint, Dictionary<string, string> properties);
+        LoginInfo2 LoginWithSessionId(string sessionId, string endpoint, Dictionary<string, string> properties = null);
         FileInfo AddResourcePool(string sessionid, ESMResourcePoolDataSource resourcePool);
         FileInfo AddProject(string sessionId, string resourcepoolId, ESMProjectsDataSource projectsDataSource);
         /// <summary>

@@ -416,7 +416,7 @@ namespace FenvaLio
             }
             // The relative file name resolves against the process's current directory. An existing
             // file with the same project GUID is overwritten.
-            File.WriteAllText($"{Globals.ThisAddIn.Application.ActiveProject.GetGuid()}.csv",sb.ToString());
+            System.IO.File.WriteAllText($"{Globals.ThisAddIn.Application.ActiveProject.GetGuid()}.csv",sb.ToString());
         }
 
         private void loginButton_Click(object sender, RibbonControlEventArgs e)

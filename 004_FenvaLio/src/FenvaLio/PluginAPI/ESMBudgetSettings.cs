@@ -7,11 +7,5 @@ namespace FenvaLio.PluginAPI
     {
         [DataMember]
         public bool enabled { get; set; }
-
-        [DataMember]
-        public string identifier { get; set; }
-
-        [DataMember]
-        public string identifierValue { get; set; }
     }
 }

@@ -49,7 +49,7 @@ namespace Microsoft.Office.Core
         /// exposes.
         /// </summary>
         [DispId(7)]
-        object Object
+        dynamic Object
         {
             [DispId(7)]
             [MethodImpl(MethodImplOptions.InternalCall)]

@@ -38,7 +38,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(0x0B400001)]
-        object BaselineWork
+        dynamic BaselineWork
         {
             [DispId(0x0B400001)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -52,7 +52,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(0x0B400002)]
-        object ActualWork
+        dynamic ActualWork
         {
             [DispId(0x0B400002)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -70,7 +70,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// by id, not by their position in this list.
         /// </summary>
         [DispId(0x0B400004)]
-        object RemainingWork
+        dynamic RemainingWork
         {
             [DispId(0x0B400004)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -146,7 +146,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// Pass a boxed bool when writing.
         /// </summary>
         [DispId(0x0B400018)]
-        object Milestone
+        dynamic Milestone
         {
             [DispId(0x0B400018)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -592,7 +592,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// boxed bool.
         /// </summary>
         [DispId(0x0B4004FF)]
-        object Active
+        dynamic Active
         {
             [DispId(0x0B4004FF)]
             [MethodImpl(MethodImplOptions.InternalCall)]

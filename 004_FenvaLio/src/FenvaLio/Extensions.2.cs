@@ -1,0 +1,304 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using FenvaLio.PluginAPI;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.MSProject;
+using Task = Microsoft.Office.Interop.MSProject.Task;
+
+namespace FenvaLio
+{
+    public static partial class Extensions
+    {
+        /// <summary>Id of the one assignment record of a task that has actual work and no assignments.</summary>
+        public const string NoAssignmentId = "-1";
+
+        /// <summary>What MS Project shows, and takes, for a date that is not set.</summary>
+        public const string NADate = "NA";
+
+        internal const string GuidProperty = "ElvenixGuid";
+        internal const string CalendarIdProperty = "ElvenixCalendarId";
+
+        /// <summary>MS Project keeps work in minutes; Elvenix counts hours.</summary>
+        private const int MinutesPerHour = 60;
+
+        private const char TagSeparator = ';';
+
+        private static Dictionary<PjResourceTypes, string> _resourceTypes = new CompanySetting(null).ResouceTypes;
+
+        /// <summary>Takes the company's choice of how each resource type is planned.</summary>
+        public static void RegisterResouceTypes(Dictionary<PjResourceTypes, string> resourceTypes)
+        {
+            _resourceTypes = resourceTypes;
+        }
+
+        public static bool IsWork(this PjResourceTypes self) => _resourceTypes.TryGetValue(self, out var kind) && kind == "Work";
+
+        public static bool IsMaterial(this PjResourceTypes self) => _resourceTypes.TryGetValue(self, out var kind) && kind == "Material";
+
+        // Project
+
+        /// <summary>
+        /// The project's id in Elvenix, kept with the file; a file gets one the first time it is asked.
+        /// </summary>
+        public static string GetGuid(this _IProjectDoc self)
+        {
+            var guid = self.GetDocumentProperty(GuidProperty) as string;
+            if (string.IsNullOrEmpty(guid))
+            {
+                guid = Guid.NewGuid().ToString();
+                self.SetDocumentProperty(GuidProperty, guid, MsoDocProperties.msoPropertyTypeString);
+            }
+            return guid;
+        }
+
+        /// <summary>A resource pool is a file of resources that plans no tasks.</summary>
+        public static bool IsResourcePool(this _IProjectDoc self)
+        {
+            return !self.GetTasks().Any() && self.Resources.Cast<Resource>().Any(x => x != null);
+        }
+
+        /// <summary>Projects opened from Project Server are named "&lt;&gt;\Name".</summary>
+        public static bool IsEnterprise(this _IProjectDoc self)
+        {
+            return self.FullName?.StartsWith("<>") == true;
+        }
+
+        public static bool HasSharedResourcePool(this _IProjectDoc self)
+        {
+            return !string.IsNullOrEmpty(self.ResourcePoolName);
+        }
+
+        public static string GetResourcePoolName(this _IProjectDoc self)
+        {
+            return self.ResourcePoolName;
+        }
+
+        public static int GetDefaultMiltiplier(this _IProjectDoc self)
+        {
+            return MinutesPerHour;
+        }
+
+        public static IEnumerable<Task> GetTasks(this _IProjectDoc self)
+        {
+            return self.Tasks.Cast<Task>().Where(x => x != null);
+        }
+
+        public static bool UseConstrainedDates(this _IProjectDoc self, CompanySetting settings)
+        {
+            return !string.IsNullOrEmpty(settings.ConstrainedDatesStartAfterFieldName)
+                   && !string.IsNullOrEmpty(settings.ConstrainedDatesFinishBeforeFieldName);
+        }
+
+        public static string GetCalendarId(this _IProjectDoc self, CompanySetting settings)
+        {
+            return self.GetDocumentProperty(CalendarIdProperty) as string;
+        }
+
+        public static void SetCalendarById(this _IProjectDoc self, string calendarId, CompanySetting settings)
+        {
+            self.SetDocumentProperty(CalendarIdProperty, calendarId ?? "", MsoDocProperties.msoPropertyTypeString);
+        }
+
+        public static string GetProjectEnterpriseStringFieldValue(this _IProjectDoc self, string column)
+        {
+            return string.IsNullOrEmpty(column) ? null : self.ProjectSummaryTask.GetField(self.Application.FieldNameToFieldConstant(column, PjFieldType.pjProject));
+        }
+
+        public static void SetProjectEnterpriseFieldValue(this _IProjectDoc self, string value, string column)
+        {
+            if (!string.IsNullOrEmpty(column))
+                self.ProjectSummaryTask.SetField(self.Application.FieldNameToFieldConstant(column, PjFieldType.pjProject), value ?? "");
+        }
+
+        public static string[] GetProjectTags(this _IProjectDoc self, string column)
+        {
+            return SplitTags(self.GetProjectEnterpriseStringFieldValue(column));
+        }
+
+        public static void SetProjectTags(this _IProjectDoc self, string[] tags, string column)
+        {
+            self.SetProjectEnterpriseFieldValue(JoinTags(tags), column);
+        }
+
+        internal static object GetDocumentProperty(this _IProjectDoc self, string name)
+        {
+            return ((DocumentProperties)self.CustomDocumentProperties).Cast<DocumentProperty>().FirstOrDefault(x => x.Name == name)?.Value;
+        }
+
+        internal static void SetDocumentProperty(this _IProjectDoc self, string name, object value, MsoDocProperties type)
+        {
+            var properties = (DocumentProperties)self.CustomDocumentProperties;
+            var property = properties.Cast<DocumentProperty>().FirstOrDefault(x => x.Name == name);
+            if (property != null)
+                property.Value = value;
+            else
+                properties.Add(name, false, type, value);
+        }
+
+        // Task fields, by column name (a custom or enterprise field). A column the company has not
+        // named reads as empty and is not written.
+
+        public static string GetTaskStringFieldValue(this Task self, string column) => self.GetTaskEnterpriseStringFieldValue(self.Application, column);
+
+        public static void SetTaskStringFieldValue(this Task self, string value, string column) => self.SetTaskEnterpriseStringFieldValue(value, self.Application, column);
+
+        public static string GetTaskEnterpriseStringFieldValue(this Task self, Application application, string column)
+        {
+            return string.IsNullOrEmpty(column) ? null : self.GetField(application.FieldNameToFieldConstant(column));
+        }
+
+        public static void SetTaskEnterpriseStringFieldValue(this Task self, string value, Application application, string column)
+        {
+            if (!string.IsNullOrEmpty(column))
+                self.SetField(application.FieldNameToFieldConstant(column), value ?? "");
+        }
+
+        public static bool GetTaskEnterpriseBooleanFieldValue(this Task self, Application application, string column) => ParseFlag(self.GetTaskEnterpriseStringFieldValue(application, column));
+
+        public static void SetTaskEnterpriseBoolFieldValue(this Task self, bool value, Application application, string column) => self.SetTaskEnterpriseStringFieldValue(FlagText(value), application, column);
+
+        public static void SetTaskBooleanFieldValue(this Task self, bool value, string column) => self.SetTaskEnterpriseBoolFieldValue(value, self.Application, column);
+
+        public static double GetTaskDoubleFieldValue(this Task self, string column) => ParseNumber(self.GetTaskStringFieldValue(column));
+
+        public static void SetTaskDoubleFieldValue(this Task self, double value, string column) => self.SetTaskStringFieldValue(value.ToString(CultureInfo.InvariantCulture), column);
+
+        public static DateTime GetTaskDateTimeFiledValue(this Task self, string column) => ParseDate(self.GetTaskStringFieldValue(column));
+
+        public static void SetTaskDateTimeFieldValue(this Task self, DateTime value, string column) => self.SetTaskStringFieldValue(value.ToDateOrNA().ToString(), column);
+
+        public static string[] GetTaskTags(this Task self, string column) => SplitTags(self.GetTaskStringFieldValue(column));
+
+        public static void SetTaskTags(this Task self, string[] tags, string column) => self.SetTaskStringFieldValue(JoinTags(tags), column);
+
+        /// <summary>Links the predecessor unless the task already has it.</summary>
+        public static void TryLinkPredecessors(this Task self, Task predecessor, PjTaskLinkType linkType)
+        {
+            if (self.PredecessorTasks.Cast<Task>().Any(x => x != null && x.UniqueID == predecessor.UniqueID))
+                return;
+            self.LinkPredecessors(predecessor, linkType);
+        }
+
+        public static void SetBudgetInfoForTask(this Task self, ESMBudgetInfo budgetInfo, CompanySetting settings)
+        {
+            if (budgetInfo == null)
+                return;
+            self.SetTaskDoubleFieldValue(budgetInfo.total, settings.BudgetTotalFieldName);
+            self.SetTaskDoubleFieldValue(budgetInfo.remaining, settings.BudgetRemainingWorkFieldName);
+            self.SetTaskDoubleFieldValue(budgetInfo.unplanned, settings.BudgetUnplannedFieldName);
+            self.SetTaskDoubleFieldValue(budgetInfo.allocated, settings.BudgetAllocatedFieldName);
+            self.SetTaskDoubleFieldValue(budgetInfo.spent, settings.BudgetSpentFieldName);
+        }
+
+        public static bool IsBudgetTask(this Task self, CompanySetting companySettings, ESMProjectSettings projectSettings)
+        {
+            return projectSettings?.budgetSettings?.enabled == true
+                   && self.GetTaskEnterpriseBooleanFieldValue(self.Application, companySettings.TaskIsBudgetFieldName);
+        }
+
+        // Assignment fields, by column name.
+
+        public static string GetAssignmentStringFieldValue(this Assignment self, string column)
+        {
+            return string.IsNullOrEmpty(column) ? null : self.GetField(self.Task.Application.FieldNameToFieldConstant(column));
+        }
+
+        public static void SetAssignmentStringFieldValue(this Assignment self, string value, string column)
+        {
+            if (!string.IsNullOrEmpty(column))
+                self.SetField(self.Task.Application.FieldNameToFieldConstant(column), value ?? "");
+        }
+
+        public static double GetAssignmentDoubleFieldValue(this Assignment self, string column) => ParseNumber(self.GetAssignmentStringFieldValue(column));
+
+        public static void SetAssignmentDoubleFieldValue(this Assignment self, double value, string column) => self.SetAssignmentStringFieldValue(value.ToString(CultureInfo.InvariantCulture), column);
+
+        /// <summary>Assignments of resources Elvenix does not plan (neither work nor material) stay in the file only.</summary>
+        public static bool IsInternalAssignment(this Assignment self, CompanySetting settings)
+        {
+            return !self.ResourceType.IsWork() && !self.ResourceType.IsMaterial();
+        }
+
+        public static void SetSuggestedResource(this Assignment self, ResourcesHelper resourcesHelper, string id, string column)
+        {
+            var resource = string.IsNullOrEmpty(id) ? null : resourcesHelper.GetResource(id, self);
+            self.SetAssignmentStringFieldValue(resource?.Name, column);
+        }
+
+        // Budget assignments, rates and connection points follow Elvenix's rules, written with the sync.
+
+        public static IEnumerable<ESMAssignment> GetAssignmentsFromBudgetTask(this Task self, CompanySetting settings)
+        {
+            throw new NotImplementedException("Budget tasks are not written yet.");
+        }
+
+        public static IEnumerable<ESMAssignment> GetListOfAssignmentsFromBudgetTask(this ESMTask self)
+        {
+            throw new NotImplementedException("Budget tasks are not written yet.");
+        }
+
+        public static void SetBudgetInfoFromAssignment(this Assignment self, ESMAssignment assignment, CompanySetting settings)
+        {
+            throw new NotImplementedException("Budget tasks are not written yet.");
+        }
+
+        public static ESMAssignment GetESMAssignmentFromAssignment(this Assignment self, Task task, CompanySetting settings, bool cleanworklog, bool includeTimesheet)
+        {
+            throw new NotImplementedException("Sending assignments is not written yet.");
+        }
+
+        public static double GetRate(this Assignment self, CompanySetting settings)
+        {
+            throw new NotImplementedException("Material rates are not written yet.");
+        }
+
+        public static bool IsTaskConnectionPoint(this Task self, CompanySetting settings)
+        {
+            throw new NotImplementedException("Connection points are not written yet.");
+        }
+
+        // Values
+
+        /// <summary>The date, or "NA" (no date) for DateTime.MinValue.</summary>
+        public static object ToDateOrNA(this DateTime self)
+        {
+            return self == DateTime.MinValue ? (object)NADate : self;
+        }
+
+        public static object ToDateOrNA2(this DateTime self)
+        {
+            return self.ToDateOrNA();
+        }
+
+        /// <summary>
+        /// Like ToDateOrNA, but a date without a time of day takes the time of the task's finish, so
+        /// an actual finish lands at the end of the working day rather than at midnight.
+        /// </summary>
+        public static object ToDateOrNA2WithCorrectedTimestamp(this DateTime self, DateTime? finish)
+        {
+            return self != DateTime.MinValue && self.TimeOfDay == TimeSpan.Zero && finish.HasValue
+                ? self.Date + finish.Value.TimeOfDay
+                : self.ToDateOrNA();
+        }
+
+        /// <summary>Whether a step's summary id names the given outline parent (no id: the project summary task).</summary>
+        public static bool SummaryIdEqualsTo(this string self, int uniqueId)
+        {
+            return string.IsNullOrEmpty(self) ? uniqueId.ToString() == Constants.ProjectSummaryTaskId : self == uniqueId.ToString();
+        }
+
+        private static string[] SplitTags(string text) => (text ?? "").Split(new[] { TagSeparator }, StringSplitOptions.RemoveEmptyEntries);
+
+        private static string JoinTags(string[] tags) => string.Join(TagSeparator.ToString(), tags ?? new string[0]);
+
+        private static bool ParseFlag(string text) => text == "Yes" || (bool.TryParse(text, out var value) && value);
+
+        private static string FlagText(bool value) => value ? "Yes" : "No";
+
+        private static double ParseNumber(string text) => double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out var value) ? value : 0;
+
+        private static DateTime ParseDate(string text) => DateTime.TryParse(text, CultureInfo.InvariantCulture, DateTimeStyles.None, out var value) ? value : DateTime.MinValue;
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace FenvaLio
+{
+	public class SSOAuthenticationException : Exception
+	{
+		public SSOAuthenticationException(string message) : base(message)
+		{
+		}
+	}
+}

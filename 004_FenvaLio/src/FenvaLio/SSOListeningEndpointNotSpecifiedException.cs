@@ -1,0 +1,11 @@
+using System;
+
+namespace FenvaLio
+{
+	public class SSOListeningEndpointNotSpecifiedException : Exception
+	{
+		public SSOListeningEndpointNotSpecifiedException(string message) : base(message)
+		{
+		}
+	}
+}
