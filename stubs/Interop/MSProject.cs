@@ -1,13 +1,15 @@
 // Stand-in for the Microsoft Project object model (Microsoft.Office.Interop.MSProject) as an add-in
 // sees it with embedded interop types: the interfaces and enums the add-in uses, called members only.
-// MS Project itself is replaced by stubs/ProjectHost, whose managed classes implement these interfaces.
+// MS Project itself is replaced by stubs/ProjectHost, whose managed classes implement these interfaces;
+// so they carry [ComImport]/[Guid] but not [TypeIdentifier], which would hide them from the host's
+// compilation (and Mono has no type equivalence to join two copies).
 // Variants the add-in reads as numbers, dates or flags are typed dynamic, as C# sees embedded Variants.
 using System.Collections;
 using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Interop.MSProject
 {
-    [ComImport, Guid("86ce6ca7-8ff2-4d49-a7b9-cce99ac65333"), TypeIdentifier]
+    [ComImport, Guid("86ce6ca7-8ff2-4d49-a7b9-cce99ac65333")]
     public interface Application
     {
         Project ActiveProject { get; }
@@ -17,7 +19,7 @@ namespace Microsoft.Office.Interop.MSProject
         PjField FieldNameToFieldConstant(string FieldName, PjFieldType FieldType = PjFieldType.pjTask);
     }
 
-    [ComImport, Guid("7628ceea-9b34-4752-82db-c8ad72e42118"), TypeIdentifier]
+    [ComImport, Guid("7628ceea-9b34-4752-82db-c8ad72e42118")]
     public interface _IProjectDoc
     {
         Application Application { get; }
@@ -31,24 +33,24 @@ namespace Microsoft.Office.Interop.MSProject
         string ResourcePoolName { get; }
     }
 
-    [ComImport, Guid("88755797-3cad-440c-9202-26aaf5bacb31"), TypeIdentifier]
+    [ComImport, Guid("88755797-3cad-440c-9202-26aaf5bacb31")]
     public interface Project : _IProjectDoc
     {
     }
 
-    [ComImport, Guid("d1c7bd0b-7515-4fce-b040-267934a4558e"), TypeIdentifier]
+    [ComImport, Guid("d1c7bd0b-7515-4fce-b040-267934a4558e")]
     public interface Tasks : IEnumerable
     {
     }
 
-    [ComImport, Guid("8ebb6b55-5a15-453b-a365-a4d35d3b3616"), TypeIdentifier]
+    [ComImport, Guid("8ebb6b55-5a15-453b-a365-a4d35d3b3616")]
     public interface Assignments : IEnumerable
     {
         int Count { get; }
         Assignment Add([Optional] object TaskID, [Optional] object ResourceID, [Optional] object Units);
     }
 
-    [ComImport, Guid("1b78aeb6-cd1b-452c-8ba1-f411a8c5a389"), TypeIdentifier]
+    [ComImport, Guid("1b78aeb6-cd1b-452c-8ba1-f411a8c5a389")]
     public interface Assignment
     {
         int Index { get; }
@@ -69,12 +71,12 @@ namespace Microsoft.Office.Interop.MSProject
         TimeScaleValues TimeScaleData(object StartDate, object EndDate, PjAssignmentTimescaledData Type = PjAssignmentTimescaledData.pjAssignmentTimescaledWork, PjTimescaleUnit TimeScaleUnit = PjTimescaleUnit.pjTimescaleWeeks, int Count = 1);
     }
 
-    [ComImport, Guid("4e854bee-c52d-467e-b436-14ab712aedb2"), TypeIdentifier]
+    [ComImport, Guid("4e854bee-c52d-467e-b436-14ab712aedb2")]
     public interface Resources : IEnumerable
     {
     }
 
-    [ComImport, Guid("13edf025-576a-4ead-b460-8bc79479291e"), TypeIdentifier]
+    [ComImport, Guid("13edf025-576a-4ead-b460-8bc79479291e")]
     public interface Resource
     {
         int ID { get; }
@@ -83,12 +85,12 @@ namespace Microsoft.Office.Interop.MSProject
         string MaterialLabel { get; }
     }
 
-    [ComImport, Guid("d2fc76e7-0ed7-4ab4-ab10-a09b2d9591d1"), TypeIdentifier]
+    [ComImport, Guid("d2fc76e7-0ed7-4ab4-ab10-a09b2d9591d1")]
     public interface TimeScaleValues : IEnumerable
     {
     }
 
-    [ComImport, Guid("44d45b3d-1fb5-49a4-9c0e-b8273e92f05e"), TypeIdentifier]
+    [ComImport, Guid("44d45b3d-1fb5-49a4-9c0e-b8273e92f05e")]
     public interface TimeScaleValue
     {
         dynamic Value { get; set; }

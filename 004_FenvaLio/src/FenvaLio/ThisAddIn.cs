@@ -62,8 +62,7 @@ namespace FenvaLio
             var message = fault?.Detail.Message ?? exception.Message;
             if (fault != null && (fault.Detail.Code == DomainError.IncorrectTaskId || fault.Detail.Code == DomainError.UnknownStep))
             {
-                var id = Regex.Match(message ?? "", @"\d+");
-                var task = id.Success ? getTask(int.Parse(id.Value)) : null;
+                var task = int.TryParse(Regex.Match(message ?? "", @"\d+").Value, out var id) ? getTask(id) : null;
                 if (task != null)
                     message += $"{Environment.NewLine}Task {task.ID}: {task.Name}";
             }

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 
 namespace Microsoft.Office.Core
 {
-    [TypeIdentifier]
     [Guid("2DF8D04D-5BFA-101B-BDE5-00AA0044DE52")]
     [ComImport]
     public interface DocumentProperties : IEnumerable

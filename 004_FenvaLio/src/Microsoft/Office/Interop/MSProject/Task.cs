@@ -6,14 +6,13 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.MSProject
 {
     /// <summary>
-    /// The GUID and the [TypeIdentifier] attribute tie this local declaration to the scheduling
-    /// application's own Task type, so instances from the host can be cast to it. If the GUID
-    /// changes, that equivalence is lost and the cast fails at run time.
+    /// The GUID ties this local declaration to the scheduling application's own Task type. It has no
+    /// [TypeIdentifier], so the host stand-in (stubs/ProjectHost) can implement this very type: the
+    /// compiler hides embedded types from other assemblies and Mono has no type equivalence.
     /// </summary>
     [ComImport]
     [Guid("000C0C3F-0000-0000-C000-000000000046")]
     [DefaultMember("UniqueID")]
-    [TypeIdentifier]
     public interface Task
     {
         /// <summary>
