@@ -10,19 +10,19 @@ namespace FenvaLio
     public class ApiHandlerSelector
     {
         private IApiHandler _apiHandler;
+        private string _endpoint;
 
-        public string Endpoint { get; private set; }
         public PublicSettings PublicSettings { get; private set; }
         public bool UseInternalCertificate { get; set; }
 
         public void ReadConfig(string endpoint)
         {
-            Endpoint = endpoint;
+            _endpoint = endpoint;
         }
 
         public IApiHandler GetApiHandler()
         {
-            return _apiHandler ?? throw new InvalidOperationException($"No Elvenix connection for endpoint '{Endpoint}'.");
+            return _apiHandler ?? throw new InvalidOperationException($"No Elvenix connection for endpoint '{_endpoint}'.");
         }
 
         public bool IsSSOEnabled()
