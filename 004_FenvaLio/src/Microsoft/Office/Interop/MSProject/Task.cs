@@ -6,14 +6,13 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.MSProject
 {
     /// <summary>
-    /// The GUID and the [TypeIdentifier] attribute tie this local declaration to the scheduling
-    /// application's own Task type, so instances from the host can be cast to it. If the GUID
-    /// changes, that equivalence is lost and the cast fails at run time.
+    /// The GUID ties this local declaration to the scheduling application's own Task type. It has no
+    /// [TypeIdentifier], so the host stand-in (stubs/ProjectHost) can implement this very type: the
+    /// compiler hides embedded types from other assemblies and Mono has no type equivalence.
     /// </summary>
     [ComImport]
     [Guid("000C0C3F-0000-0000-C000-000000000046")]
     [DefaultMember("UniqueID")]
-    [TypeIdentifier]
     public interface Task
     {
         /// <summary>
@@ -38,7 +37,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(0x0B400001)]
-        object BaselineWork
+        dynamic BaselineWork
         {
             [DispId(0x0B400001)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -52,7 +51,7 @@ namespace Microsoft.Office.Interop.MSProject
         }
 
         [DispId(0x0B400002)]
-        object ActualWork
+        dynamic ActualWork
         {
             [DispId(0x0B400002)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -70,7 +69,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// by id, not by their position in this list.
         /// </summary>
         [DispId(0x0B400004)]
-        object RemainingWork
+        dynamic RemainingWork
         {
             [DispId(0x0B400004)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -146,7 +145,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// Pass a boxed bool when writing.
         /// </summary>
         [DispId(0x0B400018)]
-        object Milestone
+        dynamic Milestone
         {
             [DispId(0x0B400018)]
             [MethodImpl(MethodImplOptions.InternalCall)]
@@ -592,7 +591,7 @@ namespace Microsoft.Office.Interop.MSProject
         /// boxed bool.
         /// </summary>
         [DispId(0x0B4004FF)]
-        object Active
+        dynamic Active
         {
             [DispId(0x0B4004FF)]
             [MethodImpl(MethodImplOptions.InternalCall)]
