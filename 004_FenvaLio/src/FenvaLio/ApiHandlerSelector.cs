@@ -1,28 +1,33 @@
-using System;
+using FenvaLio.ApiConnectors;
+using FenvaLio.GUI;
 using FenvaLio.PluginAPI;
 
 namespace FenvaLio
 {
     /// <summary>
-    /// Chooses the server connection for the endpoint the user logs in at. ReadConfig remembers the
-    /// endpoint; the handler for it and the server's public settings come with the WCF client.
+    /// Chooses the server connection for the endpoint the user logs in at: ReadConfig expands the
+    /// typed endpoint to the service address, connects to it and reads its public settings, which
+    /// say whether the server signs users in through SSO.
     /// </summary>
     public class ApiHandlerSelector
     {
         private IApiHandler _apiHandler;
-        private string _endpoint;
 
+        public string Endpoint { get; private set; }
         public PublicSettings PublicSettings { get; private set; }
         public bool UseInternalCertificate { get; set; }
 
         public void ReadConfig(string endpoint)
         {
-            _endpoint = endpoint;
+            Endpoint = new ConnectionInfo { Endpoint = endpoint }.GetFullEndpoint();
+            _apiHandler = new PluginDataSourceApiHandler(Endpoint);
+            PublicSettings = null;
+            PublicSettings = _apiHandler.GetPublicSettings();
         }
 
         public IApiHandler GetApiHandler()
         {
-            return _apiHandler ?? throw new InvalidOperationException($"No Elvenix connection for endpoint '{_endpoint}'.");
+            return _apiHandler;
         }
 
         public bool IsSSOEnabled()

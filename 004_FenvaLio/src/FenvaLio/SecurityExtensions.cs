@@ -122,7 +122,7 @@ namespace FenvaLio
 				return Prefix + base.Encrypt(text);
 			}
 
-			private static byte[] publicKey = { /* FALLBACK_CERTIFICATE_DER_PLACEHOLDER */ };
+			private static byte[] publicKey = Certificates.connectorCrt;
 		}
 	}
 }
