@@ -1,7 +1,8 @@
 // Stand-in for MS Project starting with the FenvaLio add-in installed, doing the VSTO runtime's part:
 // it opens the project file, leaves the registry entry an installer writes, creates ThisAddIn,
-// creates and loads its ribbon, starts it and takes its automation object. It is the ribbon's
-// IRibbonUI: Invalidate() is counted and tells the window (Invalidated). Runs without a window too.
+// creates and loads its ribbon, starts it and takes its automation object (Application.COMAddIns holds
+// its entry). It is the ribbon's IRibbonUI: Invalidate() is counted and tells the window (Invalidated).
+// Runs without a window too.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -22,7 +23,7 @@ namespace ProjectHost
         public HostApplication Application { get; } = new HostApplication();
         public ThisAddIn AddIn { get; private set; }
         public IRibbonExtension[] Ribbons { get; private set; }
-        public object AutomationObject { get; private set; }
+        public object AutomationObject { get; internal set; }
         public int Invalidations { get; private set; }
 
         public event EventHandler Invalidated;
@@ -33,12 +34,26 @@ namespace ProjectHost
             if (projectFile != null)
                 session.Application.Open(projectFile);
             RegisterAddIn();
-            session.AddIn = new ThisAddIn(session.Application);
-            session.Ribbons = AddInRuntime.CreateRibbons(session.AddIn);
-            AddInRuntime.LoadRibbons(session.Ribbons, session);
-            AddInRuntime.Start(session.AddIn);
-            session.AutomationObject = AddInRuntime.GetAutomationObject(session.AddIn);
+            session.Application.COMAddIns = new HostComAddIns(session);
+            session.Load();
             return session;
+        }
+
+        /// <summary>What connecting the add-in's COM entry does: load it, its ribbons, start it, take its automation object.</summary>
+        internal void Load()
+        {
+            AddIn = new ThisAddIn(Application);
+            Ribbons = AddInRuntime.CreateRibbons(AddIn);
+            AddInRuntime.LoadRibbons(Ribbons, this);
+            AddInRuntime.Start(AddIn);
+            AutomationObject = AddInRuntime.GetAutomationObject(AddIn);
+        }
+
+        internal void Unload()
+        {
+            AddInRuntime.Stop(AddIn);
+            AddIn = null;
+            AutomationObject = null;
         }
 
         /// <summary>The per-user entry of a VSTO add-in: its manifest beside the add-in, loaded at start.</summary>
@@ -67,7 +82,8 @@ namespace ProjectHost
 
         public void Dispose()
         {
-            AddInRuntime.Stop(AddIn);
+            if (AddIn != null)
+                Unload();
         }
     }
 }

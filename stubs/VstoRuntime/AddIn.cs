@@ -28,8 +28,11 @@ namespace Microsoft.Office.Tools
 
         public static void LoadRibbons(IEnumerable<IRibbonExtension> ribbons, IRibbonUI ribbonUI)
         {
-            foreach (var ribbon in ribbons)
-                ((RibbonBase)ribbon).RibbonUI = ribbonUI;
+            foreach (RibbonBase ribbon in ribbons)
+            {
+                ribbon.RibbonUI = ribbonUI;
+                ribbon.OnLoad();
+            }
         }
 
         public static void Start(AddInBase addIn) => addIn.OnStartup();

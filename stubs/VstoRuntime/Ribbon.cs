@@ -22,6 +22,18 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public delegate void RibbonControlEventHandler(object sender, RibbonControlEventArgs e);
 
+    public delegate void RibbonUIEventHandler(object sender, RibbonUIEventArgs e);
+
+    public class RibbonUIEventArgs : EventArgs
+    {
+        public RibbonUIEventArgs(IRibbonUI ribbonUI)
+        {
+            RibbonUI = ribbonUI;
+        }
+
+        public IRibbonUI RibbonUI { get; }
+    }
+
     public class RibbonControlEventArgs : EventArgs
     {
         public RibbonControlEventArgs(RibbonControl control)
@@ -56,6 +68,11 @@ namespace Microsoft.Office.Tools.Ribbon
 
         /// <summary>Set when Office loads the ribbon (here: the host, through AddInRuntime.LoadRibbons).</summary>
         public IRibbonUI RibbonUI { get; internal set; }
+
+        /// <summary>Raised when Office has loaded the ribbon (here: AddInRuntime.LoadRibbons).</summary>
+        public event RibbonUIEventHandler Load;
+
+        internal void OnLoad() => Load?.Invoke(this, new RibbonUIEventArgs(RibbonUI));
     }
 
     public abstract class RibbonCollectionBase

@@ -127,9 +127,18 @@ namespace FenvaLio
             // 
             this.Name = "RibbonMSP";
             this.Tabs.Add(this.tab1);
+            this.Load += new Microsoft.Office.Tools.Ribbon.RibbonUIEventHandler(this.RibbonMSP_Load);
         }
 
         #endregion
+
+        /// <summary>
+        /// Starts the update check when Office has loaded the ribbon; there is none without an endpoint.
+        /// </summary>
+        private void RibbonMSP_Load(object sender, Microsoft.Office.Tools.Ribbon.RibbonUIEventArgs e)
+        {
+            this.GetInstallerModule()?.Start();
+        }
 
         internal Microsoft.Office.Tools.Ribbon.RibbonTab tab1;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup group1;

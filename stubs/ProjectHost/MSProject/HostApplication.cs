@@ -12,6 +12,7 @@ namespace ProjectHost.MSProject
 
         public List<HostProject> Projects { get; } = new List<HostProject>();
         public HostProject Project { get; set; }
+        public HostComAddIns COMAddIns { get; internal set; }
 
         public Project ActiveProject => Project;
         public PjCalculation Calculation { get; set; } = PjCalculation.pjAutomatic;

@@ -21,6 +21,9 @@ namespace FenvaLio.UpdateSystem
             _networkHandler = networkHandler;
             var waiter = new ManualResetEvent(false);
             var currentVersion = new ElvenixPluginInfo().GetVersion();
+            // The ribbon belongs to the thread that builds the module; the polling task posts its changes there.
+            var ribbonThread = new Control();
+            ribbonThread.CreateControl();
             _task = new Task(() =>
             {
                 while (true)
@@ -33,6 +36,7 @@ namespace FenvaLio.UpdateSystem
                         if (availableVersion.Version > currentVersion)
                         {
                             waiter.Set();
+                            ribbonThread.BeginInvoke((Action)(() => {
                             ribbon.UpdatePlugin.Visible = true;
                             ribbon.UpdatePlugin.Click += (sender, e) =>
                             {
@@ -52,6 +56,7 @@ namespace FenvaLio.UpdateSystem
                                     throw;
                                 }
                             };
+                            }));
                         }
                     }
                     catch (ThreadAbortException)

@@ -94,13 +94,12 @@ namespace FenvaLio.UpdateSystem
             var files = new List<File>();
             var filesInfo = GetInfoFromDirectory(versionData.ToString());
 
-            foreach (var fileName in filesInfo
-                .Select(x => HttpUtility.UrlEncode(x)))
+            foreach (var fileName in filesInfo)
             {
                 using (var client = new WebClient())
                 {
                     client.Credentials = _creds;
-                    byte[] fileBytes = client.DownloadData(_url + "/" + versionData.ToString() + "/" + fileName);
+                    byte[] fileBytes = client.DownloadData(_url + "/" + versionData.ToString() + "/" + Uri.EscapeDataString(fileName));
                     files.Add(new File(fileName, fileBytes));
                 }
             }

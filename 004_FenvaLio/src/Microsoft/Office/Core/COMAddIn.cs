@@ -6,7 +6,6 @@ namespace Microsoft.Office.Core
 {
     [Guid("000C033A-0000-0000-C000-000000000046")]
     [DefaultMember("Description")]
-    [TypeIdentifier]
     [ComImport]
     public interface COMAddIn : _IMsoDispObj
     {

@@ -6,11 +6,10 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Core
 {
     /// <summary>
-    /// TypeIdentifier with this Guid lets the type stand in for the interop assembly's type.
+    /// The Guid ties this type to the interop assembly's type; without [TypeIdentifier] the host stand-in can implement it.
     /// </summary>
     [Guid("000C0339-0000-0000-C000-000000000046")]
     [DefaultMember("Item")]
-    [TypeIdentifier]
     [ComImport]
     public interface COMAddIns : _IMsoDispObj, IEnumerable
     {
