@@ -31,6 +31,7 @@ namespace Enterprise.Tests
     public sealed class UpdateTests : IDisposable
     {
         private const string Msi = "FenvaLio Setup.msi";
+        private readonly bool _hadKey = Registry.CurrentUser.OpenSubKey(@"Software\Elvenix") != null;
         private readonly object _endpoint;
         private readonly MemoryAppender _log = new MemoryAppender();
         private readonly List<string> _served = new List<string>();
@@ -55,9 +56,13 @@ namespace Enterprise.Tests
                 _server.WaitForExit();
             }
             ((Hierarchy)LogManager.GetRepository(typeof(InstallerModule).Assembly)).Root.RemoveAppender(_log);
-            using (var key = Registry.CurrentUser.CreateSubKey(@"Software\Elvenix"))
-                if (_endpoint == null) key.DeleteValue("EndpointAddress", false);
-                else key.SetValue("EndpointAddress", _endpoint);
+            // InstanceHandler needs both of its values wherever the key exists.
+            if (!_hadKey)
+                Registry.CurrentUser.DeleteSubKeyTree(@"Software\Elvenix", false);
+            else
+                using (var key = Registry.CurrentUser.CreateSubKey(@"Software\Elvenix"))
+                    if (_endpoint == null) key.DeleteValue("EndpointAddress", false);
+                    else key.SetValue("EndpointAddress", _endpoint);
             Directory.Delete(_folder, true);
         }
 
@@ -146,7 +151,7 @@ namespace Enterprise.Tests
         }
 
         /// <summary>
-        /// The add-in hands VbaApi to the runtime as its COMAddIn.Object, which has no GetPath, so the path comes
+        /// The add-in hands VbaApi to the runtime as its COMAddIn.Object, which has neither GetVersion nor GetPath, so the path comes
         /// from the add-in's registry entry.
         /// </summary>
         [Fact]
@@ -164,11 +169,16 @@ namespace Enterprise.Tests
                 Assert.NotNull(session.AddIn);
             }
         }
+    }
 
+    /// <summary>Nothing in the add-in opens ImportForm; here it opens over the host's project with the only repository there is.</summary>
+    [Collection("AddIn")]
+    public class ImportDialogTests
+    {
         [Fact]
         public void ImportForm_ShowsTheProjectAndPoolAndCancelCloses()
         {
-            var file = Path.Combine(_folder, "Plan.project.json");
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".project.json");
             File.WriteAllText(file, "{ \"ResourcePoolName\": \"\\\\\\\\fileserver\\\\pools\\\\Team.mpp\" }");
             var application = new HostApplication();
             application.Open(file);
@@ -185,6 +195,7 @@ namespace Enterprise.Tests
                 Assert.Equal(DialogResult.Cancel, form.ShowDialog());
                 Assert.Equal(new[] { file, @"\\fileserver\pools\Team.mpp", "Resource pool won't be imported.", "Project already present.", "False False", "True False" }, shown);
             }
+            File.Delete(file);
         }
     }
 }
