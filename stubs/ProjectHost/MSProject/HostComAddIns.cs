@@ -13,7 +13,7 @@ namespace ProjectHost.MSProject
     public class HostComAddIns : COMAddIns
     {
         private readonly HostComAddIn _addIn;
-        private readonly List<COMAddIn> _registered = new List<COMAddIn>();
+        private readonly List<HostComAddIn> _registered = new List<HostComAddIn>();
 
         public HostComAddIns(AddInSession session)
         {
@@ -25,7 +25,7 @@ namespace ProjectHost.MSProject
         public COMAddIn Item(ref object Index)
         {
             var name = Index as string;
-            return name == null ? _registered[Convert.ToInt32(Index) - 1] : _registered.First(x => ((HostComAddIn)x).ProgId.Equals(name, StringComparison.OrdinalIgnoreCase));
+            return name == null ? _registered[Convert.ToInt32(Index) - 1] : _registered.First(x => x.ProgId.Equals(name, StringComparison.OrdinalIgnoreCase));
         }
 
         /// <summary>Reads the add-in's registration again, as Office reads the Addins keys.</summary>
