@@ -150,12 +150,8 @@ namespace Enterprise.Tests
             }
         }
 
-        /// <summary>
-        /// The add-in hands VbaApi to the runtime as its COMAddIn.Object, which has neither GetVersion nor GetPath, so the path comes
-        /// from the add-in's registry entry.
-        /// </summary>
         [Fact]
-        public void ExternalPlugin_FindsTheAddinFolderAndReloadsTheAddin()
+        public void ExternalPlugin_ReadsVersionAndPathThroughTheComObjectAndReloadsTheAddin()
         {
             using (var session = AddInSession.Start(null))
             {
@@ -163,6 +159,7 @@ namespace Enterprise.Tests
                 var plugin = new ExternalPlugin(session.Application.COMAddIns.Item(ref progId), session.Application.COMAddIns);
                 var loaded = session.AddIn;
 
+                Assert.Equal(typeof(ThisAddIn).Assembly.GetName().Version, plugin.Version);
                 Assert.Equal(Path.GetDirectoryName(typeof(ThisAddIn).Assembly.Location), plugin.Path);
                 plugin.Reload();
                 Assert.NotSame(loaded, session.AddIn);

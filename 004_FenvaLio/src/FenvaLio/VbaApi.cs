@@ -11,7 +11,7 @@ namespace FenvaLio
 {
     [ComVisible(true)]
     [ClassInterface(ClassInterfaceType.None)]
-    public class VbaApi
+    public class VbaApi : ElvenixPluginInfo
     {
         private readonly Func<PluginModel> _pluginModelProvider;
 
