@@ -13,9 +13,11 @@ namespace Microsoft.Office.Interop.MSProject
     public interface Application
     {
         Project ActiveProject { get; }
+        Projects Projects { get; }
         PjCalculation Calculation { get; set; }
         void CalculateProject();
         void FileSave();
+        bool FileOpenEx([Optional] object Name, [Optional] object ReadOnly);
         PjField FieldNameToFieldConstant(string FieldName, PjFieldType FieldType = PjFieldType.pjTask);
     }
 
@@ -31,6 +33,8 @@ namespace Microsoft.Office.Interop.MSProject
         dynamic ProjectFinish { get; }
         object CustomDocumentProperties { get; }
         string ResourcePoolName { get; }
+        bool ReadOnly { get; }
+        void Activate();
     }
 
     [ComImport, Guid("88755797-3cad-440c-9202-26aaf5bacb31")]
@@ -40,6 +44,12 @@ namespace Microsoft.Office.Interop.MSProject
 
     [ComImport, Guid("d1c7bd0b-7515-4fce-b040-267934a4558e")]
     public interface Tasks : IEnumerable
+    {
+        Task Add([Optional] object Name, [Optional] object Before);
+    }
+
+    [ComImport, Guid("0c5a3a3e-2f1e-4f8e-9d57-3f0b6f1f4b21")]
+    public interface Projects : IEnumerable
     {
     }
 

@@ -39,6 +39,8 @@ namespace FenvaLio
         public string BudgetUnplannedFieldName => Text(nameof(BudgetUnplannedFieldName));
         public string ConstrainedDatesStartAfterFieldName => Text(nameof(ConstrainedDatesStartAfterFieldName));
         public string ConstrainedDatesFinishBeforeFieldName => Text(nameof(ConstrainedDatesFinishBeforeFieldName));
+        /// <summary>Assignment column with Elvenix's quantity per MS Project unit of a material.</summary>
+        public string MaterialRateFieldName => Text(nameof(MaterialRateFieldName));
         public string ProjectAttributesColumnName => Text(nameof(ProjectAttributesColumnName));
         public string ProjectBookingIdColumnName => Text(nameof(ProjectBookingIdColumnName));
         public string ProjectGroupIdColumnName => Text(nameof(ProjectGroupIdColumnName));
@@ -49,6 +51,8 @@ namespace FenvaLio
         public string TaskAttributesFieldName => Text(nameof(TaskAttributesFieldName));
         public string TaskBookingIdFieldName => Text(nameof(TaskBookingIdFieldName));
         public string TaskIsBudgetFieldName => Text(nameof(TaskIsBudgetFieldName));
+        /// <summary>Flag column of tasks whose plan another project owns (connection points).</summary>
+        public string TaskIsConnectionPointFieldName => Text(nameof(TaskIsConnectionPointFieldName));
         public string TaskLocationAttributeFieldName => Text(nameof(TaskLocationAttributeFieldName));
         public string TaskNTS_TSFieldName => Text(nameof(TaskNTS_TSFieldName));
         public string TaskTagsFieldName => Text(nameof(TaskTagsFieldName));

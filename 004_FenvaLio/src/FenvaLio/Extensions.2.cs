@@ -227,36 +227,168 @@ namespace FenvaLio
             self.SetAssignmentStringFieldValue(resource?.Name, column);
         }
 
-        // Budget assignments, rates and connection points follow Elvenix's rules, written with the sync.
+        // Budget tasks, rates and connection points
 
+        /// <summary>
+        /// A budget task plans its budget, not resources: it goes to Elvenix as the one record of a
+        /// task without assignments, holding the budget columns (spent as actual, remaining as
+        /// remaining work, total as baseline).
+        /// </summary>
         public static IEnumerable<ESMAssignment> GetAssignmentsFromBudgetTask(this Task self, CompanySetting settings)
         {
-            throw new NotImplementedException("Budget tasks are not written yet.");
+            return new[]
+            {
+                new ESMAssignment
+                {
+                    id = NoAssignmentId,
+                    resourceId = "",
+                    actualWork = self.GetTaskDoubleFieldValue(settings.BudgetSpentFieldName),
+                    remainingWork = self.GetTaskDoubleFieldValue(settings.BudgetRemainingWorkFieldName),
+                    baselineWork = self.GetTaskDoubleFieldValue(settings.BudgetTotalFieldName),
+                    assignmentUnits = 1,
+                }
+            };
         }
 
+        /// <summary>The budget of a budget step as the one unassigned record its task plans in MS Project.</summary>
         public static IEnumerable<ESMAssignment> GetListOfAssignmentsFromBudgetTask(this ESMTask self)
         {
-            throw new NotImplementedException("Budget tasks are not written yet.");
+            return new[]
+            {
+                new ESMAssignment
+                {
+                    id = NoAssignmentId,
+                    resourceId = "",
+                    actualWork = self.budgetInfo?.spent ?? 0,
+                    remainingWork = self.budgetInfo?.remaining ?? 0,
+                    baselineWork = self.budgetInfo?.total ?? 0,
+                    assignmentUnits = 1,
+                }
+            };
         }
 
+        /// <summary>The part of a budget an assignment takes: its spent, remaining and allocated (both) work.</summary>
         public static void SetBudgetInfoFromAssignment(this Assignment self, ESMAssignment assignment, CompanySetting settings)
         {
-            throw new NotImplementedException("Budget tasks are not written yet.");
+            self.SetAssignmentDoubleFieldValue(assignment.actualWork, settings.BudgetSpentFieldName);
+            self.SetAssignmentDoubleFieldValue(assignment.remainingWork, settings.BudgetRemainingWorkFieldName);
+            self.SetAssignmentDoubleFieldValue(assignment.actualWork + assignment.remainingWork, settings.BudgetAllocatedFieldName);
         }
 
+        /// <summary>
+        /// An assignment as Elvenix counts it: work in hours, a material in Elvenix's quantity (MS
+        /// Project's units times the rate), with its actual work per day where asked.
+        /// </summary>
         public static ESMAssignment GetESMAssignmentFromAssignment(this Assignment self, Task task, CompanySetting settings, bool cleanworklog, bool includeTimesheet)
         {
-            throw new NotImplementedException("Sending assignments is not written yet.");
+            var rate = self.ResourceType.IsMaterial() ? self.GetRate(settings) : 1;
+            Func<double, double> amount = x => self.ResourceType.IsMaterial() ? x * rate : x.ConvertToWork();
+            return new ESMAssignment
+            {
+                id = self.UniqueID.ToString(),
+                resourceId = self.ResourceID.ToString(),
+                actualWork = amount(self.GetActualWork()),
+                remainingWork = amount(self.GetRemainingWork()),
+                assignmentUnits = Convert.ToDouble(self.Units),
+                hid = self.GetAssignmentStringFieldValue(settings.BudgetHidFieldName),
+                relatedBudgetHid = self.GetAssignmentStringFieldValue(settings.BudgetRelatedHidFieldName),
+                timesheet = includeTimesheet ? self.GetTimesheet(cleanworklog, (decimal)rate) : null,
+            };
         }
 
+        /// <summary>Elvenix's quantity for one MS Project unit of a material (the rate column; 1 where it holds none).</summary>
         public static double GetRate(this Assignment self, CompanySetting settings)
         {
-            throw new NotImplementedException("Material rates are not written yet.");
+            var rate = self.GetAssignmentDoubleFieldValue(settings.MaterialRateFieldName);
+            return rate > 0 ? rate : 1;
         }
 
+        /// <summary>A task flagged as a connection point: another project owns its plan.</summary>
         public static bool IsTaskConnectionPoint(this Task self, CompanySetting settings)
         {
-            throw new NotImplementedException("Connection points are not written yet.");
+            return self.GetTaskEnterpriseBooleanFieldValue(self.Application, settings.TaskIsConnectionPointFieldName);
+        }
+
+        // The open project as Elvenix takes it
+
+        public static ESMProjectsDataSource GetProjectDataSource(this Project self, CompanySetting settings, ESMProjectSettings projectSettings)
+        {
+            var id = self.GetGuid();
+            return new ESMProjectsDataSource
+            {
+                id = id,
+                name = self.Name,
+                parameters = self.GetDataSourceParameters(),
+                project = new ESMProject
+                {
+                    id = id,
+                    name = self.Name,
+                    bookingId = self.GetProjectEnterpriseStringFieldValue(settings.ProjectBookingIdColumnName),
+                    tags = self.GetProjectTags(settings.ProjectTagsColumnName),
+                    attributes = self.GetProjectEnterpriseStringFieldValue(settings.ProjectAttributesColumnName),
+                    projectType = self.GetProjectEnterpriseStringFieldValue(settings.ProjectTypeColumnName),
+                    sapInternalProjectType = self.GetProjectEnterpriseStringFieldValue(settings.SAPInternalProjectTypeColumnName),
+                    calendarId = self.GetCalendarId(settings),
+                    groupId = self.GetProjectEnterpriseStringFieldValue(settings.ProjectGroupIdColumnName),
+                    steps = self.GetTasks().Select(x => x.GetStep(settings, projectSettings, self.UseConstrainedDates(settings))).ToArray(),
+                },
+            };
+        }
+
+        /// <summary>The resources of the file: a resource pool, or a project's own resources (its internal pool, of the project's id).</summary>
+        public static ESMResourcePoolDataSource GetResourcePoolDataSource(this _IProjectDoc self)
+        {
+            return new ESMResourcePoolDataSource
+            {
+                id = self.GetGuid(),
+                name = self.Name,
+                parameters = self.GetDataSourceParameters(),
+                resources = self.Resources.Cast<Resource>().Where(x => x != null).Select(x => new ESMResource { id = x.ID.ToString(), name = x.Name }).ToArray(),
+            };
+        }
+
+        private static ESMDataSourceParameters GetDataSourceParameters(this _IProjectDoc self)
+        {
+            return new ESMDataSourceParameters { type = self.IsEnterprise() ? ExternalDataSourceType.EPM : ExternalDataSourceType.MSP, connection = self.FullName };
+        }
+
+        /// <summary>
+        /// A task as a step: a summary, a milestone or a task with its assignments; its summary is its
+        /// outline parent (none at the top level), its links its predecessors.
+        /// </summary>
+        private static ESMStep GetStep(this Task self, CompanySetting settings, ESMProjectSettings projectSettings, bool useConstrainedDates)
+        {
+            Func<string, DateTime> constrained = x => useConstrainedDates ? self.GetTaskDateTimeFiledValue(x) : DateTime.MinValue;
+            ESMStep step;
+            if (true.Equals(self.Summary))
+                step = new ESMSummary { startAfter = constrained(settings.ConstrainedDatesStartAfterFieldName), finishBefore = constrained(settings.ConstrainedDatesFinishBeforeFieldName) };
+            else if (true.Equals(self.Milestone))
+                step = new ESMMilestone { deadline = self.Deadline as DateTime? ?? DateTime.MinValue };
+            else
+                step = new ESMTask
+                {
+                    assignments = self.GetAssignmentsFromTask(settings, projectSettings, includeTimesheet: true).ToArray(),
+                    isBudget = self.IsBudgetTask(settings, projectSettings),
+                    actualStart = self.ActualStart as DateTime? ?? DateTime.MinValue,
+                    actualFinished = self.ActualFinish as DateTime? ?? DateTime.MinValue,
+                    startAfter = constrained(settings.ConstrainedDatesStartAfterFieldName),
+                    finishBefore = constrained(settings.ConstrainedDatesFinishBeforeFieldName),
+                };
+            var parent = self.OutlineParent?.UniqueID.ToString();
+            step.id = self.UniqueID.ToString();
+            step.summaryId = parent == Constants.ProjectSummaryTaskId ? null : parent;
+            step.name = self.Name;
+            step.notes = self.Notes;
+            step.hyperlink = self.HyperlinkAddress;
+            step.skills = settings.SupportSkills ? self.Text20 : null;
+            step.bookingId = self.GetTaskStringFieldValue(settings.TaskBookingIdFieldName);
+            step.tags = self.GetTaskTags(settings.TaskTagsFieldName);
+            step.attributes = self.GetTaskStringFieldValue(settings.TaskAttributesFieldName);
+            step.locationAttribute = self.GetTaskStringFieldValue(settings.TaskLocationAttributeFieldName);
+            step.nts_ts = self.GetTaskStringFieldValue(settings.TaskNTS_TSFieldName);
+            step.stepLinks = new TaskWrapper(self, null).GetRawPredecessors()
+                .Select(x => new ESMStepLink { stepId = x.Item1, type = (ESMLinkType)Enum.Parse(typeof(ESMLinkType), x.Item2) }).ToArray();
+            return step;
         }
 
         // Values

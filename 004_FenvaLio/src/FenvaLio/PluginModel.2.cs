@@ -88,7 +88,7 @@ namespace FenvaLio
                 }
 
                 int reassignedResources = 0;
-                var addedStepIds = AddNewSteps(projects, changes.Values.First().newSteps, rHelper, ucltAssignments);
+                var addedStepIds = AddNewSteps(projects, updates.newSteps, rHelper, ucltAssignments);
 
                 // The tasks collection can hold null entries, such as blank rows, so they are
                 // filtered out before keying by UniqueID.
@@ -98,7 +98,7 @@ namespace FenvaLio
 
                 if (Enumerable.Any(addedStepIds))
                 {
-                    _apiHandler.UpdateTaskIds(User.SessionId, _application.ActiveProject.GetGuid(), _application.ActiveProject.GetGuid(), addedStepIds.ToArray() );
+                    _apiHandler.UpdateTaskIds(User.SessionId, projectsUid, projectsUid, addedStepIds.ToArray() );
                     // The returned pairs are inverted so that step links and summary references
                     // holding the value side are rewritten to the key side before any linking or
                     // moving runs.
@@ -156,8 +156,8 @@ namespace FenvaLio
                         var addedAssignIDsCP = AddNewAssignments(step.vc, nonExistingAssignmentsCP, rHelper, false, ucltAssignments);
                         if (addedAssignIDsCP.Any())
                         {
-                            _apiHandler.UpdateAssignmentIds(User.SessionId, _application.ActiveProject.GetGuid(),
-                                _application.ActiveProject.GetGuid(), step.system.id,
+                            _apiHandler.UpdateAssignmentIds(User.SessionId, projectsUid,
+                                projectsUid, step.system.id,
                                 addedAssignIDsCP.Select(x => new KeyValuePair<string, string>(x.OldId, x.NewId)).ToArray());
                         }
                         continue;
@@ -224,8 +224,8 @@ namespace FenvaLio
                     var addedAssignIDs = AddNewAssignments(step.vc, nonExistingAssignments, rHelper, false, ucltAssignments);
                     if (addedAssignIDs.Any())
                     {
-                        _apiHandler.UpdateAssignmentIds(User.SessionId, _application.ActiveProject.GetGuid(),
-                            _application.ActiveProject.GetGuid(), step.system.id,
+                        _apiHandler.UpdateAssignmentIds(User.SessionId, projectsUid,
+                            projectsUid, step.system.id,
                             addedAssignIDs.Select(x => new KeyValuePair<string, string>(x.OldId, x.NewId)).ToArray());
                     }
 
@@ -303,12 +303,12 @@ namespace FenvaLio
                                 else
                                 {
                                     // If the resource type differs, the assignment is deleted and
-                                    // added again under the same id, with units, work and budget
+                                    // added again to the same task, with units, work and budget
                                     // fields written afresh for the new type.
                                     realAssignmets[assignment.id].Delete();
                                     // tempRes holds the task because the assignment that owned it
                                     // has just been deleted.
-                                    var tempAssignment = rHelper.TrySetResource(res => tempRes.Assignments.Add(assignment.id, res.ID, Type.Missing), ref res_eff);
+                                    var tempAssignment = rHelper.TrySetResource(res => tempRes.Assignments.Add(tempRes.ID, res.ID, Type.Missing), ref res_eff);
                                     if (res_eff.Type.IsMaterial())
                                     {
                                         if (Settings.SetAssignmentUnitsForMaterialEnabled)
@@ -556,7 +556,7 @@ namespace FenvaLio
                             if (changedId.Any())
                             {
                                 tasksMap = projects.Tasks.Cast<Task>().Where(x => x != null).ToDictionary(x => x.UniqueID.ToString(), x => x);
-                                _apiHandler.ReplaceIdForStep(User.SessionId, _application.ActiveProject.GetGuid(), _application.ActiveProject.GetGuid(), changedId.ToArray());
+                                _apiHandler.ReplaceIdForStep(User.SessionId, projectsUid, projectsUid, changedId.ToArray());
                                 var changedStepId = changedId.ToDictionary(x => x.Value, x => x.Key);
                                 foreach (var pair in changedStepId)
                                 {

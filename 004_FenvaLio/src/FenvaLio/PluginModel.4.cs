@@ -2,10 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using FenvaLio.PluginAPI;
 using log4net;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.MSProject;
+using FileInfo = FenvaLio.PluginAPI.FileInfo;
 using Task = Microsoft.Office.Interop.MSProject.Task;
 
 namespace FenvaLio
@@ -89,52 +91,299 @@ namespace FenvaLio
             task.Name = name ?? string.Empty;
         }
 
-        // Members below carry the add, push, pull and sync with the Elvenix server and are written
-        // with that work; until then they say so.
-
+        /// <summary>
+        /// Sends the open file to Elvenix: a resource pool as a pool, a project with its own resources
+        /// (its internal pool) or against its shared pool; added the first time, pushed whole after
+        /// that. The file then records the version Elvenix gave it, and is saved where asked.
+        /// </summary>
         public void AddOrUpdateOpenFile(bool save)
         {
-            throw new NotImplementedException("Adding a project to Elvenix is not written yet.");
+            var project = _application.ActiveProject;
+            if (!Login(!project.IsResourcePool()))
+                return;
+            FileInfo fileInfo;
+            if (project.IsResourcePool())
+            {
+                var pool = project.GetResourcePoolDataSource();
+                fileInfo = IfFileAdded(project)
+                    ? _apiHandler.UpdateResourcePool(User.SessionId, GetFileVersion(project), pool)
+                    : _apiHandler.AddResourcePool(User.SessionId, pool);
+            }
+            else
+            {
+                SendOwnResources(project);
+                var data = project.GetProjectDataSource(Settings, GetActiveProjectSettings());
+                fileInfo = IfFileAdded(project)
+                    ? _apiHandler.PushAllData(User.SessionId, GetFileVersion(project), GetResourcePoolGuid(project), data)
+                    : _apiHandler.AddProject(User.SessionId, GetResourcePoolGuid(project), data);
+            }
+            SetVersion(fileInfo.Version);
+            if (save)
+                _application.FileSave();
         }
 
         public void PushChanges()
         {
-            throw new NotImplementedException("Pushing to Elvenix is not written yet.");
+            AddOrUpdateOpenFile(false);
         }
 
+        /// <summary>
+        /// Sends the open project and applies what Elvenix answers, its changes merged with the
+        /// project's since the file's version; shows what was done.
+        /// </summary>
         public void SyncProject(bool save)
         {
-            throw new NotImplementedException("Syncing with Elvenix is not written yet.");
+            if (!Login(true))
+                return;
+            var project = _application.ActiveProject;
+            var projectId = project.GetGuid();
+            SendOwnResources(project);
+            var data = project.GetProjectDataSource(Settings, GetActiveProjectSettings());
+            var res = _apiHandler.SyncProject(User.SessionId, projectId, GetFileVersion(project), projectId, data);
+            UpdateDataAndSave(project, res.Data, CreateResourcesHelper(), out _, new UCLTAssignmentIdsHolder(new string[0]), out var statistics);
+            SetVersion(res.FileInfo.Version);
+            if (save)
+                _application.FileSave();
+            MessageBox.Show(statistics, @"Elvenix");
+        }
+
+        /// <summary>A project's own resources go to its internal pool first: added with the project, new ones later.</summary>
+        private void SendOwnResources(Project project)
+        {
+            if (project.HasSharedResourcePool())
+                return;
+            if (IfFileAdded(project))
+                _apiHandler.AddNewResources(User.SessionId, project.GetResourcePoolDataSource());
+            else
+                _apiHandler.AddResourcePool(User.SessionId, project.GetResourcePoolDataSource());
         }
 
         public void OpenFileInReadWrite(string path)
         {
-            throw new NotImplementedException("Opening a file read-write is not written yet.");
+            _application.FileOpenEx(path, false);
+            if (_application.ActiveProject.ReadOnly)
+                throw new CannotOpenInWriteModeException($"{path} can only be opened read-only.", path);
         }
 
+        /// <summary>
+        /// The id of the project's resource pool: a shared pool's own id (the pool is opened read-only
+        /// to read it where it is not open), else the project's, whose resources are its pool.
+        /// </summary>
         private string GetResourcePoolGuid(Project project)
         {
-            throw new NotImplementedException("Resource pool lookup is not written yet.");
+            if (!project.HasSharedResourcePool())
+                return project.GetGuid();
+            var name = project.GetResourcePoolName();
+            var pool = _application.Projects.Cast<Project>().FirstOrDefault(x => x.FullName == name || x.Name == name);
+            if (pool == null)
+            {
+                _application.FileOpenEx(name, true);
+                pool = _application.ActiveProject;
+                project.Activate();
+            }
+            return pool.GetGuid();
         }
 
+        /// <summary>
+        /// Adds the steps Elvenix created as tasks, summaries before their steps, each as the last
+        /// step of its summary, with their fields, assignments and links. Returns (UniqueID, Elvenix
+        /// id) pairs, as Elvenix takes created steps back.
+        /// </summary>
         private IEnumerable<KeyValuePair<string, string>> AddNewSteps(_IProjectDoc project, ESMStep[] newSteps, ResourcesHelper resourcesHelper, UCLTAssignmentIdsHolder ucltAssignments)
         {
-            throw new NotImplementedException("Adding new steps is not written yet.");
+            var steps = newSteps.ToDictionary(x => x.id, x => x);
+            var added = new Dictionary<string, Task>();
+            foreach (var step in newSteps.OrderBy(x => GetSummaryLevel(x, steps)))
+            {
+                Task summary = null;
+                if (!string.IsNullOrEmpty(step.summaryId) && !added.TryGetValue(step.summaryId, out summary))
+                    summary = project.GetTasks().FirstOrDefault(x => x.UniqueID.ToString() == step.summaryId);
+                var task = project.Tasks.Add(step.name, PositionAfter(summary, project.Tasks.Cast<Task>()));
+                task.OutlineLevel = (short)(summary == null ? 1 : summary.OutlineLevel + 1);
+                added[step.id] = task;
+                SetNewStepValues(project, task, step, resourcesHelper, ucltAssignments);
+            }
+
+            var ids = added.ToDictionary(x => x.Key, x => x.Value.UniqueID.ToString());
+            foreach (var step in newSteps)
+                AddPredecessorsForTask(project, added[step.id], (step.stepLinks ?? new ESMStepLink[0])
+                    .Select(x => new ESMStepLink { stepId = ids.TryGetValue(x.stepId, out var id) ? id : x.stepId, type = x.type }).ToArray());
+            return ids.Select(x => new KeyValuePair<string, string>(x.Value, x.Key)).ToList();
         }
 
+        private void SetNewStepValues(_IProjectDoc project, Task task, ESMStep step, ResourcesHelper resourcesHelper, UCLTAssignmentIdsHolder ucltAssignments)
+        {
+            UpdateTaskName(task, step.name);
+            task.Notes = step.notes;
+            if (Settings.SupportSkills)
+                task.Text20 = step.skills;
+            task.SetTaskEnterpriseStringFieldValue(step.bookingId, _application, Settings.TaskBookingIdFieldName);
+            task.SetTaskTags(step.tags, Settings.TaskTagsFieldName);
+            task.SetTaskStringFieldValue(step.attributes, Settings.TaskAttributesFieldName);
+            task.SetTaskStringFieldValue(step.locationAttribute, Settings.TaskLocationAttributeFieldName);
+            task.SetTaskEnterpriseStringFieldValue(step.nts_ts, _application, Settings.TaskNTS_TSFieldName);
+            var useConstrainedDates = project.UseConstrainedDates(Settings);
+            switch (step)
+            {
+                case ESMMilestone milestone:
+                    task.Milestone = true;
+                    task.Deadline = milestone.deadline.ToDateOrNA();
+                    break;
+                case ESMSummary summary when useConstrainedDates:
+                    task.SetTaskDateTimeFieldValue(summary.startAfter, Settings.ConstrainedDatesStartAfterFieldName);
+                    task.SetTaskDateTimeFieldValue(summary.finishBefore, Settings.ConstrainedDatesFinishBeforeFieldName);
+                    break;
+                case ESMTask esmTask:
+                    task.Flag1 = esmTask.isBudget;
+                    task.SetBudgetInfoForTask(esmTask.budgetInfo, Settings);
+                    if (useConstrainedDates)
+                    {
+                        task.SetTaskDateTimeFieldValue(esmTask.startAfter, Settings.ConstrainedDatesStartAfterFieldName);
+                        task.SetTaskDateTimeFieldValue(esmTask.finishBefore, Settings.ConstrainedDatesFinishBeforeFieldName);
+                    }
+                    var assignments = esmTask.isBudget ? esmTask.GetListOfAssignmentsFromBudgetTask() : esmTask.assignments ?? new ESMAssignment[0];
+                    var addedIds = AddNewAssignments(task, assignments.ToArray(), resourcesHelper, true, ucltAssignments);
+                    if (addedIds.Any())
+                        _apiHandler.UpdateAssignmentIds(User.SessionId, project.GetGuid(), project.GetGuid(), step.id,
+                            addedIds.Select(x => new KeyValuePair<string, string>(x.OldId, x.NewId)).ToArray());
+                    if (Settings.AllowSetActualStartEndDatesFromElvenix)
+                    {
+                        task.ActualStart = esmTask.actualStart.ToDateOrNA2();
+                        task.ActualFinish = esmTask.actualFinished.ToDateOrNA2WithCorrectedTimestamp(task.Finish as DateTime?);
+                    }
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// Assigns the resources of Elvenix's assignments to the task with their units and work.
+        /// The record without a resource is work on the task itself, taken only by a new task (an
+        /// existing one keeps the work of its assignments); a UCLT assignment keeps MS Project's
+        /// units. Returns (Elvenix id, UniqueID) of each assignment made.
+        /// </summary>
         private IEnumerable<AddedAssignment> AddNewAssignments(Task task, ESMAssignment[] assignments, ResourcesHelper resourcesHelper, bool isNewTask, UCLTAssignmentIdsHolder ucltAssignments)
         {
-            throw new NotImplementedException("Adding new assignments is not written yet.");
+            var multiplier = _application.ActiveProject.GetDefaultMiltiplier();
+            var added = new List<AddedAssignment>();
+            foreach (var assignment in assignments)
+            {
+                var resourceId = string.IsNullOrEmpty(assignment.resourceId) ? assignment.groupId : assignment.resourceId;
+                if (string.IsNullOrEmpty(resourceId))
+                {
+                    if (isNewTask)
+                    {
+                        task.RemainingWork = assignment.remainingWork * multiplier;
+                        task.ActualWork = assignment.actualWork * multiplier;
+                        task.Work = (assignment.actualWork + assignment.remainingWork) * multiplier;
+                    }
+                    continue;
+                }
+
+                var resource = resourcesHelper.GetResource(resourceId, null)
+                               ?? throw new PluginSynchronizationConflictException($"Cannot assign \"{resourceId}\" to task \"{task.Name}\": the project has no such resource");
+                var created = resourcesHelper.TrySetResource(res => task.Assignments.Add(task.ID, res.ID, Type.Missing), ref resource);
+                var setUnits = !ucltAssignments.Contains(assignment.id);
+                if (resource.Type.IsMaterial())
+                {
+                    if (setUnits && Settings.SetAssignmentUnitsForMaterialEnabled)
+                        created.Units = assignment.assignmentUnits;
+                    var rate = created.GetRate(Settings);
+                    created.ActualWork = assignment.actualWork / rate + " " + resource.MaterialLabel;
+                    created.RemainingWork = assignment.remainingWork / rate + " " + resource.MaterialLabel;
+                    created.Work = (assignment.actualWork + assignment.remainingWork) / rate + " " + resource.MaterialLabel;
+                }
+                else if (resource.Type.IsWork())
+                {
+                    if (setUnits && Settings.SetAssignmentUnitsEnabled)
+                        created.Units = assignment.assignmentUnits;
+                    created.ActualWork = assignment.actualWork * multiplier;
+                    created.RemainingWork = assignment.remainingWork * multiplier;
+                    created.Work = (assignment.actualWork + assignment.remainingWork) * multiplier;
+                }
+                if (Settings.EnableSuggestedResource)
+                    created.SetSuggestedResource(resourcesHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
+                created.SetAssignmentStringFieldValue(assignment.hid, Settings.BudgetHidFieldName);
+                created.SetAssignmentStringFieldValue(assignment.relatedBudgetHid, Settings.BudgetRelatedHidFieldName);
+                created.SetBudgetInfoFromAssignment(assignment, Settings);
+                added.Add(new AddedAssignment { OldId = assignment.id, NewId = created.UniqueID.ToString() });
+            }
+            if (added.Any() && task.Milestone)
+                task.Milestone = false;
+            return added;
         }
 
+        /// <summary>
+        /// Moves a task with its subtasks to the end of another summary (null: the top level). MS
+        /// Project moves tasks by cut and paste, which gives them new UniqueIDs, so each is copied to
+        /// its new place and the old one deleted; links among the moved tasks follow the copies, and
+        /// the copied assignments' new ids go to Elvenix. Returns (new UniqueID, old UniqueID) pairs.
+        /// </summary>
         private IEnumerable<KeyValuePair<string, string>> MoveStepToAnotherSummary(Task summary, Task task, Tasks tasks)
         {
-            throw new NotImplementedException("Moving steps is not written yet.");
+            var all = tasks.Cast<Task>().Where(x => x != null).ToList();
+            var moved = all.SkipWhile(x => x.UniqueID != task.UniqueID).TakeWhile((x, i) => i == 0 || x.OutlineLevel > task.OutlineLevel).ToList();
+            if (summary != null && moved.Any(x => x.UniqueID == summary.UniqueID))
+                return new List<KeyValuePair<string, string>>();
+
+            var projectId = _application.ActiveProject.GetGuid();
+            var shift = (summary == null ? 1 : summary.OutlineLevel + 1) - task.OutlineLevel;
+            var before = PositionAfter(summary, all);
+            var copies = new Dictionary<string, Task>();
+            foreach (var source in moved)
+            {
+                var copy = tasks.Add(source.Name, before);
+                if (!(before is Missing))
+                    before = copy.ID + 1;
+                var assignmentIds = CopyTaskValues(source, copy);
+                copy.OutlineLevel = (short)(source.OutlineLevel + shift);
+                copies[source.UniqueID.ToString()] = copy;
+                if (assignmentIds.Any())
+                    _apiHandler.UpdateAssignmentIds(User.SessionId, projectId, projectId, source.UniqueID.ToString(), assignmentIds.ToArray());
+            }
+            foreach (var source in moved)
+                foreach (var link in new TaskWrapper(source, null).GetRawPredecessors().Where(x => copies.ContainsKey(x.Item1)))
+                    copies[source.UniqueID.ToString()].TryLinkPredecessors(copies[link.Item1], link.Item2.ToPredecessorLinkType());
+
+            var pairs = copies.Select(x => new KeyValuePair<string, string>(x.Value.UniqueID.ToString(), x.Key)).ToList();
+            foreach (var source in Enumerable.Reverse(moved))
+                source.Delete();
+            return pairs;
         }
 
-        private void FillZeroes(bool onlyNewTasks, IEnumerable<Task> tasks, IEnumerable<ESMStep> steps, bool save)
+        /// <summary>The ID of the task a new last step of the summary goes before (Missing: at the end, also for no summary).</summary>
+        private static object PositionAfter(Task summary, IEnumerable<Task> tasks)
         {
-            throw new NotImplementedException("Filling zero work is not written yet.");
+            if (summary == null)
+                return Missing.Value;
+            var next = tasks.Where(x => x != null).SkipWhile(x => x.UniqueID != summary.UniqueID).Skip(1).FirstOrDefault(x => x.OutlineLevel <= summary.OutlineLevel);
+            return next == null ? (object)Missing.Value : next.ID;
+        }
+
+        /// <summary>
+        /// Writes 0 h actual work into the empty days of started, unfinished work (each assignment,
+        /// or the task itself without assignments) from its actual start (or from) up to yesterday
+        /// (today where asked), so MS Project plans the remaining work from now on, where Elvenix
+        /// shifts tasks, rather than in those past days. Tasks: null for all of the active project.
+        /// </summary>
+        private void FillZeroes(bool includeToday, IEnumerable<Task> tasks, DateTime? from, bool save)
+        {
+            var end = DateTime.Today.AddDays(includeToday ? 0 : -1).ToString("d");
+            Func<object, string> start = x => (from ?? (DateTime)x).ToString("d");
+            foreach (var task in tasks ?? _application.ActiveProject.GetTasks())
+            {
+                if (true.Equals(task.Summary) || task.ActualFinish is DateTime || (double)task.RemainingWork <= 0)
+                    continue;
+                var days = task.Assignments.Count > 0
+                    ? task.Assignments.Cast<Assignment>().Where(x => x.ActualStart is DateTime)
+                        .SelectMany(x => ((TimeScaleValues)x.TimeScaleData(start(x.ActualStart), end, PjAssignmentTimescaledData.pjAssignmentTimescaledActualWork, PjTimescaleUnit.pjTimescaleDays)).Cast<TimeScaleValue>())
+                    : task.ActualStart is DateTime
+                        ? task.TimeScaleData(start(task.ActualStart), end, PjTaskTimescaledData.pjTaskTimescaledActualWork, PjTimescaleUnit.pjTimescaleDays).Cast<TimeScaleValue>()
+                        : Enumerable.Empty<TimeScaleValue>();
+                foreach (var day in days.Where(x => !(x.Value is double)).ToList())
+                    day.Value = 0;
+            }
+            if (save)
+                _application.FileSave();
         }
 
         /// <summary>

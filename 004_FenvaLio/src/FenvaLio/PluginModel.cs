@@ -425,6 +425,7 @@ namespace FenvaLio
             UpdateDataAndSave(_application.ActiveProject, res.Data, resourcesHelper, out continueOffline,
                 new UCLTAssignmentIdsHolder(new string[0]), out lockedUTs);
             SetVersion(res.FileInfo.Version);
+            MessageBox.Show(lockedUTs, @"Elvenix");
         }
 
         ResourcesHelper CreateResourcesHelper() {

@@ -33,9 +33,10 @@ namespace ProjectHost.MSProject
         public HostApplication App { get; private set; }
         public string FullName { get; private set; }
         public HostTask SummaryTask { get; private set; }
+        public bool ReadOnly { get; set; }
 
         public Application Application => App;
-        public Tasks Tasks => new HostTasks(TaskList);
+        public Tasks Tasks => new HostTasks(TaskList, this);
         public Resources Resources => new HostResources(ResourceList);
         public Task ProjectSummaryTask => SummaryTask;
         public dynamic ProjectFinish => Variants.FromDate(RealTasks.Select(x => x.FinishDate).Max());
@@ -55,6 +56,8 @@ namespace ProjectHost.MSProject
                 task.Attach(project);
             return project;
         }
+
+        public void Activate() => App.Project = this;
 
         public void Save()
         {
@@ -92,10 +95,21 @@ namespace ProjectHost.MSProject
     public class HostTasks : Tasks
     {
         private readonly IEnumerable<HostTask> _tasks;
+        private readonly HostProject _project;
 
-        public HostTasks(IEnumerable<HostTask> tasks)
+        public HostTasks(IEnumerable<HostTask> tasks, HostProject project = null)
         {
             _tasks = tasks.ToList();
+            _project = project;
+        }
+
+        /// <summary>A new task of the project, before the task with the given ID or at the end, with the next UniqueID.</summary>
+        public Task Add(object Name, object Before)
+        {
+            var task = new HostTask { UniqueID = _project.RealTasks.Select(x => x.UniqueID).DefaultIfEmpty(0).Max() + 1, Name = Name as string };
+            task.Attach(_project);
+            _project.TaskList.Insert(Variants.IsMissing(Before) ? _project.TaskList.Count : Convert.ToInt32(Before) - 1, task);
+            return task;
         }
 
         public IEnumerator GetEnumerator() => _tasks.GetEnumerator();
