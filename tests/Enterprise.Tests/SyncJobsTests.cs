@@ -294,6 +294,24 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void Update_WhereElvenixShiftsTasks_FillsThePastDaysOfStartedWorkWithZeroes()
+        {
+            using (var session = Added())
+            {
+                var stored = JObject.Parse(File.ReadAllText(StoredPath("project", Id(session))));
+                stored["shiftTasks"] = true;
+                File.WriteAllText(StoredPath("project", Id(session)), stored.ToString());
+
+                Click(session, "UpdateFromElvenixButton");
+
+                var days = Task(session, "Design").AssignmentList[0].ActualWorkByDay;
+                Assert.Equal((DateTime.Today.AddDays(-1) - new DateTime(2025, 3, 3)).Days + 1, days.Count);
+                Assert.Equal(240, days.Values.Sum());
+                Assert.Empty(Task(session, "Build").AssignmentList[0].ActualWorkByDay);
+            }
+        }
+
+        [Fact]
         public void Update_ReassigningToAResourceOfAnotherType_AddsTheAssignmentToTheSameTask()
         {
             using (var session = Added(p => ((JArray)p["Resources"]).Add(new JObject { ["ID"] = 3, ["Name"] = "Cement", ["Type"] = "pjResourceTypeMaterial", ["MaterialLabel"] = "kg" })))
