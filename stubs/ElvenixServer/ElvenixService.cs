@@ -86,10 +86,11 @@ namespace ElvenixServer
             }
         }
 
-        private string Open(string login, string password)
+        private string Open(string login, string password) => OpenSession(Decrypt(login), Decrypt(password));
+
+        /// <summary>A new session for a user of users.json, as a password login or the SSO sign-in page opens it.</summary>
+        public string OpenSession(string name, string pass)
         {
-            var name = Decrypt(login);
-            var pass = Decrypt(password);
             var users = JObject.Parse(File.ReadAllText(ConfigFile("users.json")))["users"];
             if (!users.Any(u => string.Equals((string)u["name"], name, StringComparison.OrdinalIgnoreCase) && (string)u["password"] == pass))
                 throw Faults.Of(DomainError.WrongCredentials, "Wrong user name or password");

@@ -1,5 +1,6 @@
 // Stand-in for the Elvenix server: serves ElvenixService (the plug-in API) over plain http on
-// 127.0.0.1 at http://127.0.0.1:PORT/pluginapi until Ctrl+C.
+// 127.0.0.1 at http://127.0.0.1:PORT/pluginapi and its SSO sign-in page (SignInPage) at
+// http://127.0.0.1:PORT/signin until Ctrl+C.
 // Usage: mono ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]
 using System;
 using System.Globalization;
@@ -13,6 +14,7 @@ namespace ElvenixServer
     public sealed class ElvenixHost : IDisposable
     {
         private readonly ServiceHost host;
+        private readonly SignInPage signInPage;
 
         public ElvenixHost(int port, string dataFolder, TimeSpan sessionLifetime)
         {
@@ -27,13 +29,22 @@ namespace ElvenixServer
             };
             host.AddServiceEndpoint(typeof(IPluginDataSource), binding, Address);
             host.Open();
+            SignInAddress = $"http://127.0.0.1:{port}/signin";
+            signInPage = new SignInPage(SignInAddress + "/", Service);
         }
 
         public ElvenixService Service { get; }
 
         public string Address { get; }
 
-        public void Dispose() => host.Close();
+        /// <summary>The SSO sign-in page, for settings.json's authorizationEndpoint.</summary>
+        public string SignInAddress { get; }
+
+        public void Dispose()
+        {
+            signInPage.Dispose();
+            host.Close();
+        }
     }
 
     public static class Program
@@ -50,7 +61,7 @@ namespace ElvenixServer
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
             using (var server = new ElvenixHost(int.Parse(args[0]), args[1], TimeSpan.FromMinutes(minutes)))
             {
-                Console.WriteLine("Elvenix stand-in listening on " + server.Address);
+                Console.WriteLine("Elvenix stand-in listening on " + server.Address + ", sign-in page " + server.SignInAddress);
                 stop.WaitOne();
             }
         }
