@@ -226,6 +226,9 @@ namespace FenvaLio
 
             if (isSSO)
             {
+                // A silent re-login passes no endpoints; the ones of the last login form stand.
+                endpoint = String.IsNullOrEmpty(endpoint) ? apiHandlerSelector.Endpoint : endpoint;
+                ssoLoginEndpoint = String.IsNullOrEmpty(ssoLoginEndpoint) ? apiHandlerSelector.PublicSettings?.AuthorizationSettings?.AuthorizationEndpoint : ssoLoginEndpoint;
                 var currentSession = !string.IsNullOrEmpty(applicationSettings.SessionId);
                 string session;
                 if (!currentSession)
@@ -250,8 +253,8 @@ namespace FenvaLio
                     }
                 }
 
-                ProjectAdditionalInfo = li.ProjectInfo.ProjectData.Select(x => new ProjectExtendedData() { Id = x.Id, Name = x.Name }).ToDictionary(x => x.Id, x => x);
-                resourcePoolIds = li.ProjectInfo.ResourcePoolsIds.ToList();
+                ProjectAdditionalInfo = li.ProjectInfo?.ProjectData?.Select(x => new ProjectExtendedData() { Id = x.Id, Name = x.Name })?.ToDictionary(x => x.Id, x => x) ?? new Dictionary<string, ProjectExtendedData>();
+                resourcePoolIds = li.ProjectInfo?.ResourcePoolsIds?.ToList() ?? new List<string>();
                 User.SessionId = session;
                 User.IsSSOLogin = true;
                 Settings = new CompanySetting(li.Properties);
@@ -353,19 +356,20 @@ namespace FenvaLio
         string SAMLLoginAndGetSessionToken(string endpoint, CancellationToken ct)
         {
             string session = null;
+            Exception error = null;
             if (String.IsNullOrEmpty(applicationSettings.SSOListeningEndpoint))
             {
                 throw new SSOListeningEndpointNotSpecifiedException("listening endpoint not specified, pls set it in registry 'Elvenix\\SSOListeningEndpoint'");
             }
             else
             {
-                var serverUri = new Uri(endpoint);
                 System.Windows.Forms.Application.OpenForms[0].Invoke(new MethodInvoker(() =>
                 {
                     try
                     {
-                        using (var sl = new SSOLogin(endpoint, serverUri.Scheme + "://" + serverUri.Host+"/", Log))
+                        using (var sl = new SSOLogin(endpoint, applicationSettings.SSOListeningEndpoint, Log))
                         {
+                            ssoConnector = sl;
                             session = sl.GetSessionId(ct);
                             applicationSettings.SessionId = session;
                         }
@@ -373,9 +377,12 @@ namespace FenvaLio
                     catch (Exception e)
                     {
                         Log.Debug(e.Message, e);
-                        throw;
+                        error = e;
                     }
                 }));
+                // Handed on as .NET's Invoke does; Mono's would wrap it in a TargetInvocationException.
+                if (error != null)
+                    throw error;
             }
             return session;
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.ServiceModel;
+using System.Threading;
 using System.Xml;
 using FenvaLio.PluginAPI;
 
@@ -36,12 +37,16 @@ namespace FenvaLio.ApiConnectors
 
         /// <summary>
         /// One channel factory per call: under Mono, aborting a channel after a fault disposes the
-        /// factory it came from, so a shared factory would fail every later call.
+        /// factory it came from, so a shared factory would fail every later call. The call runs
+        /// without the caller's synchronization context: Mono's web request posts its continuations
+        /// to it, and a ribbon handler's UI thread, blocked in the call, would never run them.
         /// </summary>
         private T Call<T>(Func<IPluginDataSource, T> call)
         {
             var target = _target;
             var factory = new ChannelFactory<IPluginDataSource>(target.Item1, target.Item2);
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             try
             {
                 var result = call(factory.CreateChannel());
@@ -59,6 +64,10 @@ namespace FenvaLio.ApiConnectors
             {
                 factory.Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
             }
         }
 
