@@ -11,6 +11,7 @@ using FenvaLio.Anonymization;
 using FenvaLio.PluginAPI;
 using Grpc.Core;
 using log4net;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Enterprise.Tests
@@ -65,7 +66,7 @@ namespace Enterprise.Tests
 
     public class DataGuardTests : IClassFixture<DataGuardStandIn>
     {
-        private const string Guard = "guard-1", Session = "session-1";
+        internal const string Guard = "guard-1", Session = "session-1";
         private readonly DataGuardStandIn standIn;
 
         public DataGuardTests(DataGuardStandIn standIn)
@@ -73,15 +74,21 @@ namespace Enterprise.Tests
             this.standIn = standIn;
         }
 
-        private ProjectAnonymizer Anonymizer(string address = null)
+        /// <summary>The guard's field ids: each mapped project field by its own number.</summary>
+        internal static int[] Mapping()
         {
             var mapping = new int[38];
             foreach (var field in new[] { DataGuardProjectFieldMapping.Step_Name, DataGuardProjectFieldMapping.Step_Description, DataGuardProjectFieldMapping.Step_Hid,
                          DataGuardProjectFieldMapping.Step_Hyperlink, DataGuardProjectFieldMapping.Step_Tag, DataGuardProjectFieldMapping.Project_Tag })
                 mapping[(int)field] = (int)field;
+            return mapping;
+        }
+
+        internal static ProjectAnonymizer Anonymizer(int port)
+        {
             var settings = new EnvironmentSettings
             {
-                ProjectDataGuards = new List<ProjectDataGuard> { new ProjectDataGuard { Id = Guard, Address = address ?? $"http://127.0.0.1:{standIn.Port}/", DataGuardMapping = mapping } },
+                ProjectDataGuards = new List<ProjectDataGuard> { new ProjectDataGuard { Id = Guard, Address = $"http://127.0.0.1:{port}/", DataGuardMapping = Mapping() } },
                 GuardOptions = new DataGuardOptions { NotAnonymisedPrefixes = new[] { "[Deleted]" } },
             };
             var client = new AnonymizationClient(new GuardClientHandler(() => settings.ProjectDataGuards, LogManager.GetLogger(typeof(DataGuardTests))), new DataGuardCache());
@@ -100,14 +107,14 @@ namespace Enterprise.Tests
             },
         };
 
-        private static bool IsId(string value) => value[0] == (char)AnonimizationSettings.IdStringMark;
+        internal static bool IsId(string value) => value[0] == (char)AnonimizationSettings.IdStringMark;
 
         [Fact]
         public void AnonymisedProjectCarriesIdsForMappedFieldsAndKeepsSystemWordsPlain()
         {
             var data = Project();
 
-            Anonymizer().Anonymize(data, Session, Guard);
+            Anonymizer(standIn.Port).Anonymize(data, Session, Guard);
 
             var task = data.project.steps[0];
             Assert.All(new[] { task.name, task.notes, task.hid, task.hyperlink, task.tags[0], data.project.steps[1].hid }, x => Assert.True(IsId(x), x));
@@ -119,7 +126,7 @@ namespace Enterprise.Tests
         public void UpdatesFromTheServerComeBackReadable()
         {
             var sent = Project();
-            Anonymizer().Anonymize(sent, Session, Guard);
+            Anonymizer(standIn.Port).Anonymize(sent, Session, Guard);
             var step = sent.project.steps[0];
             var update = new ESMProjectStepsUpdate
             {
@@ -128,7 +135,7 @@ namespace Enterprise.Tests
                 newSteps = new ESMStep[] { new ESMTask { name = step.name, notes = "Typed on the server" } },
             };
 
-            Anonymizer().Deanonymize(new[] { update }, Session, Guard);
+            Anonymizer(standIn.Port).Deanonymize(new[] { update }, Session, Guard);
 
             Assert.Equal(new[] { "Customer A", "Plain" }, update.tags);
             Assert.Equal(new[] { "Design review", "Budget is tight", "1.1", "http://intranet/spec", "Customer A", "[Deleted] Old tag" },
@@ -139,7 +146,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ValuesInTheCacheAreNotAskedForAgain()
         {
-            var anonymizer = Anonymizer();
+            var anonymizer = Anonymizer(standIn.Port);
             var asked = standIn.Asked;
             ESMProjectsDataSource TwoSteps() => new ESMProjectsDataSource { project = new ESMProject { steps = new ESMStep[] { new ESMTask { name = "Cached" }, new ESMTask { name = "Cached" } } } };
 
@@ -157,10 +164,92 @@ namespace Enterprise.Tests
         {
             var data = Project();
 
-            var error = Assert.Throws<AggregateException>(() => Anonymizer($"http://127.0.0.1:{DataGuardStandIn.FreePort()}/").Anonymize(data, Session, Guard));
+            var error = Assert.Throws<AggregateException>(() => Anonymizer(DataGuardStandIn.FreePort()).Anonymize(data, Session, Guard));
 
             Assert.Equal(StatusCode.Unavailable, Assert.IsType<RpcException>(error.InnerException).StatusCode);
             Assert.Equal("Design review", data.project.steps[0].name);
+        }
+    }
+
+    /// <summary>
+    /// The add-in's jobs with a data guard (SyncJobsTests' host, Elvenix stand-in and login): the Elvenix
+    /// stand-in's public settings name the guard at the port with DataGuardTests' field mapping, task tags in Text10.
+    /// </summary>
+    public sealed partial class SyncJobsTests
+    {
+        private void UseGuard(int port) => File.WriteAllText(Path.Combine(data, "settings.json"), new JObject
+        {
+            ["properties"] = new JObject { ["TaskTagsFieldName"] = "Text10" },
+            ["dataGuards"] = new JObject
+            {
+                ["ProjectDataGuardSettings"] = new JArray(new JObject { ["Id"] = DataGuardTests.Guard, ["Name"] = "Guard", ["Endpoint"] = "http://127.0.0.1:" + port, ["FieldMapping"] = new JArray(DataGuardTests.Mapping()) }),
+                ["SystemWords"] = new JArray("[Deleted]"),
+            },
+        }.ToString());
+
+        [Fact]
+        public void AddToElvenix_WithAGuard_SendsMappedValuesAsIdsAndSystemWordsPlain()
+        {
+            using (var guard = new DataGuardStandIn())
+            {
+                UseGuard(guard.Port);
+                using (var session = Start(p =>
+                {
+                    var design = p["Tasks"][1];
+                    design["Notes"] = "Budget is tight";
+                    design["HyperlinkAddress"] = "http://intranet/spec";
+                    design["Fields"]["Text10"] = "Customer A;[Deleted] Old tag";
+                    p["Tasks"][2]["Name"] = "[Deleted] Build";
+                }))
+                {
+                    Click(session, "addToElvenixButton");
+
+                    var values = StoredSteps(Id(session)).SelectMany(x => new[] { x["name"], x["notes"], x["hyperlink"] }.Concat(x["tags"]))
+                        .Select(x => (string)x).Where(x => !string.IsNullOrEmpty(x)).ToList();
+                    Assert.Equal(9, values.Count);
+                    Assert.Equal(new[] { "[Deleted] Old tag", "[Deleted] Build" }, values.Where(x => !DataGuardTests.IsId(x)));
+                }
+            }
+        }
+
+        [Fact]
+        public void Sync_WithAGuard_BringsElvenixChangesBackReadable()
+        {
+            using (var guard = new DataGuardStandIn())
+            {
+                UseGuard(guard.Port);
+                using (var session = Added())
+                {
+                    var renamed = new ESMTask { name = "Design review", tags = new[] { "Key account" } };
+                    DataGuardTests.Anonymizer(guard.Port).Anonymize(new ESMProjectsDataSource { project = new ESMProject { steps = new ESMStep[] { renamed } } }, "planner", DataGuardTests.Guard);
+                    EditStored(Id(session), steps =>
+                    {
+                        steps[1]["name"] = renamed.name;
+                        steps[1]["tags"] = new JArray(renamed.tags);
+                    });
+                    Task(session, "Test").Name = "QA";
+
+                    Click(session, "SyncWithElvenixButton");
+
+                    Assert.Equal("Relaunch 1, Design review 2, Build 2, QA 2, Go live 1", Outline(session));
+                    Assert.Equal("Key account", (string)HostFile(session)["Tasks"][1]["Fields"]["Text10"]);
+                    Assert.All(StoredSteps(Id(session)), x => Assert.True(DataGuardTests.IsId((string)x["name"])));
+                }
+            }
+        }
+
+        [Fact]
+        public void AddToElvenix_WithAGuardOutOfReach_ShowsTheErrorAndSendsNothing()
+        {
+            UseGuard(DataGuardStandIn.FreePort());
+            using (var session = Start())
+            {
+                Click(session, "addToElvenixButton");
+
+                Assert.StartsWith("MessageBoxForm: Elvenix", Assert.Single(dialogs));
+                Assert.False(File.Exists(StoredPath("project", Id(session))));
+                Assert.False(File.Exists(StoredPath("pool", Id(session))));
+            }
         }
     }
 }

@@ -22,7 +22,7 @@ namespace Enterprise.Tests
     /// hand edit of the stored file.
     /// </summary>
     [Collection("AddIn")]
-    public sealed class SyncJobsTests : IDisposable
+    public sealed partial class SyncJobsTests : IDisposable
     {
         private static readonly string Sample = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sample.project.json");
         private readonly string data = Path.Combine(Path.GetTempPath(), "elvenix-" + Guid.NewGuid().ToString("N"));

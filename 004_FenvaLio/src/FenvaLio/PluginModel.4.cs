@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using FenvaLio.Anonymization;
 using FenvaLio.PluginAPI;
 using log4net;
 using Microsoft.Office.Core;
@@ -29,6 +30,42 @@ namespace FenvaLio
 
         private static readonly IEnumerable<PropertyInfo> allproperties = typeof(Task).GetProperties().Where(x => x.CanRead && x.CanWrite).ToList();
         private static readonly IEnumerable<PropertyInfo> allAssignmentProperties = typeof(Assignment).GetProperties().Where(x => x.CanRead && x.CanWrite).ToList();
+
+        private ProjectAnonymizer anonymizer;
+
+        /// <summary>
+        /// Built on first use and kept for the model's life, so its cache of the guard's answers lasts.
+        /// </summary>
+        private ProjectAnonymizer Anonymizer => anonymizer ?? (anonymizer = new ProjectAnonymizer(
+            new AnonymizationClient(new GuardClientHandler(() => User.EnvironmentSettings.ProjectDataGuards, Log), new DataGuardCache()),
+            new DataGuardFieldMappingProvider(id => User.EnvironmentSettings.ProjectDataGuards.FirstOrDefault(g => g.Id == id)?.DataGuardMapping, () => User.EnvironmentSettings.GuardOptions)));
+
+        /// <summary>
+        /// The guard of the server's public settings the projects go through (nothing ties a project to
+        /// one guard, so the first); null: none, the data goes plain.
+        /// </summary>
+        private string ProjectGuardId => User.EnvironmentSettings.ProjectDataGuards.FirstOrDefault()?.Id;
+
+        /// <summary>
+        /// The project data as it may leave the plug-in: with the guard's ids for its mapped values. Taken
+        /// before anything is sent, so a guard that fails stops the job with nothing sent.
+        /// </summary>
+        private ESMProjectsDataSource Anonymized(ESMProjectsDataSource data)
+        {
+            var guardId = ProjectGuardId;
+            if (guardId != null)
+                Anonymizer.Anonymize(data, User.SessionId, guardId);
+            return data;
+        }
+
+        /// <summary>Elvenix's updates with the guard's ids turned back into their values.</summary>
+        private Dictionary<string, ESMProjectStepsUpdate> Deanonymized(Dictionary<string, ESMProjectStepsUpdate> changes)
+        {
+            var guardId = ProjectGuardId;
+            if (guardId != null)
+                Anonymizer.Deanonymize(changes.Values.ToArray(), User.SessionId, guardId);
+            return changes;
+        }
 
         public bool IfFileAdded(Project project)
         {
@@ -111,8 +148,8 @@ namespace FenvaLio
             }
             else
             {
+                var data = Anonymized(project.GetProjectDataSource(Settings, GetActiveProjectSettings()));
                 SendOwnResources(project);
-                var data = project.GetProjectDataSource(Settings, GetActiveProjectSettings());
                 fileInfo = IfFileAdded(project)
                     ? _apiHandler.PushAllData(User.SessionId, GetFileVersion(project), GetResourcePoolGuid(project), data)
                     : _apiHandler.AddProject(User.SessionId, GetResourcePoolGuid(project), data);
@@ -137,10 +174,10 @@ namespace FenvaLio
                 return;
             var project = _application.ActiveProject;
             var projectId = project.GetGuid();
+            var data = Anonymized(project.GetProjectDataSource(Settings, GetActiveProjectSettings()));
             SendOwnResources(project);
-            var data = project.GetProjectDataSource(Settings, GetActiveProjectSettings());
             var res = _apiHandler.SyncProject(User.SessionId, projectId, GetFileVersion(project), projectId, data);
-            UpdateDataAndSave(project, res.Data, CreateResourcesHelper(), out _, new UCLTAssignmentIdsHolder(new string[0]), out var statistics);
+            UpdateDataAndSave(project, Deanonymized(res.Data), CreateResourcesHelper(), out _, new UCLTAssignmentIdsHolder(new string[0]), out var statistics);
             SetVersion(res.FileInfo.Version);
             if (save)
                 _application.FileSave();

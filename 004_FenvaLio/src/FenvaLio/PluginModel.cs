@@ -429,7 +429,7 @@ namespace FenvaLio
             bool continueOffline;
             var resourcesHelper = CreateResourcesHelper();
             string lockedUTs;
-            UpdateDataAndSave(_application.ActiveProject, res.Data, resourcesHelper, out continueOffline,
+            UpdateDataAndSave(_application.ActiveProject, Deanonymized(res.Data), resourcesHelper, out continueOffline,
                 new UCLTAssignmentIdsHolder(new string[0]), out lockedUTs);
             SetVersion(res.FileInfo.Version);
             MessageBox.Show(lockedUTs, @"Elvenix");
