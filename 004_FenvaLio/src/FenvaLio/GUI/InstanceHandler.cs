@@ -112,8 +112,8 @@ namespace FenvaLio.GUI
             {
                 if (regKey != null)
                 {
-                    LastLoginKey = regKey.GetValue("EndpointAddress").ToString();
-                    var items = regKey.GetValue("KnownInstances").ToString().Replace("\0", string.Empty);
+                    LastLoginKey = regKey.GetValue("EndpointAddress")?.ToString();
+                    var items = regKey.GetValue("KnownInstances", "[]").ToString().Replace("\0", string.Empty);
                     var ser = new DataContractJsonSerializer(typeof(List<ConnectionInfo>));
                     using (var ms = GenerateStreamFromString(items))
                     {
