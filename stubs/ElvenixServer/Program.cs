@@ -14,16 +14,20 @@ namespace ElvenixServer
     {
         private readonly ServiceHost host;
 
-        public ElvenixHost(int port, string dataFolder, TimeSpan sessionLifetime)
+        /// <summary>
+        /// Another host name than 127.0.0.1 (served on all addresses) lets clients reach it through an HTTP proxy,
+        /// which they bypass for loopback addresses.
+        /// </summary>
+        public ElvenixHost(int port, string dataFolder, TimeSpan sessionLifetime, string hostName = "127.0.0.1")
         {
             Service = new ElvenixService(dataFolder, sessionLifetime);
-            Address = $"http://127.0.0.1:{port}/pluginapi";
+            Address = $"http://{hostName}:{port}/pluginapi";
             host = new ServiceHost(Service);
             var binding = new BasicHttpBinding
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 ReaderQuotas = XmlDictionaryReaderQuotas.Max,
-                HostNameComparisonMode = HostNameComparisonMode.Exact,
+                HostNameComparisonMode = hostName == "127.0.0.1" ? HostNameComparisonMode.Exact : HostNameComparisonMode.StrongWildcard,
             };
             host.AddServiceEndpoint(typeof(IPluginDataSource), binding, Address);
             host.Open();

@@ -40,7 +40,7 @@ namespace FenvaLio
             // blocks with no cancellation.
             _pluginModelProvider().DiscardUserSession();
             _pluginModelProvider().apiHandlerSelector.ReadConfig(new ConnectionInfo { Endpoint = endpoint }.Endpoint);
-            _pluginModelProvider().DoLogin(userName, password, endpoint, false, null, CancellationToken.None);
+            _pluginModelProvider().DoLogin(userName, password, new ConnectionInfo { Endpoint = endpoint }.GetFullEndpoint(), false, null, CancellationToken.None);
         }
     }
 }

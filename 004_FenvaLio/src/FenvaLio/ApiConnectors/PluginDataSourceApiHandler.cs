@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Text;
+using System.Threading;
 using System.Xml;
 using FenvaLio.PluginAPI;
 
@@ -36,17 +39,29 @@ namespace FenvaLio.ApiConnectors
 
         /// <summary>
         /// One channel factory per call: under Mono, aborting a channel after a fault disposes the
-        /// factory it came from, so a shared factory would fail every later call.
+        /// factory it came from, so a shared factory would fail every later call. The call runs
+        /// without the thread's synchronization context: Mono's WCF may post the reply to it, and
+        /// on the UI thread, which waits for that reply, the call would then hang until it times out.
         /// </summary>
         private T Call<T>(Func<IPluginDataSource, T> call)
         {
             var target = _target;
+            var context = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             var factory = new ChannelFactory<IPluginDataSource>(target.Item1, target.Item2);
             try
             {
-                var result = call(factory.CreateChannel());
-                factory.Close();
-                return result;
+                var proxyAuthorization = ProxyAuthorization(target.Item2.Uri);
+                var channel = factory.CreateChannel();
+                using (proxyAuthorization == null ? null : new OperationContextScope((IContextChannel)channel))
+                {
+                    if (proxyAuthorization != null)
+                        OperationContext.Current.OutgoingMessageProperties[HttpRequestMessageProperty.Name] =
+                            new HttpRequestMessageProperty { Headers = { ["Proxy-Authorization"] = proxyAuthorization } };
+                    var result = call(channel);
+                    factory.Close();
+                    return result;
+                }
             }
             catch (WebException e)
             {
@@ -59,6 +74,53 @@ namespace FenvaLio.ApiConnectors
             {
                 factory.Abort();
                 throw;
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(context);
+            }
+        }
+
+        /// <summary>
+        /// Mono's HttpWebRequest loses a proxy's refusal of a POST whose body the proxy leaves unread
+        /// (tinyproxy answers and closes at once): the call resets or hangs, and Mono sends no proxy
+        /// credentials before such a refusal. So where a proxy is in the way it is first asked with a
+        /// GET, which it refuses cleanly, and calls carry the Basic credentials it took (null when it
+        /// wants none). A refusal comes out as the proxy's 407, as WCF raises it; tinyproxy answers
+        /// wrong credentials with 401, so the 407 is then asked for without them.
+        /// </summary>
+        private static string ProxyAuthorization(Uri address)
+        {
+            var proxy = WebRequest.DefaultWebProxy;
+            if (proxy == null || proxy.IsBypassed(address))
+                return null;
+            var proxyAddress = proxy.GetProxy(address);
+            var credential = proxy.Credentials?.GetCredential(proxyAddress, "Basic");
+            var authorization = credential == null ? null : "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(credential.UserName + ":" + credential.Password));
+            var refusal = Probe(address, proxyAddress, authorization);
+            if (refusal == null)
+                return authorization;
+            if (authorization != null)
+                refusal = Probe(address, proxyAddress, null) ?? refusal;
+            throw new CommunicationException(refusal.Message, refusal);
+        }
+
+        private static WebException Probe(Uri address, Uri proxy, string authorization)
+        {
+            var probe = (HttpWebRequest)WebRequest.Create(address);
+            probe.Proxy = new WebProxy(proxy);
+            probe.KeepAlive = false;
+            if (authorization != null)
+                probe.Headers["Proxy-Authorization"] = authorization;
+            try
+            {
+                probe.GetResponse().Close();
+                return null;
+            }
+            catch (WebException e) when (e.Response is HttpWebResponse response)
+            {
+                response.Close();
+                return response.StatusCode == HttpStatusCode.ProxyAuthenticationRequired || response.StatusCode == HttpStatusCode.Unauthorized ? e : null;
             }
         }
 

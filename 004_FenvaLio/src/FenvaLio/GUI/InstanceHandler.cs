@@ -92,10 +92,7 @@ namespace FenvaLio.GUI
                             using (var fs = new MemoryStream())
                             {
                                 serializer.WriteObject(fs, Connections.Select(x => x.Value).ToList());
-                                // GetBuffer returns the whole buffer, which can carry unused zero
-                                // bytes after the JSON. LoadDataFromRegistry strips "\0" for that
-                                // reason.
-                                regKey.SetValue("KnownInstances", System.Text.Encoding.Default.GetString(fs.GetBuffer()));
+                                regKey.SetValue("KnownInstances", System.Text.Encoding.Default.GetString(fs.ToArray()));
                             }
                         }
                     }

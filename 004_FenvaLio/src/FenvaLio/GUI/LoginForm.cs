@@ -315,8 +315,9 @@ namespace FenvaLio.GUI
             if (!string.IsNullOrEmpty(login_text.Text))
                 password_text.Focus();
             // The designer text uses SSO wording. This resets it to the plain wording until the
-            // endpoint check picks a mode.
+            // endpoint check, run again now that the window exists, picks a mode.
             SetCorrectInitValues();
+            instaceUrls_TextChanged(instaceUrls, e);
         }
 
     }

@@ -40,11 +40,11 @@ namespace FenvaLio.HttpExtensions
                     {
                         ok = true;
                         // This sets the process-wide default proxy, which affects every later
-                        // WebRequest. The address comes from the 407 response.
+                        // WebRequest. The address is the proxy's that answered the 407.
                         WebRequest.DefaultWebProxy =
                             new WebProxy
                             {
-                                Address = webResponse.ResponseUri,
+                                Address = WebRequest.DefaultWebProxy.GetProxy(webResponse.ResponseUri),
                                 Credentials = new NetworkCredential(proxyForm.ProxyParameters.UserName, proxyForm.ProxyParameters.Password)
                             };
 
