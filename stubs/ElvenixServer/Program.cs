@@ -1,6 +1,7 @@
 // Stand-in for the Elvenix server: serves ElvenixService (the plug-in API) over plain http on
-// 127.0.0.1 at http://127.0.0.1:PORT/pluginapi until Ctrl+C.
-// Usage: mono ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]
+// 127.0.0.1 at http://127.0.0.1:PORT/pluginapi until Ctrl+C (at http://HOST:PORT/pluginapi on all
+// addresses where HOST is given).
+// Usage: mono ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60] [HOST=127.0.0.1]
 using System;
 using System.Globalization;
 using System.ServiceModel;
@@ -46,13 +47,13 @@ namespace ElvenixServer
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("Usage: ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]");
+                Console.Error.WriteLine("Usage: ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60] [HOST=127.0.0.1]");
                 Environment.Exit(2);
             }
             var minutes = args.Length > 2 ? double.Parse(args[2], CultureInfo.InvariantCulture) : 60;
             var stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-            using (var server = new ElvenixHost(int.Parse(args[0]), args[1], TimeSpan.FromMinutes(minutes)))
+            using (var server = new ElvenixHost(int.Parse(args[0]), args[1], TimeSpan.FromMinutes(minutes), args.Length > 3 ? args[3] : "127.0.0.1"))
             {
                 Console.WriteLine("Elvenix stand-in listening on " + server.Address);
                 stop.WaitOne();
