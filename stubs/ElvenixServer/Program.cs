@@ -1,7 +1,8 @@
 // Stand-in for the Elvenix server: serves ElvenixService (the plug-in API) over plain http on
 // 127.0.0.1 at http://127.0.0.1:PORT/pluginapi and its SSO sign-in page (SignInPage) at
-// http://127.0.0.1:PORT/signin until Ctrl+C.
-// Usage: mono ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]
+// http://127.0.0.1:PORT/signin until Ctrl+C (the plug-in API at http://HOST:PORT/pluginapi on all
+// addresses where HOST is given).
+// Usage: mono ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60] [HOST=127.0.0.1]
 using System;
 using System.Globalization;
 using System.ServiceModel;
@@ -16,21 +17,25 @@ namespace ElvenixServer
         private readonly ServiceHost host;
         private readonly SignInPage signInPage;
 
-        public ElvenixHost(int port, string dataFolder, TimeSpan sessionLifetime)
+        /// <summary>
+        /// Another host name than 127.0.0.1 (served on all addresses) lets clients reach it through an HTTP proxy,
+        /// which they bypass for loopback addresses.
+        /// </summary>
+        public ElvenixHost(int port, string dataFolder, TimeSpan sessionLifetime, string hostName = "127.0.0.1")
         {
             Service = new ElvenixService(dataFolder, sessionLifetime);
-            Address = $"http://127.0.0.1:{port}/pluginapi";
+            Address = $"http://{hostName}:{port}/pluginapi";
             host = new ServiceHost(Service);
             var binding = new BasicHttpBinding
             {
                 MaxReceivedMessageSize = int.MaxValue,
                 ReaderQuotas = XmlDictionaryReaderQuotas.Max,
-                HostNameComparisonMode = HostNameComparisonMode.Exact,
+                HostNameComparisonMode = hostName == "127.0.0.1" ? HostNameComparisonMode.Exact : HostNameComparisonMode.StrongWildcard,
             };
             host.AddServiceEndpoint(typeof(IPluginDataSource), binding, Address);
             host.Open();
-            SignInAddress = $"http://127.0.0.1:{port}/signin";
-            signInPage = new SignInPage(SignInAddress + "/", Service);
+            SignInAddress = $"http://{hostName}:{port}/signin";
+            signInPage = new SignInPage((hostName == "127.0.0.1" ? SignInAddress : $"http://+:{port}/signin") + "/", Service);
         }
 
         public ElvenixService Service { get; }
@@ -53,13 +58,13 @@ namespace ElvenixServer
         {
             if (args.Length < 2)
             {
-                Console.Error.WriteLine("Usage: ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60]");
+                Console.Error.WriteLine("Usage: ElvenixServer.exe PORT DATA_FOLDER [SESSION_MINUTES=60] [HOST=127.0.0.1]");
                 Environment.Exit(2);
             }
             var minutes = args.Length > 2 ? double.Parse(args[2], CultureInfo.InvariantCulture) : 60;
             var stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Set(); };
-            using (var server = new ElvenixHost(int.Parse(args[0]), args[1], TimeSpan.FromMinutes(minutes)))
+            using (var server = new ElvenixHost(int.Parse(args[0]), args[1], TimeSpan.FromMinutes(minutes), args.Length > 3 ? args[3] : "127.0.0.1"))
             {
                 Console.WriteLine("Elvenix stand-in listening on " + server.Address + ", sign-in page " + server.SignInAddress);
                 stop.WaitOne();

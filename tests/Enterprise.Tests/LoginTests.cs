@@ -25,6 +25,9 @@ namespace Enterprise.Tests
         private readonly ElvenixHost server;
         private readonly string endpoint;
         private readonly List<string> messages = new List<string>();
+        private readonly IWebProxy systemProxy = WebRequest.DefaultWebProxy;
+        private Process proxy;
+        private ElvenixHost proxied;
 
         public LoginTests()
         {
@@ -34,6 +37,10 @@ namespace Enterprise.Tests
 
         public void Dispose()
         {
+            WebRequest.DefaultWebProxy = systemProxy;
+            proxy?.Kill();
+            proxy?.WaitForExit();
+            proxied?.Dispose();
             server.Dispose();
             Directory.Delete(data, true);
         }
@@ -81,6 +88,12 @@ namespace Enterprise.Tests
 
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
 
+        private static bool Cancel(Form form)
+        {
+            form.DialogResult = DialogResult.Cancel;
+            return true;
+        }
+
         /// <summary>
         /// Clicks the ribbon control; each modal dialog shown meanwhile goes to the next step until that step
         /// returns true. Any other dialog fails the test, and so does a step still waiting after 30 s; both are cancelled.
@@ -88,7 +101,7 @@ namespace Enterprise.Tests
         private static void Click(AddInSession session, string control, params Func<Form, bool>[] steps)
         {
             var next = 0;
-            var last = (Form)null;
+            var handled = new HashSet<Form>();
             var unexpected = new List<string>();
             var waiting = Stopwatch.StartNew();
             using (var timer = new Timer { Interval = 50 })
@@ -101,10 +114,10 @@ namespace Enterprise.Tests
                     if (next < steps.Length && steps[next](form))
                     {
                         next++;
-                        last = form;
+                        handled.Add(form);
                         waiting.Restart();
                     }
-                    else if (next == steps.Length && form != last || waiting.Elapsed > TimeSpan.FromSeconds(30))
+                    else if (next == steps.Length && !handled.Contains(form) || waiting.Elapsed > TimeSpan.FromSeconds(30))
                     {
                         unexpected.Add(form.Text + " " + string.Join(" ", form.Controls.Cast<Control>().Select(x => x.Text)));
                         form.DialogResult = DialogResult.Cancel;
@@ -113,21 +126,19 @@ namespace Enterprise.Tests
                 timer.Start();
                 session.Control(control).PerformClick();
             }
-            Assert.True(unexpected.Count == 0, string.Join("|", unexpected));
+            Assert.Empty(unexpected);
             Assert.Equal(steps.Length, next);
         }
 
         /// <summary>Types into the login form once it takes input, clicks Log In and, unless the form closes, notes the message it shows.</summary>
         private IEnumerable<Func<Form, bool>> LogIn(string url, string user, string password)
         {
-            var error = (TextBox)null;
             yield return form =>
             {
-                var button = Find<Button>(form, "login_button");
-                if (!button.Enabled)
+                var button = form is LoginForm ? Find<Button>(form, "login_button") : null;
+                if (button == null || !button.Enabled)
                     return false;
-                error = Find<TextBox>(form, "Exception_textBox");
-                error.Visible = false;
+                Find<TextBox>(form, "Exception_textBox").Visible = false;
                 Find<ComboBox>(form, "instaceUrls").Text = url;
                 Find<TextBox>(form, "login_text").Text = user;
                 Find<TextBox>(form, "password_text").Text = password;
@@ -136,9 +147,10 @@ namespace Enterprise.Tests
             };
             yield return form =>
             {
-                if (!error.Visible || !Find<Button>(form, "login_button").Enabled)
+                var error = form is LoginForm ? Find<TextBox>(form, "Exception_textBox") : null;
+                if (error == null || !error.Visible || !Find<Button>(form, "login_button").Enabled)
                     return false;
-                messages.Add(error.Text);
+                messages.Add(error.Text.Replace("\r", ""));
                 return true;
             };
         }
@@ -157,8 +169,7 @@ namespace Enterprise.Tests
                 Click(session, "loginButton", form =>
                 {
                     offered = Find<ComboBox>(form, "instaceUrls").Text + " " + Find<TextBox>(form, "login_text").Text;
-                    form.DialogResult = DialogResult.Cancel;
-                    return true;
+                    return Cancel(form);
                 });
             }
 
@@ -167,8 +178,13 @@ namespace Enterprise.Tests
                 "Cannot connect to Elvenix service.\nPlease, check the URL and contact your system administrator and/or Elvenix support",
                 "Cannot connect to Elvenix service:\nWrong user name or password",
                 "Password field can't be empty",
-            }, messages.Select(x => x.Replace("\r", "")));
+            }, messages);
             Assert.Equal(endpoint + " planner", offered);
+            using (var key = Registry.CurrentUser.OpenSubKey(@"Software\Elvenix"))
+            {
+                Assert.Equal(endpoint, key.GetValue("EndpointAddress"));
+                Assert.Matches(@"^\[\{.*""planner""\}\]$", (string)key.GetValue("KnownInstances"));
+            }
         }
 
         [Fact]
@@ -193,11 +209,7 @@ namespace Enterprise.Tests
                     File.WriteAllText(settings, "{}");
                     Find<ComboBox>(form, "instaceUrls").Text = server.Address;
                     return true;
-                }, mode("password"), form =>
-                {
-                    form.DialogResult = DialogResult.Cancel;
-                    return true;
-                });
+                }, mode("password"), Cancel);
 
             Assert.Equal(new[] { "SSO: Log In with Okta", "password: Log In" }, modes);
         }
@@ -227,6 +239,8 @@ namespace Enterprise.Tests
 
                 Click(session, "UpdateFromElvenixButton", new Func<Form, bool>[] { form =>
                 {
+                    if (!(form is LoginForm))
+                        return false;
                     messages.Add(Find<TextBox>(form, "Exception_textBox").Text);
                     return true;
                 } }.Concat(LogIn(endpoint, "planner", "planner-pass").Take(1)).Concat(new Func<Form, bool>[] { Statistics }).ToArray());
@@ -234,6 +248,70 @@ namespace Enterprise.Tests
                 Assert.Equal(new[] { "Session Timeout. Please log in again." }, messages);
                 Assert.Equal(2, Convert.ToInt32(session.Application.Project.DocumentProperties["ElvenixVersion"]));
             }
+        }
+
+        /// <summary>
+        /// tinyproxy on 127.0.0.1 asking for proxyuser/proxypass, set as the system's proxy, in front of a stand-in
+        /// served at this machine's name (clients bypass a proxy for 127.0.0.1). Returns the endpoint to type.
+        /// </summary>
+        private string BehindProxy()
+        {
+            var port = FreePort();
+            var config = Path.Combine(data, "tinyproxy.conf");
+            File.WriteAllText(config, $"Port {port}\nListen 127.0.0.1\nTimeout 30\nBasicAuth proxyuser proxypass\nLogFile \"{Path.Combine(data, "tinyproxy.log")}\"\n");
+            proxy = Process.Start(new ProcessStartInfo("tinyproxy", $"-d -c \"{config}\"") { UseShellExecute = false });
+            for (var watch = Stopwatch.StartNew(); ; System.Threading.Thread.Sleep(50))
+                try
+                {
+                    new TcpClient("127.0.0.1", port).Dispose();
+                    break;
+                }
+                catch (SocketException) when (watch.Elapsed < TimeSpan.FromSeconds(10))
+                {
+                }
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+            proxied = new ElvenixHost(FreePort(), data, TimeSpan.FromMinutes(5), Dns.GetHostName());
+            return proxied.Address.Replace("/pluginapi", "");
+        }
+
+        /// <summary>Notes the proxy form's error line, then fills in proxyuser and the password and clicks OK, or clicks Cancel where the password is null.</summary>
+        private Func<Form, bool> Proxy(string password) => form =>
+        {
+            if (!(form is ProxyForm))
+                return false;
+            messages.Add("proxy form: " + form.Controls.OfType<Label>().Last().Text);
+            var boxes = form.Controls.OfType<TextBox>().ToList();
+            boxes[0].Text = "proxyuser";
+            boxes[1].Text = password;
+            ((Button)(password == null ? form.CancelButton : form.AcceptButton)).PerformClick();
+            return true;
+        };
+
+        [Fact]
+        public void ProxyAskingForCredentials_ProxyFormAsksAgainUntilTheyAreRight()
+        {
+            var url = BehindProxy();
+            using (var session = AddInSession.Start(null))
+                Click(session, "loginButton", LogIn(url, "planner", "planner-pass").Take(1)
+                    .Concat(new[] { Proxy("guess"), Proxy("proxypass") }).ToArray());
+
+            Assert.Equal(new[] { "proxy form: ", "proxy form: Proxy: wrong credentials" }, messages);
+            using (var key = Registry.CurrentUser.OpenSubKey(@"Software\Elvenix"))
+                Assert.Equal(url, key.GetValue("EndpointAddress"));
+        }
+
+        [Fact]
+        public void ProxyFormCancelled_LoginEndsWithTheProxysRefusal()
+        {
+            var url = BehindProxy();
+            using (var session = AddInSession.Start(null))
+                Click(session, "loginButton", LogIn(url, "planner", "planner-pass").Take(1)
+                    .Concat(new[] { Proxy(null), Proxy(null) })
+                    .Concat(LogIn(url, "planner", "planner-pass").Skip(1))
+                    .Concat(new Func<Form, bool>[] { Cancel }).ToArray());
+
+            // The login asks once for the public settings and once for the login itself.
+            Assert.Equal(new[] { "proxy form: ", "proxy form: ", "Cannot connect to Elvenix service:\nThe remote server returned an error: (407) Proxy Authentication Required." }, messages);
         }
     }
 }
