@@ -27,17 +27,8 @@ namespace Enterprise.Tests
 
         public ElvenixServerTests()
         {
-            server = new ElvenixHost(FreePort(), data, TimeSpan.FromMinutes(5));
+            server = new ElvenixHost(DataGuardStandIn.FreePort(), data, TimeSpan.FromMinutes(5));
             api = new PluginDataSourceApiHandler(server.Address);
-        }
-
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         public void Dispose()
@@ -99,7 +90,7 @@ namespace Enterprise.Tests
         [Fact]
         public void ProxyAskingForCredentialsComesAsCommunicationExceptionOverA407()
         {
-            var port = FreePort();
+            var port = DataGuardStandIn.FreePort();
             using (var proxy = new HttpListener { Prefixes = { $"http://127.0.0.1:{port}/" } })
             {
                 proxy.Start();

@@ -31,7 +31,7 @@ namespace Enterprise.Tests
 
         public LoginTests()
         {
-            server = new ElvenixHost(FreePort(), data, TimeSpan.FromMinutes(5));
+            server = new ElvenixHost(DataGuardStandIn.FreePort(), data, TimeSpan.FromMinutes(5));
             endpoint = server.Address.Replace("/pluginapi", "");
         }
 
@@ -43,15 +43,6 @@ namespace Enterprise.Tests
             proxied?.Dispose();
             server.Dispose();
             Directory.Delete(data, true);
-        }
-
-        private static int FreePort()
-        {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            return port;
         }
 
         private const string ProjectId = "plan-1";
@@ -158,7 +149,7 @@ namespace Enterprise.Tests
         [Fact]
         public void LoginButton_LogsInWithPasswordAndOffersTheEndpointNextTime()
         {
-            var unreachable = "http://127.0.0.1:" + FreePort();
+            var unreachable = "http://127.0.0.1:" + DataGuardStandIn.FreePort();
             var offered = "";
             using (var session = AddInSession.Start(null))
             {
@@ -256,7 +247,7 @@ namespace Enterprise.Tests
         /// </summary>
         private string BehindProxy()
         {
-            var port = FreePort();
+            var port = DataGuardStandIn.FreePort();
             var config = Path.Combine(data, "tinyproxy.conf");
             File.WriteAllText(config, $"Port {port}\nListen 127.0.0.1\nTimeout 30\nBasicAuth proxyuser proxypass\nLogFile \"{Path.Combine(data, "tinyproxy.log")}\"\n");
             proxy = Process.Start(new ProcessStartInfo("tinyproxy", $"-d -c \"{config}\"") { UseShellExecute = false });
@@ -270,7 +261,7 @@ namespace Enterprise.Tests
                 {
                 }
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
-            proxied = new ElvenixHost(FreePort(), data, TimeSpan.FromMinutes(5), Dns.GetHostName());
+            proxied = new ElvenixHost(DataGuardStandIn.FreePort(), data, TimeSpan.FromMinutes(5), Dns.GetHostName());
             return proxied.Address.Replace("/pluginapi", "");
         }
 

@@ -91,15 +91,6 @@ namespace Enterprise.Tests
 
     public class UpdateServerTests
     {
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         private static Process StartServer(string folder, int port)
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
@@ -132,7 +123,7 @@ namespace Enterprise.Tests
                 File.WriteAllText(Path.Combine(folder, version, "FenvaLio.msi"), "msi " + version);
             }
             Directory.CreateDirectory(Path.Combine(folder, "notes"));
-            var port = FreePort();
+            var port = DataGuardStandIn.FreePort();
             var server = StartServer(folder, port);
             try
             {
@@ -154,7 +145,7 @@ namespace Enterprise.Tests
         [Fact]
         public void UnreachableUpdateServerFailsWithWebException()
         {
-            var handler = new NetworkHandler("ftp://127.0.0.1:" + FreePort());
+            var handler = new NetworkHandler("ftp://127.0.0.1:" + DataGuardStandIn.FreePort());
 
             Assert.Throws<WebException>(() => handler.GetAllVersions());
         }

@@ -76,16 +76,7 @@ namespace Enterprise.Tests
             browser.Dispose();
         }
 
-        private static int FreePort()
-        {
-            var l = new TcpListener(IPAddress.Loopback, 0);
-            l.Start();
-            var port = ((IPEndPoint)l.LocalEndpoint).Port;
-            l.Stop();
-            return port;
-        }
-
-        private readonly int port = FreePort();
+        private readonly int port = DataGuardStandIn.FreePort();
         private string Callback => $"http://localhost:{port}/sso-callback";
 
         private (SamlSSOConnector connector, Task<string> wait) StartConnector()
@@ -131,7 +122,7 @@ namespace Enterprise.Tests
         }
 
         private static readonly string Users = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SignIn", "users.json");
-        private readonly int signInPort = FreePort();
+        private readonly int signInPort = DataGuardStandIn.FreePort();
         private string SignInEndpoint => $"http://127.0.0.1:{signInPort}";
 
         private (oAuthOKTAClient client, Task<RefreshableIdentity> login) StartOktaLogin()
