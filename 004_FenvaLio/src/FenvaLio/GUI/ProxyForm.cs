@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace FenvaLio.GUI
@@ -34,6 +35,16 @@ namespace FenvaLio.GUI
         }
 
         public ProxyParameters ProxyParameters { get; private set; } = new ProxyParameters();
+
+        /// <summary>
+        /// Shows the dialog on the thread of the forms already open: the login asks from its background task, and
+        /// Mono's Windows Forms crashes when a second thread runs a dialog loop beside the UI thread's.
+        /// </summary>
+        public new DialogResult ShowDialog()
+        {
+            var owner = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x != this);
+            return owner != null && owner.InvokeRequired ? (DialogResult)owner.Invoke(new Func<DialogResult>(base.ShowDialog)) : base.ShowDialog();
+        }
 
         public void SetError(string message)
         {
