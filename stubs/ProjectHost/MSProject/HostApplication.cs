@@ -19,7 +19,6 @@ namespace ProjectHost.MSProject
         public Project ActiveProject => Project;
         Projects Application.Projects => new HostProjects(Projects);
         public PjCalculation Calculation { get; set; } = PjCalculation.pjAutomatic;
-        public int Recalculations { get; private set; }
 
         public HostProject Open(string path, bool readOnly = false)
         {
@@ -49,7 +48,6 @@ namespace ProjectHost.MSProject
         public void CalculateProject()
         {
             Project?.Calculate();
-            Recalculations++;
         }
 
         public void FileSave()

@@ -13,10 +13,8 @@ namespace ProjectHost.MSProject
     [JsonObject(MemberSerialization.OptIn)]
     public class HostAssignment : Assignment
     {
-        private int _resourceId;
-
         [JsonProperty] public int UniqueID { get; set; }
-        [JsonProperty("ResourceID")] public int ResourceIdValue { get => _resourceId; set => _resourceId = value; }
+        [JsonProperty("ResourceID")] public int ResourceIdValue { get; set; }
         [JsonProperty("Units")] public double UnitsValue { get; set; } = 1;
         [JsonProperty("Work")] public double WorkMinutes { get; set; }
         [JsonProperty("ActualWork")] public double ActualWorkMinutes { get; set; }
@@ -36,13 +34,13 @@ namespace ProjectHost.MSProject
 
         public int Index => Owner.AssignmentList.IndexOf(this) + 1;
         public Task Task => Owner;
-        public HostResource Resource => Owner.Project.ResourceById(_resourceId);
+        public HostResource Resource => Owner.Project.ResourceById(ResourceIdValue);
         public PjResourceTypes ResourceType => Resource?.Type ?? PjResourceTypes.pjResourceTypeWork;
 
         public int ResourceID
         {
-            get => _resourceId;
-            set => _resourceId = Owner.Project.ResourceById(value)?.ID ?? throw new InvalidArgumentException("no resource " + value);
+            get => ResourceIdValue;
+            set => ResourceIdValue = Owner.Project.ResourceById(value)?.ID ?? throw new InvalidArgumentException("no resource " + value);
         }
 
         public dynamic Units { get => UnitsValue; set => UnitsValue = Variants.ToNumber(value); }

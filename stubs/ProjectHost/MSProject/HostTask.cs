@@ -68,7 +68,7 @@ namespace ProjectHost.MSProject
         public Application Application => Project.App;
         public object Summary => Children.Any();
         public Tasks OutlineChildren => new HostTasks(Children);
-        public Tasks PredecessorTasks => new HostTasks(Predecessors.Select(x => Project.TaskByUniqueId(x.UniqueID)).Where(x => x != null));
+        public Tasks PredecessorTasks => new HostTasks(PredecessorList);
         public Assignments Assignments => new HostAssignments(this);
 
         public Task OutlineParent
@@ -169,8 +169,9 @@ namespace ProjectHost.MSProject
             RemainingWorkMinutes = list.Sum(x => x.Item3);
         }
 
-        private bool DependsOn(HostTask task) =>
-            Predecessors.Select(x => Project.TaskByUniqueId(x.UniqueID)).Where(x => x != null).Any(x => x == task || x.DependsOn(task));
+        private IEnumerable<HostTask> PredecessorList => Predecessors.Select(x => Project.TaskByUniqueId(x.UniqueID)).Where(x => x != null);
+
+        private bool DependsOn(HostTask task) => PredecessorList.Any(x => x == task || x.DependsOn(task));
 
         private static IEnumerable<HostTask> TasksOf(object tasks) => tasks is HostTask task ? new[] { task } : ((IEnumerable)tasks).OfType<HostTask>();
 

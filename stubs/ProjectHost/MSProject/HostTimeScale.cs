@@ -36,7 +36,7 @@ namespace ProjectHost.MSProject
         }
 
         private IEnumerable<KeyValuePair<DateTime, double>> Entries =>
-            _stores.SelectMany(x => x).Where(x => x.Key >= _start && x.Key < _start.AddDays(_days));
+            _stores.SelectMany(x => x).Where(x => InSlot(x.Key));
 
         public dynamic Value
         {
@@ -48,10 +48,12 @@ namespace ProjectHost.MSProject
             }
         }
 
+        private bool InSlot(DateTime day) => day >= _start && day < _start.AddDays(_days);
+
         public void Delete()
         {
             foreach (var store in _stores)
-                foreach (var day in store.Keys.Where(x => x >= _start && x < _start.AddDays(_days)).ToList())
+                foreach (var day in store.Keys.Where(InSlot).ToList())
                     store.Remove(day);
         }
     }
