@@ -132,18 +132,18 @@ namespace ElvenixServer
             return Info(session);
         }
 
-        public AuthorizationSettings GetAuthorizationSettings()
-        {
-            var endpoint = Settings().authorizationEndpoint;
-            return string.IsNullOrEmpty(endpoint) ? null : new AuthorizationSettings { AuthorizationEndpoint = endpoint };
-        }
+        public AuthorizationSettings GetAuthorizationSettings() => Authorization(Settings());
+
+        private static AuthorizationSettings Authorization(ServerSettings settings) =>
+            string.IsNullOrEmpty(settings.authorizationEndpoint) ? null : new AuthorizationSettings { AuthorizationEndpoint = settings.authorizationEndpoint };
 
         public PublicSettings GetPublicSettings()
         {
-            var guards = Settings().dataGuards;
+            var settings = Settings();
+            var guards = settings.dataGuards;
             return new PublicSettings
             {
-                AuthorizationSettings = GetAuthorizationSettings(),
+                AuthorizationSettings = Authorization(settings),
                 DataGuardSettings = new DataGuardSettings
                 {
                     ProjectDataGuardSettings = guards?.ProjectDataGuardSettings ?? new ProjectDataGuardSettings[0],
@@ -238,14 +238,14 @@ namespace ElvenixServer
 
         public void IfProjectExists(string sessionid, string projectId)
         {
-            if (!IfProjectRegistered(sessionid, projectId))
-                throw Faults.Of(DomainError.UnknownProject, $"Project '{projectId}' is not in Elvenix");
+            Check(sessionid);
+            store.RequireProject(projectId);
         }
 
         public void IfResourcePoolExists(string sessionid, string resourcepoolId)
         {
-            if (!IfResourcePollRegistered(sessionid, resourcepoolId))
-                throw Faults.Of(DomainError.UnknownExternalResourcePool, $"Resource pool '{resourcepoolId}' is not in Elvenix");
+            Check(sessionid);
+            store.RequirePool(resourcepoolId);
         }
 
         public bool IfProjectRegistered(string sessionid, string projectId)
@@ -263,8 +263,8 @@ namespace ElvenixServer
         public GetUnpermitedTasksResponse GetUnpermitedTasks(string sessionId, string dataSourceId, FileInfo fileInfo, string projectId, ESMProjectsDataSource project, bool isNewProject)
         {
             Check(sessionId);
-            if (!isNewProject && !store.HasProject(projectId))
-                throw Faults.Of(DomainError.UnknownProject, $"Project '{projectId}' is not in Elvenix");
+            if (!isNewProject)
+                store.RequireProject(projectId);
             return new GetUnpermitedTasksResponse();
         }
 
