@@ -91,13 +91,17 @@ namespace Enterprise.Tests
 
     public class UpdateServerTests
     {
-        private static Process StartServer(string folder, int port)
+        /// <summary>Starts the update-server stand-in on 127.0.0.1:port over folder; its log lines go to stderr, when given.</summary>
+        internal static Process StartServer(string folder, int port, DataReceivedEventHandler stderr = null)
         {
             var dir = new DirectoryInfo(AppContext.BaseDirectory);
             while (!File.Exists(Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")))
                 dir = dir.Parent;
-            var server = Process.Start(new ProcessStartInfo("/usr/bin/python3",
-                $"\"{Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")}\" {port} \"{folder}\"") { UseShellExecute = false });
+            var server = new Process { StartInfo = new ProcessStartInfo("/usr/bin/python3",
+                $"\"{Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")}\" {port} \"{folder}\"") { UseShellExecute = false, RedirectStandardError = true } };
+            server.ErrorDataReceived += stderr;
+            server.Start();
+            server.BeginErrorReadLine();
             for (var i = 0; i < 100; i++)
             {
                 try

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
@@ -35,11 +34,7 @@ namespace Enterprise.Tests
 
         public SsoLoginTests()
         {
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            server = new ElvenixHost(port, data, TimeSpan.FromMinutes(5));
+            server = new ElvenixHost(DataGuardStandIn.FreePort(), data, TimeSpan.FromMinutes(5));
             File.WriteAllText(Path.Combine(data, "settings.json"), $"{{ \"authorizationEndpoint\": \"{server.SignInAddress}\" }}");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sample.project.json"), project);
         }

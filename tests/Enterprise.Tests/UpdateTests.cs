@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using FenvaLio;
@@ -71,14 +70,7 @@ namespace Enterprise.Tests
         {
             Directory.CreateDirectory(Path.Combine(_folder, version));
             File.WriteAllText(Path.Combine(_folder, version, Msi), "msi " + version);
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")))
-                dir = dir.Parent;
-            _server = new Process { StartInfo = new ProcessStartInfo("/usr/bin/python3", $"\"{Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")}\" 21 \"{_folder}\"") { UseShellExecute = false, RedirectStandardError = true } };
-            _server.ErrorDataReceived += (s, e) => { lock (_served) _served.Add(e.Data); };
-            _server.Start();
-            _server.BeginErrorReadLine();
-            Pump(() => { try { using (new TcpClient("127.0.0.1", 21)) return true; } catch (SocketException) { return false; } });
+            _server = UpdateServerTests.StartServer(_folder, 21, (s, e) => { lock (_served) _served.Add(e.Data); });
         }
 
         /// <summary>Runs the ribbon thread's messages until the condition holds or the time is up.</summary>
