@@ -162,6 +162,8 @@ namespace FenvaLio
 
         internal void DoLogin(string username, string pass, string endpoint, bool isSSO, string ssoLoginEndpoint, CancellationToken ct)
         {
+            // A silent re-login passes no endpoints; the ones of the last login form stand.
+            endpoint = String.IsNullOrEmpty(endpoint) ? apiHandlerSelector.Endpoint : endpoint;
             try
             {
                 Action doPublicSettings = () =>
@@ -226,8 +228,6 @@ namespace FenvaLio
 
             if (isSSO)
             {
-                // A silent re-login passes no endpoints; the ones of the last login form stand.
-                endpoint = String.IsNullOrEmpty(endpoint) ? apiHandlerSelector.Endpoint : endpoint;
                 ssoLoginEndpoint = String.IsNullOrEmpty(ssoLoginEndpoint) ? apiHandlerSelector.PublicSettings?.AuthorizationSettings?.AuthorizationEndpoint : ssoLoginEndpoint;
                 var currentSession = !string.IsNullOrEmpty(applicationSettings.SessionId);
                 string session;
