@@ -234,38 +234,19 @@ namespace FenvaLio
         /// task without assignments, holding the budget columns (spent as actual, remaining as
         /// remaining work, total as baseline).
         /// </summary>
-        public static IEnumerable<ESMAssignment> GetAssignmentsFromBudgetTask(this Task self, CompanySetting settings)
-        {
-            return new[]
-            {
-                new ESMAssignment
-                {
-                    id = NoAssignmentId,
-                    resourceId = "",
-                    actualWork = self.GetTaskDoubleFieldValue(settings.BudgetSpentFieldName),
-                    remainingWork = self.GetTaskDoubleFieldValue(settings.BudgetRemainingWorkFieldName),
-                    baselineWork = self.GetTaskDoubleFieldValue(settings.BudgetTotalFieldName),
-                    assignmentUnits = 1,
-                }
-            };
-        }
+        public static IEnumerable<ESMAssignment> GetAssignmentsFromBudgetTask(this Task self, CompanySetting settings) =>
+            BudgetRecord(self.GetTaskDoubleFieldValue(settings.BudgetSpentFieldName),
+                self.GetTaskDoubleFieldValue(settings.BudgetRemainingWorkFieldName),
+                self.GetTaskDoubleFieldValue(settings.BudgetTotalFieldName));
 
         /// <summary>The budget of a budget step as the one unassigned record its task plans in MS Project.</summary>
-        public static IEnumerable<ESMAssignment> GetListOfAssignmentsFromBudgetTask(this ESMTask self)
+        public static IEnumerable<ESMAssignment> GetListOfAssignmentsFromBudgetTask(this ESMTask self) =>
+            BudgetRecord(self.budgetInfo?.spent ?? 0, self.budgetInfo?.remaining ?? 0, self.budgetInfo?.total ?? 0);
+
+        private static IEnumerable<ESMAssignment> BudgetRecord(double spent, double remaining, double total) => new[]
         {
-            return new[]
-            {
-                new ESMAssignment
-                {
-                    id = NoAssignmentId,
-                    resourceId = "",
-                    actualWork = self.budgetInfo?.spent ?? 0,
-                    remainingWork = self.budgetInfo?.remaining ?? 0,
-                    baselineWork = self.budgetInfo?.total ?? 0,
-                    assignmentUnits = 1,
-                }
-            };
-        }
+            new ESMAssignment { id = NoAssignmentId, resourceId = "", actualWork = spent, remainingWork = remaining, baselineWork = total, assignmentUnits = 1 }
+        };
 
         /// <summary>The part of a budget an assignment takes: its spent, remaining and allocated (both) work.</summary>
         public static void SetBudgetInfoFromAssignment(this Assignment self, ESMAssignment assignment, CompanySetting settings)
