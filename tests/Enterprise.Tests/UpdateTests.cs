@@ -55,7 +55,7 @@ namespace Enterprise.Tests
                 _server.WaitForExit();
             }
             ((Hierarchy)LogManager.GetRepository(typeof(InstallerModule).Assembly)).Root.RemoveAppender(_log);
-            // InstanceHandler needs both of its values wherever the key exists.
+            // The key goes back as it was.
             if (!_hadKey)
                 Registry.CurrentUser.DeleteSubKeyTree(@"Software\Elvenix", false);
             else
