@@ -1,6 +1,8 @@
 // Stand-in for MS Project's window: the add-in's ribbon controls as buttons (label, screen tip,
 // visible/enabled/checked state) over the active project's tasks and assignments. It redraws when
-// the add-in invalidates its ribbon and after each click.
+// the add-in invalidates its ribbon and after each click, and a control when the add-in sets one of
+// its shown properties. As the VSTO runtime does, it writes what a click handler throws to stderr
+// and keeps running.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -42,8 +44,22 @@ namespace ProjectHost
             button.Size = new Size(112, 40);
             button.Click += (s, e) =>
             {
-                control.PerformClick();
+                try
+                {
+                    control.PerformClick();
+                }
+                catch (Exception ex)
+                {
+                    Console.Error.WriteLine(ex);
+                }
                 RefreshView();
+            };
+            control.Changed += (s, e) =>
+            {
+                if (InvokeRequired)
+                    BeginInvoke((Action)(() => RefreshButton(control)));
+                else
+                    RefreshButton(control);
             };
             var state = new Label { AutoSize = false, Size = new Size(112, 18), TextAlign = ContentAlignment.TopCenter, Font = new Font(Font.FontFamily, 7) };
             var panel = new FlowLayoutPanel { FlowDirection = FlowDirection.TopDown, Size = new Size(118, 64) };
@@ -57,18 +73,8 @@ namespace ProjectHost
         {
             var project = _session.Application.Project;
             Text = project == null ? "Project host" : project.Name + " - " + project.FullName;
-            foreach (var pair in _buttons)
-            {
-                var control = pair.Key;
-                var button = pair.Value.Item1;
-                button.Text = control.Label;
-                button.Enabled = control.Visible && control.Enabled;
-                if (button is CheckBox toggle)
-                    toggle.Checked = ((RibbonToggleButton)control).Checked;
-                _tips.SetToolTip(button, control.ScreenTip);
-                pair.Value.Item2.Text = (control.Visible ? "visible" : "hidden") + ", " + (control.Enabled ? "enabled" : "disabled")
-                                        + (control is RibbonToggleButton t ? (t.Checked ? ", on" : ", off") : "");
-            }
+            foreach (var control in _buttons.Keys)
+                RefreshButton(control);
 
             _tasks.BeginUpdate();
             _tasks.Items.Clear();
@@ -95,6 +101,18 @@ namespace ProjectHost
                     }) { ForeColor = Color.DimGray });
             }
             _tasks.EndUpdate();
+        }
+
+        private void RefreshButton(RibbonControl control)
+        {
+            var button = _buttons[control].Item1;
+            button.Text = control.Label;
+            button.Enabled = control.Visible && control.Enabled;
+            if (button is CheckBox toggle)
+                toggle.Checked = ((RibbonToggleButton)control).Checked;
+            _tips.SetToolTip(button, control.ScreenTip);
+            _buttons[control].Item2.Text = (control.Visible ? "visible" : "hidden") + ", " + (control.Enabled ? "enabled" : "disabled")
+                                           + (control is RibbonToggleButton t ? (t.Checked ? ", on" : ", off") : "");
         }
 
         private static string Hours(double minutes) => (minutes / 60).ToString("0.##", CultureInfo.CurrentCulture);

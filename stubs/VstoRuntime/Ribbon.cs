@@ -109,14 +109,26 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public abstract class RibbonControl
     {
+        private string _label, _screenTip;
+        private bool _visible = true, _enabled = true;
+
         public string Name { get; set; }
-        public string Label { get; set; }
-        public string ScreenTip { get; set; }
+        public string Label { get => _label; set => Set(ref _label, value); }
+        public string ScreenTip { get => _screenTip; set => Set(ref _screenTip, value); }
         public Image Image { get; set; }
-        public bool Visible { get; set; } = true;
-        public bool Enabled { get; set; } = true;
+        public bool Visible { get => _visible; set => Set(ref _visible, value); }
+        public bool Enabled { get => _enabled; set => Set(ref _enabled, value); }
 
         public event RibbonControlEventHandler Click;
+
+        /// <summary>Raised when a shown property is set, so the host redraws the control as Office does.</summary>
+        public event EventHandler Changed;
+
+        protected void Set<T>(ref T field, T value)
+        {
+            field = value;
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
 
         /// <summary>What Office does when the user clicks the control.</summary>
         public virtual void PerformClick()
@@ -131,7 +143,9 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonToggleButton : RibbonControl
     {
-        public bool Checked { get; set; }
+        private bool _checked;
+
+        public bool Checked { get => _checked; set => Set(ref _checked, value); }
 
         public override void PerformClick()
         {
