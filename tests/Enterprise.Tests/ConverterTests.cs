@@ -94,6 +94,22 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void ZipCorruptPayloadFailsWithTheStreamsErrorAndTheConvertorStaysUsable()
+        {
+            var cvt = new MQXZipRawConvertor(DtoTypeRepository.Types, null);
+            var graph = Graph(3000);
+            var good = XObject.Parser.ParseFrom(cvt.ToRaw(graph).ToByteArray());
+            var bytes = good.Objects.ToByteArray();
+            for (var i = 20; i < 24; i++)
+                bytes[i] = (byte)~bytes[i];
+            var bad = good.Clone();
+            bad.Objects = ByteString.CopyFrom(bytes);
+
+            Assert.Contains("Corrupted data", Assert.ThrowsAny<System.IO.IOException>(() => cvt.ParseObject(bad)).Message);
+            AssertSameGraph(graph, (BusinessElement)cvt.ParseObject(good));
+        }
+
+        [Fact]
         public void ProtobufRoundTripsGraphNotFlat()
         {
             var cvt = new MQRawConvertor(DtoTypeRepository.Types, false, null);

@@ -661,7 +661,7 @@ namespace WelleVo.Converter
 			_pStrings = null;
 			// CleanUp runs in finally blocks and resets _status to 0 so the instance can be
 			// reused.
-			_buffer.Dispose();
+			_buffer?.Dispose();
 			_buffer = null;
 			_isTransaction = false;
 			_status = 0;
