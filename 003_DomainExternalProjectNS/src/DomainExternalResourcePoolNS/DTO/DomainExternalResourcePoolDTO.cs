@@ -30,7 +30,7 @@ namespace DomainExternalResourcePoolNS.DTO
 			// The base fields are written first, then this class's own, so each level adds only
 			// what it declares.
 			base.ToRawImpl<TRaw>(rawConvertor, raw);
-			// The field id is cast to uint because the convertor keys fields by number. Reusing an
+			// The convertor keys fields by their id number. Reusing an
 			// id that another field uses would mix up their values on read.
 			AddField<TRaw, DomainCollection<string>>(rawConvertor, raw, DtoClassesIds.GroupTaskListTagFilter_tags, tags);
 			// The operator is written through the enum form of the call, not the plain one.
