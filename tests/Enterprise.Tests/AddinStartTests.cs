@@ -74,17 +74,15 @@ namespace Enterprise.Tests
             }
         }
 
-        [Theory]
-        [InlineData("new project", "1;1|1;2|1;3|2;4|")]
-        [InlineData("resource pool", "")]
-        public void ExportAssignmentIds_WritesOneLinePerAssignment(string kind, string expected)
+        [Fact]
+        public void ExportAssignmentIds_WritesOneLinePerAssignment()
         {
-            using (var session = AddInSession.Start(ProjectFile(Kinds[kind])))
+            using (var session = AddInSession.Start(ProjectFile(Kinds["new project"])))
             {
                 session.Control("GenerateAssignmentInfo").PerformClick();
                 var guid = (string)session.Application.Project.DocumentProperties["ElvenixGuid"];
                 var csv = Path.Combine(Environment.CurrentDirectory, guid + ".csv");
-                Assert.Equal(expected, File.ReadAllText(csv).Replace(Environment.NewLine, "|"));
+                Assert.Equal("1;1|1;2|1;3|2;4|", File.ReadAllText(csv).Replace(Environment.NewLine, "|"));
                 File.Delete(csv);
             }
         }

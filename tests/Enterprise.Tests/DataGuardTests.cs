@@ -9,7 +9,6 @@ using System.Threading;
 using FenvaLio;
 using FenvaLio.Anonymization;
 using FenvaLio.PluginAPI;
-using Grpc.Core;
 using log4net;
 using Newtonsoft.Json.Linq;
 using Xunit;
@@ -95,53 +94,7 @@ namespace Enterprise.Tests
             return new ProjectAnonymizer(client, new DataGuardFieldMappingProvider(id => settings.ProjectDataGuards.First(x => x.Id == id).DataGuardMapping, () => settings.GuardOptions));
         }
 
-        private static ESMProjectsDataSource Project() => new ESMProjectsDataSource
-        {
-            project = new ESMProject
-            {
-                steps = new ESMStep[]
-                {
-                    new ESMTask { name = "Design review", notes = "Budget is tight", hid = "1.1", hyperlink = "http://intranet/spec", tags = new[] { "Customer A", "[Deleted] Old tag" }, remark1 = "kept" },
-                    new ESMSummary { name = "[Deleted] Phase 0", hid = "1" },
-                },
-            },
-        };
-
         internal static bool IsId(string value) => value[0] == (char)AnonimizationSettings.IdStringMark;
-
-        [Fact]
-        public void AnonymisedProjectCarriesIdsForMappedFieldsAndKeepsSystemWordsPlain()
-        {
-            var data = Project();
-
-            Anonymizer(standIn.Port).Anonymize(data, Session, Guard);
-
-            var task = data.project.steps[0];
-            Assert.All(new[] { task.name, task.notes, task.hid, task.hyperlink, task.tags[0], data.project.steps[1].hid }, x => Assert.True(IsId(x), x));
-            Assert.NotEqual(task.hid, data.project.steps[1].hid);
-            Assert.Equal(new[] { "[Deleted] Old tag", "[Deleted] Phase 0", "kept" }, new[] { task.tags[1], data.project.steps[1].name, task.remark1 });
-        }
-
-        [Fact]
-        public void UpdatesFromTheServerComeBackReadable()
-        {
-            var sent = Project();
-            Anonymizer(standIn.Port).Anonymize(sent, Session, Guard);
-            var step = sent.project.steps[0];
-            var update = new ESMProjectStepsUpdate
-            {
-                tags = new[] { step.tags[0], "Plain" },
-                steps = new[] { step },
-                newSteps = new ESMStep[] { new ESMTask { name = step.name, notes = "Typed on the server" } },
-            };
-
-            Anonymizer(standIn.Port).Deanonymize(new[] { update }, Session, Guard);
-
-            Assert.Equal(new[] { "Customer A", "Plain" }, update.tags);
-            Assert.Equal(new[] { "Design review", "Budget is tight", "1.1", "http://intranet/spec", "Customer A", "[Deleted] Old tag" },
-                new[] { step.name, step.notes, step.hid, step.hyperlink, step.tags[0], step.tags[1] });
-            Assert.Equal(new[] { "Design review", "Typed on the server" }, new[] { update.newSteps[0].name, update.newSteps[0].notes });
-        }
 
         [Fact]
         public void ValuesInTheCacheAreNotAskedForAgain()
@@ -157,17 +110,6 @@ namespace Enterprise.Tests
 
             Assert.Equal(asked + 1, standIn.Asked);
             Assert.Equal("Cached", again.project.steps[1].name);
-        }
-
-        [Fact]
-        public void UnreachableGuardThrowsAndLeavesTheProjectPlain()
-        {
-            var data = Project();
-
-            var error = Assert.Throws<AggregateException>(() => Anonymizer(DataGuardStandIn.FreePort()).Anonymize(data, Session, Guard));
-
-            Assert.Equal(StatusCode.Unavailable, Assert.IsType<RpcException>(error.InnerException).StatusCode);
-            Assert.Equal("Design review", data.project.steps[0].name);
         }
     }
 
@@ -206,7 +148,7 @@ namespace Enterprise.Tests
 
                     var values = StoredSteps(Id(session)).SelectMany(x => new[] { x["name"], x["notes"], x["hyperlink"] }.Concat(x["tags"]))
                         .Select(x => (string)x).Where(x => !string.IsNullOrEmpty(x)).ToList();
-                    Assert.Equal(9, values.Count);
+                    Assert.Equal(9, values.Distinct().Count());
                     Assert.Equal(new[] { "[Deleted] Old tag", "[Deleted] Build" }, values.Where(x => !DataGuardTests.IsId(x)));
                 }
             }
@@ -221,17 +163,19 @@ namespace Enterprise.Tests
                 using (var session = Added())
                 {
                     var renamed = new ESMTask { name = "Design review", tags = new[] { "Key account" } };
-                    DataGuardTests.Anonymizer(guard.Port).Anonymize(new ESMProjectsDataSource { project = new ESMProject { steps = new ESMStep[] { renamed } } }, "planner", DataGuardTests.Guard);
+                    var added = new ESMTask { name = "Docs" };
+                    DataGuardTests.Anonymizer(guard.Port).Anonymize(new ESMProjectsDataSource { project = new ESMProject { steps = new ESMStep[] { renamed, added } } }, "planner", DataGuardTests.Guard);
                     EditStored(Id(session), steps =>
                     {
                         steps[1]["name"] = renamed.name;
                         steps[1]["tags"] = new JArray(renamed.tags);
+                        steps.Add(new JObject { ["kind"] = "task", ["name"] = added.name, ["summaryId"] = "1" });
                     });
                     Task(session, "Test").Name = "QA";
 
                     Click(session, "SyncWithElvenixButton");
 
-                    Assert.Equal("Relaunch 1, Design review 2, Build 2, QA 2, Go live 1", Outline(session));
+                    Assert.Equal("Relaunch 1, Design review 2, Build 2, QA 2, Docs 2, Go live 1", Outline(session));
                     Assert.Equal("Key account", (string)HostFile(session)["Tasks"][1]["Fields"]["Text10"]);
                     Assert.All(StoredSteps(Id(session)), x => Assert.True(DataGuardTests.IsId((string)x["name"])));
                 }

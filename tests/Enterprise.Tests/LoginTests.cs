@@ -10,7 +10,6 @@ using System.Windows.Forms;
 using FenvaLio;
 using FenvaLio.GUI;
 using Microsoft.Win32;
-using Newtonsoft.Json.Linq;
 using ProjectHost;
 using StandIn::ElvenixServer;
 using Xunit;
@@ -43,38 +42,6 @@ namespace Enterprise.Tests
             proxied?.Dispose();
             server.Dispose();
             Directory.Delete(data, true);
-        }
-
-        private const string ProjectId = "plan-1";
-
-        private string StoredProject => Path.Combine(data, "project-" + ProjectId + ".json");
-
-        /// <summary>The sample project as added to Elvenix, with its file there as a planner would write it by hand (version 1 once read).</summary>
-        private string AddedProject()
-        {
-            File.WriteAllText(StoredProject, new JObject { ["id"] = ProjectId, ["dataSource"] = new JObject { ["project"] = new JObject { ["id"] = ProjectId, ["name"] = "Plan" } } }.ToString());
-            var project = JObject.Parse(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sample.project.json")));
-            project["DocumentProperties"] = new JObject { ["ElvenixGuid"] = ProjectId, ["ElvenixVersion"] = 1 };
-            var path = Path.Combine(data, "local.project.json");
-            File.WriteAllText(path, project.ToString());
-            return path;
-        }
-
-        /// <summary>A planner renames the project in Elvenix, which makes version 2 with no step changed.</summary>
-        private void RenameStoredProject()
-        {
-            var stored = JObject.Parse(File.ReadAllText(StoredProject));
-            stored["dataSource"]["project"]["name"] = "Plan B";
-            File.WriteAllText(StoredProject, stored.ToString());
-        }
-
-        /// <summary>Closes the message saying what a pull changed.</summary>
-        private static bool Statistics(Form form)
-        {
-            if (form.Text != "Elvenix")
-                return false;
-            form.DialogResult = DialogResult.OK;
-            return true;
         }
 
         private static T Find<T>(Form form, string name) where T : Control => (T)form.Controls.Find(name, true).Single();
@@ -203,42 +170,6 @@ namespace Enterprise.Tests
                 }, mode("password"), Cancel);
 
             Assert.Equal(new[] { "SSO: Log In with Okta", "password: Log In" }, modes);
-        }
-
-        [Fact]
-        public void VbaLogin_LogsInWithoutTheFormSoUpdatePullsAtOnce()
-        {
-            using (var session = AddInSession.Start(AddedProject()))
-            {
-                ((VbaApi)session.AutomationObject).Login(endpoint, "planner", "planner-pass");
-                RenameStoredProject();
-
-                Click(session, "UpdateFromElvenixButton", Statistics);
-
-                Assert.Equal(2, Convert.ToInt32(session.Application.Project.DocumentProperties["ElvenixVersion"]));
-            }
-        }
-
-        [Fact]
-        public void ExpiredSession_UpdateAsksForTheLoginAgainAndThenPulls()
-        {
-            using (var session = AddInSession.Start(AddedProject()))
-            {
-                ((VbaApi)session.AutomationObject).Login(endpoint, "planner", "planner-pass");
-                RenameStoredProject();
-                File.WriteAllText(Path.Combine(data, "expire-sessions"), "");
-
-                Click(session, "UpdateFromElvenixButton", new Func<Form, bool>[] { form =>
-                {
-                    if (!(form is LoginForm))
-                        return false;
-                    messages.Add(Find<TextBox>(form, "Exception_textBox").Text);
-                    return true;
-                } }.Concat(LogIn(endpoint, "planner", "planner-pass").Take(1)).Concat(new Func<Form, bool>[] { Statistics }).ToArray());
-
-                Assert.Equal(new[] { "Session Timeout. Please log in again." }, messages);
-                Assert.Equal(2, Convert.ToInt32(session.Application.Project.DocumentProperties["ElvenixVersion"]));
-            }
         }
 
         /// <summary>

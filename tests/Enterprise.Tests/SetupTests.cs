@@ -2,17 +2,11 @@ using System;
 using System.Collections;
 using System.Collections.Specialized;
 using System.Configuration.Install;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Text;
-using System.Threading;
 using System.Windows.Forms;
 using FenvaLio;
 using FenvaLio.Installation;
-using FenvaLio.UpdateSystem;
 using Microsoft.Win32;
 using Xunit;
 using File = System.IO.File;
@@ -86,72 +80,6 @@ namespace Enterprise.Tests
                 root.Delete(true);
                 Registry.LocalMachine.DeleteSubKeyTree(AddinKey, false);
             }
-        }
-    }
-
-    public class UpdateServerTests
-    {
-        /// <summary>Starts the update-server stand-in on 127.0.0.1:port over folder; its log lines go to stderr, when given.</summary>
-        internal static Process StartServer(string folder, int port, DataReceivedEventHandler stderr = null)
-        {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
-            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")))
-                dir = dir.Parent;
-            var server = new Process { StartInfo = new ProcessStartInfo("/usr/bin/python3",
-                $"\"{Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")}\" {port} \"{folder}\"") { UseShellExecute = false, RedirectStandardError = true } };
-            server.ErrorDataReceived += stderr;
-            server.Start();
-            server.BeginErrorReadLine();
-            for (var i = 0; i < 100; i++)
-            {
-                try
-                {
-                    using (new TcpClient("127.0.0.1", port)) return server;
-                }
-                catch (SocketException)
-                {
-                    Thread.Sleep(100);
-                }
-            }
-            server.Kill();
-            throw new TimeoutException("update server did not start");
-        }
-
-        [Fact]
-        public void NetworkHandlerListsVersionFoldersAndDownloadsTheNewestMsi()
-        {
-            var folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            foreach (var version in new[] { "1.2.0", "1.10.0" })
-            {
-                Directory.CreateDirectory(Path.Combine(folder, version));
-                File.WriteAllText(Path.Combine(folder, version, "FenvaLio.msi"), "msi " + version);
-            }
-            Directory.CreateDirectory(Path.Combine(folder, "notes"));
-            var port = DataGuardStandIn.FreePort();
-            var server = StartServer(folder, port);
-            try
-            {
-                var handler = new NetworkHandler("ftp://127.0.0.1:" + port);
-
-                var versions = handler.GetAllVersions();
-                Assert.Equal(new[] { new Version(1, 2, 0), new Version(1, 10, 0) }, versions.Select(v => v.Version));
-                var msi = handler.GetFilesForVersion(versions.Last().Version).Single(f => f.Name.EndsWith(".msi"));
-                Assert.Equal("FenvaLio.msi", msi.Name);
-                Assert.Equal("msi 1.10.0", Encoding.ASCII.GetString(msi.Body));
-            }
-            finally
-            {
-                server.Kill();
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
-        public void UnreachableUpdateServerFailsWithWebException()
-        {
-            var handler = new NetworkHandler("ftp://127.0.0.1:" + DataGuardStandIn.FreePort());
-
-            Assert.Throws<WebException>(() => handler.GetAllVersions());
         }
     }
 

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using FenvaLio;
@@ -65,12 +66,38 @@ namespace Enterprise.Tests
             Directory.Delete(_folder, true);
         }
 
+        /// <summary>Starts the update-server stand-in on 127.0.0.1:port over folder; its log lines go to stderr, when given.</summary>
+        private static Process StartServer(string folder, int port, DataReceivedEventHandler stderr = null)
+        {
+            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            while (!File.Exists(Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")))
+                dir = dir.Parent;
+            var server = new Process { StartInfo = new ProcessStartInfo("/usr/bin/python3",
+                $"\"{Path.Combine(dir.FullName, "stubs", "UpdateServer", "serve.py")}\" {port} \"{folder}\"") { UseShellExecute = false, RedirectStandardError = true } };
+            server.ErrorDataReceived += stderr;
+            server.Start();
+            server.BeginErrorReadLine();
+            for (var i = 0; i < 100; i++)
+            {
+                try
+                {
+                    using (new TcpClient("127.0.0.1", port)) return server;
+                }
+                catch (SocketException)
+                {
+                    Thread.Sleep(100);
+                }
+            }
+            server.Kill();
+            throw new TimeoutException("update server did not start");
+        }
+
         /// <summary>Serves a version folder holding the installer on 127.0.0.1:21.</summary>
         private void Serve(string version)
         {
             Directory.CreateDirectory(Path.Combine(_folder, version));
             File.WriteAllText(Path.Combine(_folder, version, Msi), "msi " + version);
-            _server = UpdateServerTests.StartServer(_folder, 21, (s, e) => { lock (_served) _served.Add(e.Data); });
+            _server = StartServer(_folder, 21, (s, e) => { lock (_served) _served.Add(e.Data); });
         }
 
         /// <summary>Runs the ribbon thread's messages until the condition holds or the time is up.</summary>
