@@ -8,18 +8,13 @@ using Task = Microsoft.Office.Interop.MSProject.Task;
 namespace FenvaLio
 {
     /// <summary>
-    /// The tasks of a project being updated, with the project settings in force.
+    /// The tasks of a project being updated, with the project settings in force; nothing reads them yet.
     /// </summary>
     public class ProjectWrapper
     {
         public ProjectWrapper(List<Task> tasks, ESMProjectSettings settings)
         {
-            Tasks = tasks;
-            Settings = settings;
         }
-
-        public List<Task> Tasks { get; }
-        public ESMProjectSettings Settings { get; }
     }
 
     public class TaskWrapper
@@ -30,10 +25,7 @@ namespace FenvaLio
         public TaskWrapper(Task task, ProjectWrapper project)
         {
             _task = task;
-            Project = project;
         }
-
-        public ProjectWrapper Project { get; }
 
         /// <summary>
         /// The task's predecessors as (UniqueID, link type) read from UniqueIDPredecessors, e.g.

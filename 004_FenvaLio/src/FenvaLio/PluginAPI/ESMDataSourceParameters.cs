@@ -10,14 +10,5 @@ namespace FenvaLio.PluginAPI
 
         [DataMember]
         public string connection { get; set; }
-
-        [DataMember]
-        public string param1 { get; set; }
-
-        [DataMember]
-        public string param2 { get; set; }
-
-        [DataMember]
-        public string param3 { get; set; }
     }
 }

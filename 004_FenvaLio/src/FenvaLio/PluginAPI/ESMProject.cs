@@ -12,15 +12,6 @@ namespace FenvaLio.PluginAPI
         public string name { get; set; }
 
         [DataMember]
-        public string category { get; set; }
-
-        [DataMember]
-        public string keyword { get; set; }
-
-        [DataMember]
-        public string manager { get; set; }
-
-        [DataMember]
         public string bookingId { get; set; }
 
         [DataMember]

@@ -10,17 +10,5 @@ namespace FenvaLio.PluginAPI
 
         [DataMember]
         public string name { get; set; }
-
-        [DataMember]
-        public string email { get; set; }
-
-        [DataMember]
-        public string skills { get; set; }
-
-        [DataMember]
-        public string initials { get; set; }
-
-        [DataMember]
-        public string[] groups { get; set; }
     }
 }

@@ -7,8 +7,5 @@ namespace FenvaLio.PluginAPI
     {
         [DataMember]
         public ESMResource[] resources { get; set; }
-
-        [DataMember]
-        public ESMResourceGroup[] groups { get; set; }
     }
 }

@@ -27,18 +27,6 @@ namespace FenvaLio.PluginAPI
         public string hyperlink { get; set; }
 
         [DataMember]
-        public string status { get; set; }
-
-        [DataMember]
-        public string remark1 { get; set; }
-
-        [DataMember]
-        public string remark2 { get; set; }
-
-        [DataMember]
-        public string remark3 { get; set; }
-
-        [DataMember]
         public string skills { get; set; }
 
         [DataMember]
