@@ -230,43 +230,18 @@ namespace ElvenixServer
             return store.GetResourcePool(resourcepoolId).Data;
         }
 
-        public ResourcePoolUpdatesResult GetUpdatesForResourcePool(string sessionid, FileInfo fileInfo, string resourcepoolId)
-        {
-            Check(sessionid);
-            return store.GetResourcePool(resourcepoolId);
-        }
+        public ResourcePoolUpdatesResult GetUpdatesForResourcePool(string sessionid, FileInfo fileInfo, string resourcepoolId) => throw new NotSupportedException();
 
-        public void IfProjectExists(string sessionid, string projectId)
-        {
-            Check(sessionid);
-            store.RequireProject(projectId);
-        }
+        public void IfProjectExists(string sessionid, string projectId) => throw new NotSupportedException();
 
-        public void IfResourcePoolExists(string sessionid, string resourcepoolId)
-        {
-            Check(sessionid);
-            store.RequirePool(resourcepoolId);
-        }
+        public void IfResourcePoolExists(string sessionid, string resourcepoolId) => throw new NotSupportedException();
 
-        public bool IfProjectRegistered(string sessionid, string projectId)
-        {
-            Check(sessionid);
-            return store.HasProject(projectId);
-        }
+        public bool IfProjectRegistered(string sessionid, string projectId) => throw new NotSupportedException();
 
-        public bool IfResourcePollRegistered(string sessionid, string resourcepoolId)
-        {
-            Check(sessionid);
-            return store.HasResourcePool(resourcepoolId);
-        }
+        public bool IfResourcePollRegistered(string sessionid, string resourcepoolId) => throw new NotSupportedException();
 
-        public GetUnpermitedTasksResponse GetUnpermitedTasks(string sessionId, string dataSourceId, FileInfo fileInfo, string projectId, ESMProjectsDataSource project, bool isNewProject)
-        {
-            Check(sessionId);
-            if (!isNewProject)
-                store.RequireProject(projectId);
-            return new GetUnpermitedTasksResponse();
-        }
+        public GetUnpermitedTasksResponse GetUnpermitedTasks(string sessionId, string dataSourceId, FileInfo fileInfo, string projectId, ESMProjectsDataSource project, bool isNewProject) =>
+            throw new NotSupportedException();
 
         public ESMTimesheetData[] GetTimesheet(string sessionid, string dataSourceId, ESMTimesheetBucket[] buckets)
         {

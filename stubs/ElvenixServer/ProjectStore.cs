@@ -99,14 +99,6 @@ namespace ElvenixServer
                 };
         }
 
-        public bool HasProject(string id) { lock (gate) return Load(ProjectKind, id) != null; }
-
-        public void RequireProject(string id) { lock (gate) Project(id); }
-
-        public void RequirePool(string id) { lock (gate) Pool(id); }
-
-        public bool HasResourcePool(string id) { lock (gate) return Load(PoolKind, id) != null; }
-
         public ESMProjectSettings ProjectSettings(string id) { lock (gate) return Project(id).settings; }
 
         public FileInfo AddProject(string resourcePoolId, ESMProjectsDataSource projects)

@@ -16,9 +16,7 @@ namespace Microsoft.Office.Core
     public interface DocumentProperty
     {
         string Name { get; }
-        MsoDocProperties Type { get; }
         dynamic Value { get; set; }
-        void Delete();
     }
 
     public enum MsoDocProperties

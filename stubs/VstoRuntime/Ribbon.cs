@@ -26,22 +26,10 @@ namespace Microsoft.Office.Tools.Ribbon
 
     public class RibbonUIEventArgs : EventArgs
     {
-        public RibbonUIEventArgs(IRibbonUI ribbonUI)
-        {
-            RibbonUI = ribbonUI;
-        }
-
-        public IRibbonUI RibbonUI { get; }
     }
 
     public class RibbonControlEventArgs : EventArgs
     {
-        public RibbonControlEventArgs(RibbonControl control)
-        {
-            Control = control;
-        }
-
-        public RibbonControl Control { get; }
     }
 
     public class RibbonFactory
@@ -72,7 +60,7 @@ namespace Microsoft.Office.Tools.Ribbon
         /// <summary>Raised when Office has loaded the ribbon (here: AddInRuntime.LoadRibbons).</summary>
         public event RibbonUIEventHandler Load;
 
-        internal void OnLoad() => Load?.Invoke(this, new RibbonUIEventArgs(RibbonUI));
+        internal void OnLoad() => Load?.Invoke(this, new RibbonUIEventArgs());
     }
 
     public abstract class RibbonCollectionBase
@@ -133,7 +121,7 @@ namespace Microsoft.Office.Tools.Ribbon
         /// <summary>What Office does when the user clicks the control.</summary>
         public virtual void PerformClick()
         {
-            Click?.Invoke(this, new RibbonControlEventArgs(this));
+            Click?.Invoke(this, new RibbonControlEventArgs());
         }
     }
 

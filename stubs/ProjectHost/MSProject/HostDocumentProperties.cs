@@ -45,20 +45,6 @@ namespace ProjectHost.MSProject
 
         public string Name { get; }
 
-        public MsoDocProperties Type
-        {
-            get
-            {
-                var value = _values[Name];
-                if (value is bool) return MsoDocProperties.msoPropertyTypeBoolean;
-                if (value is DateTime) return MsoDocProperties.msoPropertyTypeDate;
-                if (value is double || value is float) return MsoDocProperties.msoPropertyTypeFloat;
-                return value is string ? MsoDocProperties.msoPropertyTypeString : MsoDocProperties.msoPropertyTypeNumber;
-            }
-        }
-
         public dynamic Value { get => _values[Name]; set => _values[Name] = value; }
-
-        public void Delete() => _values.Remove(Name);
     }
 }
