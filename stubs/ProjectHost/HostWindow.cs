@@ -106,13 +106,14 @@ namespace ProjectHost
         private void RefreshButton(RibbonControl control)
         {
             var button = _buttons[control].Item1;
+            var state = _buttons[control].Item2;
             button.Text = control.Label;
             button.Enabled = control.Visible && control.Enabled;
             if (button is CheckBox toggle)
                 toggle.Checked = ((RibbonToggleButton)control).Checked;
             _tips.SetToolTip(button, control.ScreenTip);
-            _buttons[control].Item2.Text = (control.Visible ? "visible" : "hidden") + ", " + (control.Enabled ? "enabled" : "disabled")
-                                           + (control is RibbonToggleButton t ? (t.Checked ? ", on" : ", off") : "");
+            state.Text = (control.Visible ? "visible" : "hidden") + ", " + (control.Enabled ? "enabled" : "disabled")
+                         + (control is RibbonToggleButton t ? (t.Checked ? ", on" : ", off") : "");
         }
 
         private static string Hours(double minutes) => (minutes / 60).ToString("0.##", CultureInfo.CurrentCulture);
