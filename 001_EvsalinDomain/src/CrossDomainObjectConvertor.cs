@@ -257,14 +257,14 @@ namespace Evsalin.Domain
             var typeT = typeof(T);
             if (typeT == from && from.IsPrimitive)
             {
-                return x => (T) x;
+                return x => postCvt == null ? (T) x : postCvt((T) x);
             }
 
             if (typeT.IsEnum)
             {
                 // The element is unboxed as int, so the source value must be an int or an
                 // int-based enum.
-                return x => (T)(object)(int)x;
+                return x => postCvt == null ? (T)(object)(int)x : postCvt((T)(object)(int)x);
             }
 
             var isRef = typeof(IRef).IsAssignableFrom(typeT);
@@ -319,7 +319,7 @@ namespace Evsalin.Domain
                 }
                 throw CannotConvertException(from, typeT);
             }
-            if (typeT == from) return x => (T) x;
+            if (typeT == from) return x => postCvt == null ? (T) x : postCvt((T) x);
             throw CannotConvertException(from, typeT);
         }
         
