@@ -23,6 +23,7 @@ public class ESMSMS : ESMMilestone
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
+    base.AddFieldsToJSON(_str_);
   }
   
   protected override DomainType GetDomainType() {
@@ -54,6 +55,7 @@ public class ESMSMSChange : ESMMilestoneChange
   }
 
   protected override void AddFieldsToJSON(StringBuilder _str_) {
+    base.AddFieldsToJSON(_str_);
   }
   
   protected override DomainType GetDomainType() {
