@@ -43,6 +43,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
     	
     	protected override void AddFieldsToJSON(System.Text.StringBuilder _str_)
     	{
+    		base.AddFieldsToJSON(_str_);
     		// Each field gets its own leading comma, giving for example , "projectId" : 5,
     		// "projectColorId" : 2.
     		_str_.Append(", ").Append("\"projectId\" : ").AppendJSONStringValue(projectId);
