@@ -44,6 +44,7 @@ namespace DomainExternalProjectNS.DTO
 
         protected override void AddFieldsToJSON(StringBuilder _str_)
         {
+            base.AddFieldsToJSON(_str_);
             // JSON field names are the member names exactly; renaming a member leaves these
             // strings unchanged unless they are edited too.
             DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"deadline\" : "), this.deadline);
