@@ -43,6 +43,7 @@ namespace DomainExternalProjectNS.DTO
 
         protected override void AddFieldsToJSON(StringBuilder _str_)
         {
+            base.AddFieldsToJSON(_str_);
             // A null holder is passed to the JSON helper as-is; how it is rendered is up to that
             // helper.
             DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"deadline\" : "), this.deadline);
