@@ -64,6 +64,7 @@ namespace DomainExternalProjectNS.DTO
 		/// </summary>
 		protected override void AddFieldsToJSON(System.Text.StringBuilder _str_)
 		{
+			base.AddFieldsToJSON(_str_);
 			_str_.Append(", ").Append("\"deadline\" : " );
 			Utils.AppendJSONStringValue(_str_, deadline);
 			
