@@ -21,7 +21,9 @@ namespace DomainExternalProjectNS.DTO {
 		/// Adds no JSON fields of its own, so the text holds only what the base type writes. The
 		/// raw overrides only call the base and add nothing.
 		/// </summary>
-		protected override void AddFieldsToJSON(StringBuilder _str_) {}
+		protected override void AddFieldsToJSON(StringBuilder _str_) {
+			base.AddFieldsToJSON(_str_);
+		}
 
 		protected override DomainType GetDomainType() {
 			return DomainType;
