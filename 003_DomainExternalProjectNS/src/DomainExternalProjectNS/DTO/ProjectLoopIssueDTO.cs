@@ -26,6 +26,7 @@ namespace DomainExternalProjectNS.DTO
 
         protected override void AddFieldsToJSON(StringBuilder _str_)
         {
+            base.AddFieldsToJSON(_str_);
             // The collection is printed through the shared helper after the base members, hence
             // the leading ", ".
             DomainDTO.Utils.AppendJSONStringValue<DomainCollection<string>>(_str_.Append(", ").Append("\"stepUniqueIds\" : "), stepUniqueIds);
