@@ -139,7 +139,7 @@ namespace FenvaLio.Anonymization
             {
                 var guardCache = _dataGuardCache.GetGuardCache(guardId);
 
-                var ids_not_found_in_cache = ids.Where(x => !guardCache.ContainsId(x)).ToList();
+                var ids_not_found_in_cache = ids.Distinct().Where(x => !guardCache.ContainsId(x)).ToList();
 
                 if (ids_not_found_in_cache.Any())
                 {
@@ -156,8 +156,8 @@ namespace FenvaLio.Anonymization
                         guardCache.UpdateById(instance.originalId, instance.Text);
                     }
                 }
-                // ToDictionary throws if the same id appears twice in the input.
-                result = ids.ToDictionary(x=> x, x=> guardCache.GetString(x));
+                // Each distinct input id maps once to its string.
+                result = ids.Distinct().ToDictionary(x=> x, x=> guardCache.GetString(x));
 
             }
 
