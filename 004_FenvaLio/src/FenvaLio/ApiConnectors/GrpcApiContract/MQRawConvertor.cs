@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Globalization;
 using Evsalin.Domain;
 using Evsalin.Domain.Object;
 using Evsalin.Domain.Storage;
@@ -326,7 +327,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
             var field = GetField(raw, fieldId);
             if(field != null)
             {
-                value = decimal.Parse(field.Value.StringValue);
+                value = decimal.Parse(field.Value.StringValue, CultureInfo.InvariantCulture);
                 return true;
             }
             value = default;
@@ -550,7 +551,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
         }
         public void Set(WelleVo.Object raw, int fieldId, decimal value)
         {
-            AddField(raw, fieldId, new WelleVo.Value {StringValue = value.ToString()});
+            AddField(raw, fieldId, new WelleVo.Value {StringValue = value.ToString(CultureInfo.InvariantCulture)});
         }
         public void Set(WelleVo.Object raw, int fieldId, double value)
         {
@@ -806,7 +807,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
                 case Range<int> range: return new WelleVo.Value {IntRangeValue = Write(range)};
                 case bool b: return new WelleVo.Value {BoolValue = b};
                 case long l: return new WelleVo.Value {LongValue = l};
-                case decimal d: return new WelleVo.Value {StringValue = d.ToString()};
+                case decimal d: return new WelleVo.Value {StringValue = d.ToString(CultureInfo.InvariantCulture)};
                 case float f: return new WelleVo.Value {DoubleValue = f};
                 case byte b: return new WelleVo.Value {IntValue = b};
                 case Enum e: return new WelleVo.Value {IntValue = Convert.ToInt32(e)};
@@ -829,7 +830,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
                 case WelleVo.Value.ValueOneofCase.UlongValue: return (T)(object)value.UlongValue;
                 case WelleVo.Value.ValueOneofCase.DateTimeValue: return (T)(object)ReadDateTime(value.DateTimeValue);
                 case WelleVo.Value.ValueOneofCase.DateValue: return (T)(object)ReadDate(value.DateValue);
-                case WelleVo.Value.ValueOneofCase.StringValue: return typeof(T) == typeof(decimal) ? (T)(object)decimal.Parse(value.StringValue) : (T)(object)value.StringValue;
+                case WelleVo.Value.ValueOneofCase.StringValue: return typeof(T) == typeof(decimal) ? (T)(object)decimal.Parse(value.StringValue, CultureInfo.InvariantCulture) : (T)(object)value.StringValue;
                 case WelleVo.Value.ValueOneofCase.NullValue:
                     return typeof(IRef).IsAssignableFrom(typeof(T))
                         ? cvt != null ? cvt(((T)(object)CreateRef(default))) : (T)(object)CreateRef(default)
