@@ -15,8 +15,8 @@ namespace FenvaLio
 
 		private static RegistryKey GetElvenixSettingsToWrite()
 		{
-			// Opens only an existing subkey; it does not create one.
-			return Registry.CurrentUser.OpenSubKey(ElvenixSubKey, writable:true);
+			// Opens the subkey for writing, creating it if it does not exist.
+			return Registry.CurrentUser.CreateSubKey(ElvenixSubKey);
 		}
 
 		private static string ReadValue(string key)
@@ -24,7 +24,7 @@ namespace FenvaLio
 			using (RegistryKey reg = GetElvenixSettingsToRead())
 			{
 				// A missing value reads as an empty string.
-				return reg.GetValue(key, "")?.ToString();
+				return reg?.GetValue(key, "")?.ToString() ?? "";
 			}
 		}
 
