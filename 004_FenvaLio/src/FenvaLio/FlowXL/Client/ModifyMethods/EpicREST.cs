@@ -155,7 +155,7 @@ namespace FenvaLio.FlowXL.Client.ModifyMethods
         public void UpdateMasterDataProperty(string epicId, PropertyType propertyName,
             MasterDataProperty masterDataProperty)
         {
-            var request = new RestRequest($"hotel/{epicId}/master_data_properties/{0}", Method.PATCH);
+            var request = new RestRequest($"hotel/{epicId}/master_data_properties/{propertyName}", Method.PATCH);
             request.JsonSerializer = new JsonSerializer();
 
             var body = new
