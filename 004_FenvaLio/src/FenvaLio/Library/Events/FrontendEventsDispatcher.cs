@@ -76,7 +76,7 @@ namespace FenvaLio.Library.Events
                         {
                             case "Name":
 
-                                tasks.Add(Task.Run(() =>
+                                tasks.Add(RunOnCallingThread(() =>
                                 {
                                     EpicRest rest = new EpicRest();
 
@@ -92,7 +92,7 @@ namespace FenvaLio.Library.Events
                                 break;
 
                             case "QualityCode":
-                                tasks.Add(Task.Run(() =>
+                                tasks.Add(RunOnCallingThread(() =>
                                 {
                                     EpicRest rest = new EpicRest();
                                     HotelDbField toBeUpdated = field;
@@ -120,6 +120,14 @@ namespace FenvaLio.Library.Events
 
                 return new EventArgs();
             }
+        }
+
+        // The session and its entities are not thread-safe, so work touching them stays on the calling thread.
+        private static Task RunOnCallingThread(Action action)
+        {
+            var task = new Task(action);
+            task.RunSynchronously();
+            return task;
         }
 
         private static EventArgs EP_HandleHotelNameChanged(Event @event)
