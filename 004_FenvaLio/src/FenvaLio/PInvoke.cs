@@ -25,6 +25,9 @@ namespace FenvaLio
             // The path is lowercased up front, so every returned path, including the unchanged
             // fallbacks, comes back in lower case.
             string _originalPath = originalPath.ToLower();
+            Uri fileUri;
+            if (_originalPath.StartsWith("file:") && Uri.TryCreate(_originalPath, UriKind.Absolute, out fileUri) && fileUri.IsFile)
+                _originalPath = fileUri.LocalPath.ToLower();
             StringBuilder sb = new StringBuilder(512);
             int size = sb.Capacity;
 
