@@ -172,7 +172,7 @@ namespace FenvaLio
             {
                 // A step id counts as a match only when it equals the task's UniqueID in its
                 // string form.
-                if (!map.ContainsKey(otherTask.UniqueID.ToString()))
+                if (otherTask == null || !map.ContainsKey(otherTask.UniqueID.ToString()))
                 {
                     continue;
                 }
