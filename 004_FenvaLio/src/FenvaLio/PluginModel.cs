@@ -131,6 +131,7 @@ namespace FenvaLio
                             ssoConnector?.Stop();
                             return false;
                         }
+                        UpdateProjectSettings();
                     }
                     else
                     {
@@ -194,10 +195,9 @@ namespace FenvaLio
                     var newSp = new[]
                                 {
                                     SecurityProtocolType.Tls12,
-                                    SecurityProtocolType.Ssl3,
                                     SecurityProtocolType.Tls,
                                     SecurityProtocolType.Tls11,
-                                    SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12
+                                    SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12
                                 };
 
                     var error = true;
@@ -302,10 +302,9 @@ namespace FenvaLio
                 var newSp = new[]
                             {
                                 SecurityProtocolType.Tls12,
-                                SecurityProtocolType.Ssl3,
                                 SecurityProtocolType.Tls,
                                 SecurityProtocolType.Tls11,
-                                SecurityProtocolType.Ssl3 | SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12
+                                SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12
                             };
 
                 foreach (var n in newSp)
