@@ -7,6 +7,7 @@ using Evsalin.Domain.Storage;
 using Google.Protobuf;
 using System.Collections;
 using System.IO;
+using System.Globalization;
 
 namespace WelleVo.Converter
 {
@@ -334,9 +335,9 @@ namespace WelleVo.Converter
                     return x;
                 case decimal x:
                     // Decimals travel as their string form; zero is written as 0 so it needs no
-                    // string entry. ToString uses the current culture, and Decode parses with it
+                    // string entry. ToString uses the invariant culture, and Decode parses with it
                     // too.
-                    return x == decimal.Zero ? 0 : Add(x.ToString());
+                    return x == decimal.Zero ? 0 : Add(x.ToString(CultureInfo.InvariantCulture));
                 case float x:
                     return SingleToInt32Bits(x);
                 case byte x:
@@ -372,7 +373,7 @@ namespace WelleVo.Converter
 
         public void Set(XObject raw, int fieldId, decimal value)
         {
-            Set(raw, fieldId, value == decimal.Zero ? null : value.ToString());
+            Set(raw, fieldId, value == decimal.Zero ? null : value.ToString(CultureInfo.InvariantCulture));
         }
         
         public void Set(XObject raw, int fieldId, double value)
@@ -750,7 +751,7 @@ namespace WelleVo.Converter
                 case DomainValueTypeCode.Bool :
                     return (T)(object)(value!=0);
                 case DomainValueTypeCode.Decimal :
-                    return (T)(object)(value==0? decimal.Zero : decimal.Parse(GetParsedString(value)));
+                    return (T)(object)(value==0? decimal.Zero : decimal.Parse(GetParsedString(value), CultureInfo.InvariantCulture));
                 case DomainValueTypeCode.Float :
                     return (T)(object)Int32BitsToSingle((int)value);
                 case DomainValueTypeCode.Byte :
@@ -792,7 +793,7 @@ namespace WelleVo.Converter
                     return (bool)(object)value ? 1 : 0;
                 case DomainValueTypeCode.Decimal :
                     var d = (decimal)(object)value;
-                    return d == decimal.Zero ? 0 : Add(d.ToString());
+                    return d == decimal.Zero ? 0 : Add(d.ToString(CultureInfo.InvariantCulture));
                 case DomainValueTypeCode.Float :
                     return SingleToInt32Bits((float)(object)value);
                 case DomainValueTypeCode.Byte :
@@ -833,7 +834,7 @@ namespace WelleVo.Converter
                 case DomainValueTypeCode.Bool :
                     return e.Select(x => x != 0).Cast<T>();
                 case DomainValueTypeCode.Decimal :
-                    return e.Select(x => x == 0 ? decimal.Zero : decimal.Parse(GetParsedString(x))).Cast<T>();
+                    return e.Select(x => x == 0 ? decimal.Zero : decimal.Parse(GetParsedString(x), CultureInfo.InvariantCulture)).Cast<T>();
                 case DomainValueTypeCode.Float :
                     return e.Select(x => (float)Int32BitsToSingle((int)x)).Cast<T>();
                 case DomainValueTypeCode.Byte :
@@ -879,7 +880,7 @@ namespace WelleVo.Converter
                 case DomainValueTypeCode.Bool :
                     return e.Cast<bool>().Select(x=>x?1L:0L);
                 case DomainValueTypeCode.Decimal :
-                    return e.Cast<decimal>().Select(x => x == decimal.Zero ? 0 : Add(x.ToString()));
+                    return e.Cast<decimal>().Select(x => x == decimal.Zero ? 0 : Add(x.ToString(CultureInfo.InvariantCulture)));
                 case DomainValueTypeCode.Float :
                     return e.Cast<float>().Select(x=>(long)SingleToInt32Bits(x));
                 case DomainValueTypeCode.Byte :
@@ -1290,7 +1291,7 @@ namespace WelleVo.Converter
                 return false;
             }
 
-            value = v == null ? decimal.Zero : decimal.Parse(v);
+            value = v == null ? decimal.Zero : decimal.Parse(v, CultureInfo.InvariantCulture);
             return true;
         }
 
