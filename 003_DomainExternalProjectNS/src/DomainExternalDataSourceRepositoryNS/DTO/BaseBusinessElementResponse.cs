@@ -33,7 +33,7 @@ protected override void FillFromRawImpl<TRaw>(IRawConvertor<TRaw> rawConvertor, 
 
 protected override void AddFieldsToJSON(StringBuilder _str_)
 {
-				
+	base.AddFieldsToJSON(_str_);
 }
 protected override DomainType GetDomainType()
 {

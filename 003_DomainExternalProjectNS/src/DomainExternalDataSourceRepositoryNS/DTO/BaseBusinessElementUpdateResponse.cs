@@ -41,6 +41,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO
 		/// </summary>
 		protected override void AddFieldsToJSON(StringBuilder _str_)
 		{
+			base.AddFieldsToJSON(_str_);
 			// VALUES FIELDS
 			Utils.AppendJSONStringValue(_str_.Append(", ")
 				  .Append("\"beUpdatedOn\" : "), beUpdatedOn);

@@ -215,6 +215,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO {
         }
         
         override protected void AddFieldsToJSON(StringBuilder _str_) {
+            base.AddFieldsToJSON(_str_);
             DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"deadline\" : "), this.deadline);
             DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"baselineDeadline\" : "), this.baselineDeadline);
         }		
@@ -271,6 +272,7 @@ namespace DomainExternalDataSourceRepositoryNS.DTO {
         }
         
         override protected void AddFieldsToJSON(StringBuilder _str_) {
+            base.AddFieldsToJSON(_str_);
             DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"deadline\" : "), this.deadline);
             DomainDTO.Utils.AppendJSONStringValue(_str_.Append(", ").Append("\"baselineDeadline\" : "), this.baselineDeadline);
         }		
