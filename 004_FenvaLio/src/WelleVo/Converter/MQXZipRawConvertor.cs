@@ -1,6 +1,7 @@
 namespace WelleVo.Converter
 {
 	using System;
+	using System.Globalization;
 	using System.IO;
 	using System.IO.Compression;
 	using System.Linq;
@@ -352,7 +353,7 @@ namespace WelleVo.Converter
 				return false;
 			}
 
-			value = svalue == null ? 0M : decimal.Parse(svalue);
+			value = svalue == null ? 0M : decimal.Parse(svalue, CultureInfo.InvariantCulture);
 			return true;
 		}
 		public bool Get(XObject raw, int fieldId, out double value)
@@ -765,7 +766,7 @@ namespace WelleVo.Converter
 				return l;
 
 			if (value is decimal m)
-				return m == 0 ? 0 : this.Add(m.ToString());
+				return m == 0 ? 0 : this.Add(m.ToString(CultureInfo.InvariantCulture));
 
 			if (value is float f)
 				return MQXZipRawConvertor.SingleToInt32Bits((float)(object)value);
@@ -797,7 +798,7 @@ namespace WelleVo.Converter
 		}
 		public void Set(XObject raw, int fieldId, decimal value)
 		{
-			this.Set(raw, fieldId, value == 0 ? null : value.ToString());
+			this.Set(raw, fieldId, value == 0 ? null : value.ToString(CultureInfo.InvariantCulture));
 		}
 		public void Set(XObject raw, int fieldId, double value)
 		{
@@ -1443,7 +1444,7 @@ namespace WelleVo.Converter
 				case DomainValueTypeCode.RangeDateTime: return (T)(object)DecodeDateRange(value);
 				case DomainValueTypeCode.RangeInt: return (T)(object)DecodeIntRange(value);
 				case DomainValueTypeCode.Bool: return (T)(object)(value != 0);
-				case DomainValueTypeCode.Decimal: return (T)(object)(value == 0 ? 0M : decimal.Parse(this.GetParsedString(value)));
+				case DomainValueTypeCode.Decimal: return (T)(object)(value == 0 ? 0M : decimal.Parse(this.GetParsedString(value), CultureInfo.InvariantCulture));
 				case DomainValueTypeCode.Float: return (T)(object)MQXZipRawConvertor.Int32BitsToSingle((int)value);
 				case DomainValueTypeCode.Byte: return (T)(object)(byte)value;
 				// Enums are stored and decoded as int, so T must accept an int box.
@@ -1473,7 +1474,7 @@ namespace WelleVo.Converter
 					return (bool)(object)value ? 1 : 0;
 				case DomainValueTypeCode.Decimal:
 					var d = (decimal)(object)value;
-					return d == 0 ? 0 : this.Add(d.ToString());
+					return d == 0 ? 0 : this.Add(d.ToString(CultureInfo.InvariantCulture));
 				case DomainValueTypeCode.Float:
 					return MQXZipRawConvertor.SingleToInt32Bits((float)(object)value);
 				case DomainValueTypeCode.Byte:
@@ -1503,7 +1504,7 @@ namespace WelleVo.Converter
 				case DomainValueTypeCode.RangeDateTime: return e.Select(DecodeDateRange).Cast<T>();
 				case DomainValueTypeCode.RangeInt: return e.Select(DecodeIntRange).Cast<T>();
 				case DomainValueTypeCode.Bool: return e.Select(x => x != 0).Cast<T>();
-				case DomainValueTypeCode.Decimal: return e.Select(x => x == 0 ? 0M : decimal.Parse(this.GetParsedString(x))).Cast<T>();
+				case DomainValueTypeCode.Decimal: return e.Select(x => x == 0 ? 0M : decimal.Parse(this.GetParsedString(x), CultureInfo.InvariantCulture)).Cast<T>();
 				case DomainValueTypeCode.Float: return e.Select(x => MQXZipRawConvertor.Int32BitsToSingle((int)x)).Cast<T>();
 				case DomainValueTypeCode.Byte: return e.Select(x => (byte)x).Cast<T>();
 				case DomainValueTypeCode.Enum: return e.Select(x => (T)(object)(int)x);
@@ -1533,7 +1534,7 @@ namespace WelleVo.Converter
 				case DomainValueTypeCode.RangeDateTime: return e.Cast<Range<DateTime>>().Select(MQXZipRawConvertor.Encode);
 				case DomainValueTypeCode.RangeInt: return e.Cast<Range<int>>().Select(MQXZipRawConvertor.Encode);
 				case DomainValueTypeCode.Bool: return e.Cast<bool>().Select(x => x ? 1L : 0L);
-				case DomainValueTypeCode.Decimal: return e.Cast<decimal>().Select(x => x == 0 ? 0L : this.Add(x.ToString()));
+				case DomainValueTypeCode.Decimal: return e.Cast<decimal>().Select(x => x == 0 ? 0L : this.Add(x.ToString(CultureInfo.InvariantCulture)));
 				case DomainValueTypeCode.Float: return e.Cast<float>().Select(x => (long)MQXZipRawConvertor.SingleToInt32Bits(x));
 				case DomainValueTypeCode.Byte: return e.Cast<byte>().Select(x => (long)x);
 				case DomainValueTypeCode.Enum: return e.Select(x => (long)Convert.ToInt32(x));
