@@ -548,7 +548,7 @@ namespace FenvaLio
                         {
                             var changedId = MoveStepToAnotherSummary(string.IsNullOrEmpty(task.system.system.summaryId)
                                         ? null
-                                        : projects.Tasks.Cast<Task>().FirstOrDefault(x => x.UniqueID.ToString() == task.system.system.summaryId),
+                                        : projects.GetTasks().FirstOrDefault(x => x.UniqueID.ToString() == task.system.system.summaryId),
                                         task.system.vc, projects.Tasks);
                             // Moving a task can give it and its subtasks new UniqueIDs. The map is
                             // rebuilt, the server is told, and every reference held here is
@@ -644,7 +644,7 @@ namespace FenvaLio
                 {
                     DialogResult dialogResult = DialogResult.Yes;
                     // Only tasks that are active and listed as removed are deleted.
-                    var toRemove = projects.Tasks.Cast<Task>().ToList().Where(t => updates.removedSteps.Contains(t.UniqueID.ToString()) && t.Active).ToList();
+                    var toRemove = projects.GetTasks().ToList().Where(t => updates.removedSteps.Contains(t.UniqueID.ToString()) && t.Active).ToList();
                     // The user is asked to confirm only when more than 10 tasks would be removed.
                     // Answering No keeps all of them, and the file is still saved.
                     if (toRemove.Count() > 10)

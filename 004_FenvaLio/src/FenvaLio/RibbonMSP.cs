@@ -408,10 +408,10 @@ namespace FenvaLio
         private void GenerateAssignmentInfo_Click(object sender, RibbonControlEventArgs e)
         {
             var sb = new StringBuilder();
-            // The COM collections are untyped, so each item is cast to Task and Assignment.
-            foreach (var task in Globals.ThisAddIn.Application.ActiveProject.Tasks)
+            // The assignments collection is untyped, so each item is cast to Assignment.
+            foreach (var task in Globals.ThisAddIn.Application.ActiveProject.GetTasks())
             {
-                foreach (var assigment in ((Task)task).Assignments)
+                foreach (var assigment in task.Assignments)
                     sb.AppendLine($"{((Assignment)assigment).Index};{((Assignment)assigment).UniqueID}");
             }
             // The relative file name resolves against the process's current directory. An existing
