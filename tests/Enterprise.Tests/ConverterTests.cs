@@ -168,6 +168,31 @@ namespace Enterprise.Tests
         }
 
         [Fact]
+        public void DecimalsWrittenUnderACommaCultureReadBackTheSame()
+        {
+            var repository = Repository(DomainCollection<decimal>.DomainType.SetDbTypeId(9004));
+            var values = new DomainCollection<decimal> { 1.5m, 0m, -2000.25m };
+            var mqx = new MQXRawConvertor(repository, null);
+            var zip = new MQXZipRawConvertor(repository, null);
+            var flat = new MQRawConvertor(repository, true, null);
+            var thread = System.Threading.Thread.CurrentThread;
+            var culture = thread.CurrentCulture;
+            try
+            {
+                thread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                var raws = (mqx.ToRaw(values), zip.ToRaw(values), flat.ToRaw(values));
+                thread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+                Assert.Equal(values, (DomainCollection<decimal>)mqx.ParseObject(raws.Item1));
+                Assert.Equal(values, (DomainCollection<decimal>)zip.ParseObject(raws.Item2));
+                Assert.Equal(values, (DomainCollection<decimal>)flat.CreateObject(raws.Item3));
+            }
+            finally
+            {
+                thread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ZipWritesPlainMessageAfterParsingTransaction()
         {
             var cvt = new MQXZipRawConvertor(DtoTypeRepository.Types, null);

@@ -39,6 +39,10 @@ namespace Enterprise.Tests
             Assert.Contains("\"attributeIds\" : []", json);
             Assert.Contains("\"customFields\" : []", json);
             Assert.EndsWith(" }", json);
+
+            var response = new DomainExternalDataSourceRepositoryNS.DTO.GetProjectCreateInfoAPIResponse { projectId = 5, warnings = new DomainExternalDataSourceRepositoryNS.DTO.DomainCollection<string> { "late" } }.ToString();
+            Assert.StartsWith("{ \"_type\":\"GetProjectCreateInfoAPIResponse\", \"warnings\" : [\"late\"], \"beUpdatedOn\" : ", response);
+            Assert.Contains("\"projectId\" : 5", response);
         }
 
         [Fact]
