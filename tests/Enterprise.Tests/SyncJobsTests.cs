@@ -109,7 +109,7 @@ namespace Enterprise.Tests
 
         /// <summary>The project file on disk, its tasks as "name level" in order.</summary>
         private static string Outline(AddInSession session) =>
-            string.Join(", ", HostFile(session)["Tasks"].Select(x => x["Name"] + " " + (x["OutlineLevel"] ?? 1)));
+            string.Join(", ", HostFile(session)["Tasks"].Select(x => x.Type == JTokenType.Null ? "-" : x["Name"] + " " + (x["OutlineLevel"] ?? 1)));
 
         private static JObject HostFile(AddInSession session) => JObject.Parse(File.ReadAllText(session.Application.Project.FullName));
 
@@ -344,7 +344,7 @@ namespace Enterprise.Tests
         [Fact]
         public void Update_NewSummaryWithLinkedSteps_ComesInOutlineOrderWithItsLinks()
         {
-            using (var session = Added())
+            using (var session = Added(p => ((JArray)p["Tasks"]).Add(JValue.CreateNull())))
             {
                 EditStored(Id(session), steps =>
                 {
@@ -355,7 +355,7 @@ namespace Enterprise.Tests
 
                 Click(session, "UpdateFromElvenixButton");
 
-                Assert.Equal("Relaunch 1, Design 2, Build 2, Test 2, Go live 1, Phase 2 1, Retro 2, Party 2", Outline(session));
+                Assert.Equal("Relaunch 1, Design 2, Build 2, Test 2, Go live 1, -, Phase 2 1, Retro 2, Party 2", Outline(session));
                 Assert.Equal(new[] { "Party", "Go live" }, new[] { "Retro", "Party" }.Select(x => session.Application.Project.TaskByUniqueId(Task(session, x).Predecessors.Single().UniqueID).Name));
                 Assert.Equal(new[] { "Phase 2", "Retro", "Party" }.Select(x => Task(session, x).UniqueID.ToString()),
                     new[] { "Phase 2", "Retro", "Party" }.Select(x => (string)Step(StoredSteps(Id(session)), x)["id"]));
