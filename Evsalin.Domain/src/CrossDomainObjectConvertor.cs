@@ -200,14 +200,14 @@ namespace Evsalin.Domain
                 var isCustom = typeof(IRawConvertible).IsAssignableFrom(typeT);
                 if (isRef || isCustom)
                 {
-                    IEnumerable<IRawConvertible> tmp;
+                    IEnumerable<IRawConvertible> sourceObjects;
                     if (typeof(IRef).IsAssignableFrom(holder.Type))
                     {
-                        tmp = holder.Collection.Cast<IRef>().Select(x => x.GetValue());
+                        sourceObjects = holder.Collection.Cast<IRef>().Select(x => x.GetValue());
                     }
                     else if (typeof(IRawConvertible).IsAssignableFrom(holder.Type))
                     {
-                        tmp = holder.Collection.Cast<IRawConvertible>();
+                        sourceObjects = holder.Collection.Cast<IRawConvertible>();
                     }
                     else
                     {
@@ -219,11 +219,11 @@ namespace Evsalin.Domain
                         // The reference target is converted first and then wrapped in a new
                         // target-model reference through RefCreator. Source reference instances
                         // are never carried over.
-                        enumerable = tmp.Select(x => (T)(object)RefCreator((IDomainObject)CreateObject(x)));
+                        enumerable = sourceObjects.Select(x => (T)(object)RefCreator((IDomainObject)CreateObject(x)));
                     }
                     else
                     {
-                        enumerable = tmp.Select(x => CreateObject(x)).Cast<T>();
+                        enumerable = sourceObjects.Select(x => CreateObject(x)).Cast<T>();
                     }
 
                 }

@@ -25,12 +25,12 @@ namespace Evsalin.Domain.DTO
         {
             IEnumerable<KeyValuePair<DateTime, T>> days;
             IEnumerable<KeyValuePair<DayOfWeek, T>> week;
-            T nonWorkingSpecial;
-            Range<DateTime> nonWorkingRange;
-            T outOfRange;
+            T defaultValue;
+            Range<DateTime> scope;
+            T outOfScope;
             // All parts are read before any state changes, so if the convertor throws, the current
             // contents stay intact.
-            rawConvertor.GetCalendar(raw, out days, out week, out nonWorkingSpecial, out nonWorkingRange, out outOfRange);
+            rawConvertor.GetCalendar(raw, out days, out week, out defaultValue, out scope, out outOfScope);
             // Old entries are dropped first; a date repeated in the raw data makes Add throw after
             // the dictionary has already been partly refilled.
             Clear();
@@ -40,9 +40,9 @@ namespace Evsalin.Domain.DTO
             }
             // A day of week repeated in the raw week throws from ToDictionary.
             Week = week.ToDictionary(x => x.Key, x => x.Value);
-            Default = nonWorkingSpecial;
-            Scope = nonWorkingRange;
-            OutOfScope = outOfRange;
+            Default = defaultValue;
+            Scope = scope;
+            OutOfScope = outOfScope;
         }
 
         public TRaw ToRaw<TRaw>(IRawConvertor<TRaw> rawConvertor, TRaw raw)

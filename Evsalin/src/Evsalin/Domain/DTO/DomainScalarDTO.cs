@@ -119,9 +119,7 @@ namespace Evsalin.Domain.DTO
 
         protected void AddField<TRaw, T>(IRawConvertor<TRaw> cvt, TRaw raw, int fieldId, T field) where T : class, IRawConvertible
         {
-            // The cast makes the call bind to the IRawConvertible setter instead of some other
-            // generic overload.
-            cvt.Set(raw, fieldId, (IRawConvertible)field);
+            cvt.Set(raw, fieldId, field);
         }
 
         protected void AddEnumField<TRaw, T>(IRawConvertor<TRaw> cvt, TRaw raw, int fieldId, T field) where T : struct
