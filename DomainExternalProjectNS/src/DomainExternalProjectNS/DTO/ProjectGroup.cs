@@ -115,6 +115,6 @@ namespace DomainExternalProjectNS.DTO
         /// which FillFromRawImpl then fills. The name and the factory type have to stay in step
         /// with the class.
         /// </summary>
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectGroup), "ProjectGroup", (() => (IRawConvertible)new ProjectGroup()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectGroup), "ProjectGroup", (() => new ProjectGroup()), -2);
     }
 }

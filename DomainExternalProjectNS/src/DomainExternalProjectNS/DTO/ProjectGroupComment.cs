@@ -73,6 +73,6 @@ namespace DomainExternalProjectNS.DTO
         /// <summary>
         /// The factory returns a blank instance; its field values come only from FillFromRawImpl.
         /// </summary>
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectGroupComment), "ProjectGroupComment", (() => (IRawConvertible)new ProjectGroupComment()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectGroupComment), "ProjectGroupComment", (() => new ProjectGroupComment()), -2);
     }
 }

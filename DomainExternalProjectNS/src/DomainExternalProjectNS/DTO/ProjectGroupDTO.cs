@@ -112,6 +112,6 @@ namespace DomainExternalProjectNS.DTO
         /// This is registered under the name "ProjectGroupDTO", separate from "ProjectGroup", even
         /// though both share the same field set.
         /// </summary>
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectGroupDTO), "ProjectGroupDTO", (() => (IRawConvertible)new ProjectGroupDTO()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectGroupDTO), "ProjectGroupDTO", (() => new ProjectGroupDTO()), -2);
     }
 }

@@ -56,6 +56,6 @@ namespace DomainExternalProjectNS.DTO
             return DomainType;
         }
 
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectIssueDTO), "ProjectIssueDTO", (() => (IRawConvertible)new ProjectIssueDTO()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectIssueDTO), "ProjectIssueDTO", (() => new ProjectIssueDTO()), -2);
     }
 }

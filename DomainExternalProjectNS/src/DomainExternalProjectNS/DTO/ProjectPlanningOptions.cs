@@ -45,6 +45,6 @@ namespace DomainExternalProjectNS.DTO
             return DomainType;
         }
 
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectPlanningOptions), "ProjectPlanningOptions", (() => (IRawConvertible)new ProjectPlanningOptions()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectPlanningOptions), "ProjectPlanningOptions", (() => new ProjectPlanningOptions()), -2);
     }
 }

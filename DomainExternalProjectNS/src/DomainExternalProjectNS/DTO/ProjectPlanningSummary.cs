@@ -132,6 +132,6 @@ namespace DomainExternalProjectNS.DTO
         /// Registered as "ProjectPlanningSummary". The factory creates an instance whose options
         /// stays unset until FillFromRawImpl runs.
         /// </summary>
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectPlanningSummary), "ProjectPlanningSummary", (() => (IRawConvertible)new ProjectPlanningSummary()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectPlanningSummary), "ProjectPlanningSummary", (() => new ProjectPlanningSummary()), -2);
     }
 }

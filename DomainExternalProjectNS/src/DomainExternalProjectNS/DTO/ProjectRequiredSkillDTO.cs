@@ -52,6 +52,6 @@ namespace DomainExternalProjectNS.DTO
             return DomainType;
         }
 
-        public static readonly DomainType DomainType = new DomainType(typeof(ProjectRequiredSkillDTO), "ProjectRequiredSkillDTO", (() => (IRawConvertible)new ProjectRequiredSkillDTO()), -2);
+        public static readonly DomainType DomainType = new DomainType(typeof(ProjectRequiredSkillDTO), "ProjectRequiredSkillDTO", (() => new ProjectRequiredSkillDTO()), -2);
     }
 }

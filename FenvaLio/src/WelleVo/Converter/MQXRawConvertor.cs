@@ -318,7 +318,7 @@ namespace WelleVo.Converter
                 case IRef x:
                     return Add(x);
                 case IDomainObject x:
-                    return Add((IRawConvertible)x);
+                    return Add(x);
                 case DomainObjectId x:
                     return Add(x);
                 case IRawConvertible x:
@@ -685,16 +685,16 @@ namespace WelleVo.Converter
             if (value == null || value.IsEmpty()) return 0;
             if (_isTransaction)
             {
-                if (value.RefId == 0) throw new InvalidOperationException("For transaction all objects must have id");
+                if (value.RefId == DomainObjectId.None) throw new InvalidOperationException("For transaction all objects must have id");
                 return (uint)value.RefId;
             }
 
-            return Add((IRawConvertible)value.GetValue());
+            return Add(value.GetValue());
         }
         
         private long Add(DomainObjectId value)
         {
-            if (value == 0) return 0;
+            if (value == DomainObjectId.None) return 0;
 
             if (!_isTransaction)
             {
@@ -836,13 +836,13 @@ namespace WelleVo.Converter
                 case DomainValueTypeCode.Decimal :
                     return e.Select(x => x == 0 ? decimal.Zero : decimal.Parse(GetParsedString(x), CultureInfo.InvariantCulture)).Cast<T>();
                 case DomainValueTypeCode.Float :
-                    return e.Select(x => (float)Int32BitsToSingle((int)x)).Cast<T>();
+                    return e.Select(x => Int32BitsToSingle((int)x)).Cast<T>();
                 case DomainValueTypeCode.Byte :
                     return e.Select(x=>(byte)x).Cast<T>();
                 case DomainValueTypeCode.Enum :
                     return e.Select(x => (T)(object)(int)x);
                 case DomainValueTypeCode.CalendarDate :
-                    return e.Select(x => (T)(object)DecodeCalendarDate((int)x)).Cast<T>();
+                    return e.Select(x => (T)(object)DecodeCalendarDate((int)x));
                 case DomainValueTypeCode.RefT:
                     throw new NotImplementedException("Cannot decode to Ref<T>");
                 default:
@@ -852,7 +852,7 @@ namespace WelleVo.Converter
 
         private IEnumerable<T> DecodeCalendarDaysCollection<T>(IEnumerable<long> e)
         {
-            return e.Select(x => (T) (object) DecodeCalendarDate((int) x)).Cast<T>();
+            return e.Select(x => (T) (object) DecodeCalendarDate((int) x));
         }
 
         private IEnumerable<long> EncodeCollection<T>(IEnumerable<T> e)
@@ -938,10 +938,10 @@ namespace WelleVo.Converter
         private static long Encode(Range<DateTime> value)
         {
             if (value == null) return 0;
-            var v0 = (int)value.Start.Subtract(startDateForDates).TotalDays;
-            var v1 = (int) value.End.Subtract(startDateForDates).TotalDays;
-            var v2 = v1 - v0 + 1000;
-            return ((long) v2 << 32) | (uint) v0;
+            var startDay = (int)value.Start.Subtract(startDateForDates).TotalDays;
+            var endDay = (int) value.End.Subtract(startDateForDates).TotalDays;
+            var lengthField = endDay - startDay + 1000;
+            return ((long) lengthField << 32) | (uint) startDay;
         }
 
         /// <summary>
@@ -974,9 +974,9 @@ namespace WelleVo.Converter
         private static Range<DateTime> DecodeDateRange(long value)
         {
             if (value == 0) return null;
-            var v0 = (int)(((ulong)value >> 32) & 0xffffffff);
+            var lengthField = (int)(((ulong)value >> 32) & 0xffffffff);
             var s = startDateForDates.AddDays((uint)value & 0xffffffff);
-            return RangeExtension.To(s, s.AddDays(v0-1000));
+            return RangeExtension.To(s, s.AddDays(lengthField-1000));
         }
 
         /// <summary>
@@ -1480,7 +1480,7 @@ namespace WelleVo.Converter
         public DomainObjectId GetId(XObject raw)
         {
             // Outside a transaction only the root id is present, so other objects get id 0.
-            return _objectIds.Count>_pObjectIdx? (DomainObjectId) (int) (uint) _objectIds[_pObjectIdx] : 0;
+            return _objectIds.Count>_pObjectIdx? (DomainObjectId) (int) (uint) _objectIds[_pObjectIdx] : DomainObjectId.None;
         }
 
         public void GetMap<TK, TV>(XObject raw, out IEnumerable<KeyValuePair<TK, TV>> value, Func<TV, TV> valueConvertor = null, Func<TK, TK> keyConvertor = null)

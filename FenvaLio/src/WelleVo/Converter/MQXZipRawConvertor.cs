@@ -128,7 +128,7 @@ namespace WelleVo.Converter
 			bool isCompressed = (raw.Flags & 2) != 0;
 			// Flags bit 1 marks a transaction (references by id), bit 2 a gzip-compressed object
 			// stream.
-			_buffer = isCompressed ? this.UnpackObjects(raw.Objects) : this.UnpackObjects2(raw.Objects);
+			_buffer = isCompressed ? this.UnpackObjects(raw.Objects) : this.UnpackUncompressedObjects(raw.Objects);
 			this.AcquireParsedFields();
 			this.CreateEmptyObjects(raw);
 			this.ParseObjectIds(raw);
@@ -148,10 +148,9 @@ namespace WelleVo.Converter
 				return new Int64Buffer(compression);
 			}
 		}
-		private Int64Buffer UnpackObjects2(ByteString objects)
+		private Int64Buffer UnpackUncompressedObjects(ByteString objects)
 		{
-			var inputStream = new ByteStringInputStream(objects);
-			return new Int64Buffer(inputStream);
+			return new Int64Buffer(new ByteStringInputStream(objects));
 		}
 
 		private void CreateEmptyObjects(XObject raw)
@@ -163,9 +162,9 @@ namespace WelleVo.Converter
 			if (raw.HasTypes_)
 			{
 				var typesReader = raw.Types_.CreateCodedInput();
-				int tCount;
-				var t = Unpack(() => (int)typesReader.ReadUInt32(), out tCount);
-				this._objects.AddRange(t.Select(t1 => this.GetType(t1).CreateObject()));
+				int typeCount;
+				var types = Unpack(() => (int)typesReader.ReadUInt32(), out typeCount);
+				this._objects.AddRange(types.Select(typeId => this.GetType(typeId).CreateObject()));
 			}
 		}
 
@@ -179,9 +178,9 @@ namespace WelleVo.Converter
 			if (raw.HasIds)
 			{
 				var idsReader = raw.Ids.CreateCodedInput();
-				int i2Count;
-				var i2 = Unpack(() => idsReader.ReadSInt64(), out i2Count);
-				this._objectIds.AddRange(i2);
+				int idCount;
+				var ids = Unpack(() => idsReader.ReadSInt64(), out idCount);
+				this._objectIds.AddRange(ids);
 			}
 		}
 
@@ -523,12 +522,12 @@ namespace WelleVo.Converter
 		{
 			// A negative value is a date-only day number from EncodeDate; zero or positive is raw
 			// ticks.
-			return value < 0 ? DecodeDate((int)value) : DecodeDateTime((long)value);
+			return value < 0 ? DecodeDate((int)value) : DecodeDateTime(value);
 		}
 
 		private static DateTime DecodeDateTime(long value)
 		{
-			return new DateTime((long)value, DateTimeKindUsed);
+			return new DateTime(value, DateTimeKindUsed);
 		}
 
 		private static DateTime DecodeDate(int value)
@@ -718,10 +717,10 @@ namespace WelleVo.Converter
 			if (value == null)
 				return 0;
 
-			var dd1 = (int)value.Start.Subtract(MQXZipRawConvertor.startDateForDates).TotalDays;
-			var dd2 = (int)value.End.Subtract(MQXZipRawConvertor.startDateForDates).TotalDays;
-			int d3 = dd2 - dd1 + 1000;
-			return ((long)d3 << 32) | (uint)dd1;
+			var startDay = (int)value.Start.Subtract(MQXZipRawConvertor.startDateForDates).TotalDays;
+			var endDay = (int)value.End.Subtract(MQXZipRawConvertor.startDateForDates).TotalDays;
+			int lengthField = endDay - startDay + 1000;
+			return ((long)lengthField << 32) | (uint)startDay;
 		}
 
 		private long Encode<T>(T value)
@@ -736,13 +735,13 @@ namespace WelleVo.Converter
 				return i;
 
 			if (value is double d)
-				return BitConverter.DoubleToInt64Bits((double)(object)value);
+				return BitConverter.DoubleToInt64Bits(d);
 
 			if (value is IRef iRef)
 				return this.Add(iRef);
 
 			if (value is IDomainObject iDom)
-				return this.Add((IRawConvertible)iDom);
+				return this.Add(iDom);
 
 			if (value is DomainObjectId id)
 				return this.Add(id);
@@ -769,7 +768,7 @@ namespace WelleVo.Converter
 				return m == 0 ? 0 : this.Add(m.ToString(CultureInfo.InvariantCulture));
 
 			if (value is float f)
-				return MQXZipRawConvertor.SingleToInt32Bits((float)(object)value);
+				return MQXZipRawConvertor.SingleToInt32Bits(f);
 
 			if (value is byte y)
 				return y;
@@ -895,8 +894,7 @@ namespace WelleVo.Converter
 				this.InitWrite(obj);
 				this.Write(obj);
 				this.WriteAllRefs();
-				var r = this.ComposeRaw();
-				return r;
+				return this.ComposeRaw();
 			}
 			finally
 			{
@@ -956,7 +954,7 @@ namespace WelleVo.Converter
 			}
 			else
 			{
-				raw.Objects = this.GetWrittenObjects2();
+				raw.Objects = this.GetWrittenObjectsUncompressed();
 			}
 
 			if (this._isTransaction)
@@ -980,20 +978,18 @@ namespace WelleVo.Converter
 					// Closing writes the gzip trailer; the memory stream is left open to be read back.
 					gz.Close();
 					ms.Position = 0;
-					var r = ByteString.FromStream(ms);
-					return r;
+					return ByteString.FromStream(ms);
 				}
 			}
 		}
 
-		private ByteString GetWrittenObjects2()
+		private ByteString GetWrittenObjectsUncompressed()
 		{
 			using (var ms = new MemoryStream(this._buffer.Length * 8))
 			{
 				this._buffer.CopyTo(ms);
 				ms.Position = 0;
-				var r = ByteString.FromStream(ms);
-				return r;
+				return ByteString.FromStream(ms);
 			}
 		}
 
@@ -1038,8 +1034,7 @@ namespace WelleVo.Converter
 			var os = new CodedOutputStream(_tempByteBuffer);
 			foreach (var value in list)
 			{
-				var x = (uint)value;
-				os.WriteUInt32(x);
+				os.WriteUInt32((uint)value);
 			}
 
 			os.Flush();
@@ -1273,12 +1268,12 @@ namespace WelleVo.Converter
 			// already have one.
 			if (_isTransaction)
 			{
-				if (value.RefId == 0) throw new InvalidOperationException("For transaction all objects must have id");
+				if (value.RefId == DomainObjectId.None) throw new InvalidOperationException("For transaction all objects must have id");
 
 				return (uint)(int)value.RefId;
 			}
 
-			return this.Add((IRawConvertible)value.GetValue(null));
+			return this.Add(value.GetValue(null));
 		}
 
 		private long Add(DomainObjectId value)
