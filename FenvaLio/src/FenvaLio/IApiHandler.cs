@@ -18,21 +18,21 @@ namespace FenvaLio {
         FileInfo PushAllData(string userSessionId, int fileVersion, string resourcepoolId,
             ESMProjectsDataSource fullData);
 
-        ProjectUpdatesResult PullChanges(string userSessionId, int fileVersion, string getGuid);
+        ProjectUpdatesResult PullChanges(string userSessionId, int fileVersion, string projectId);
         FileInfo UpdateResourcePool(string userSessionId, int fileVersion, ESMResourcePoolDataSource rpDataSource);
         ESMResourcePoolDataSource AddNewResources(string userSessionId, ESMResourcePoolDataSource resourcePool);
         ESMResourcePoolDataSource GetResourcePool(string sessionid, string resourcepoolId);
 
-        ProjectUpdatesResult SyncProject(string sessionId, string dataSourceId, int getFileVersion, string projectId,
-            ESMProjectsDataSource fullDat);
+        ProjectUpdatesResult SyncProject(string sessionId, string dataSourceId, int fileVersion, string projectId,
+            ESMProjectsDataSource fullData);
 
         ESMProjectSettingsResponse GetProjectSettings(string sessionId, string dataSourceId, string projectId);
         void UpdateAssignmentIds(string sessionId, string dataSourceId, string projectId, string stepid, KeyValuePair<string, string>[] assignments);
         void UpdateTaskIds(string sessionId, string dataSourceId, string projectId, KeyValuePair<string, string>[] stepIds);
         void ReplaceIdForStep(string sessionId, string dataSourceId, string projectId, KeyValuePair<string, string>[] stepIds);
 
-        void ReplaceIdForAssignment(string sessionid, string datasourceid, string projectid, string toString,
-            KeyValuePair<string, string>[] toArray);
+        void ReplaceIdForAssignment(string sessionid, string datasourceid, string projectid, string stepId,
+            KeyValuePair<string, string>[] assignments);
 
         PublicSettings GetPublicSettings(string url);
         PublicSettings GetPublicSettings();

@@ -10,7 +10,7 @@ namespace FenvaLio
 
             // The --app flag goes to whichever executable was found; with no default browser the
             // path is empty.
-            var proc = Process.Start(browser.ExecString ?? "", "--app=\"" + url + "\"");
+            Process.Start(browser.ExecString ?? "", "--app=\"" + url + "\"");
         }
     }
 }

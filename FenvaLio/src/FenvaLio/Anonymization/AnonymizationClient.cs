@@ -67,8 +67,7 @@ namespace FenvaLio.Anonymization
                         var cacheByField = _dataGuardCache.GetFieldsCache(guardId, fieldId);
                         // Values already cached for this field are filtered out, so a field whose
                         // values are all known yields null and is dropped from the request.
-                        var enumerator = x.Value.Where(v => !cacheByField.ContainsString(v));
-                        List<string> notFoundStrings = enumerator.ToList();
+                        List<string> notFoundStrings = x.Value.Where(v => !cacheByField.ContainsString(v)).ToList();
                         GetIdsRequestItem requestItem;
                         if (notFoundStrings.Any())
                         {
@@ -88,29 +87,29 @@ namespace FenvaLio.Anonymization
                 {
                     // Blocks on the async call; any transport failure surfaces as an
                     // AggregateException from Result.
-                    var response_things = guardClient.GetIdsAsync(new GetIdsRequest { SessionId = sessionId, Items = { itemsToSend } }).ResponseAsync.Result;
+                    var response = guardClient.GetIdsAsync(new GetIdsRequest { SessionId = sessionId, Items = { itemsToSend } }).ResponseAsync.Result;
 
 
                     // Request and response items are matched by position, so differing counts or
                     // field ids abort the call before anything is written to the cache.
-                    if (itemsToSend.Length != response_things.Result.Items.Count)
+                    if (itemsToSend.Length != response.Result.Items.Count)
                         throw new Exception();
 
                     for (int i = 0; i < itemsToSend.Length; i++)
                     {
-                        var request_item = itemsToSend[i];
-                        var response_item = response_things.Result.Items[i];
+                        var requestItem = itemsToSend[i];
+                        var responseItem = response.Result.Items[i];
 
-                        if (response_item.FieldId != request_item.FieldId)
+                        if (responseItem.FieldId != requestItem.FieldId)
                             throw new Exception();
 
-                        var cache = _dataGuardCache.GetFieldsCache(guardId, response_item.FieldId);
+                        var fieldCache = _dataGuardCache.GetFieldsCache(guardId, responseItem.FieldId);
                         // Ids and strings are paired by index. If the response holds fewer ids
                         // than strings, the extra strings stay uncached and GetId below throws
                         // KeyNotFoundException.
-                        foreach (var instance in response_item.Id.Select((q, n) => new { id = q, index = n }).Join(request_item.Content.Select((q, n) => new { str = q, index = n }), x => x.index, x => x.index, (id, str) => new { str = str.str, id = id.id }))
+                        foreach (var instance in responseItem.Id.Select((q, n) => new { id = q, index = n }).Join(requestItem.Content.Select((q, n) => new { str = q, index = n }), x => x.index, x => x.index, (id, str) => new { str = str.str, id = id.id }))
                         {
-                            cache.UpdateByString(instance.str, instance.id);
+                            fieldCache.UpdateByString(instance.str, instance.id);
                         }
                     }
                 }
@@ -139,17 +138,17 @@ namespace FenvaLio.Anonymization
             {
                 var guardCache = _dataGuardCache.GetGuardCache(guardId);
 
-                var ids_not_found_in_cache = ids.Distinct().Where(x => !guardCache.ContainsId(x)).ToList();
+                var uncachedIds = ids.Distinct().Where(x => !guardCache.ContainsId(x)).ToList();
 
-                if (ids_not_found_in_cache.Any())
+                if (uncachedIds.Any())
                 {
-                    var response_values = GetGuardClient(guardId).GetValuesAsync(new GetValuesRequest { SessionId = sessionId, Id = { ids_not_found_in_cache } }).ResponseAsync.Result;
+                    var response = GetGuardClient(guardId).GetValuesAsync(new GetValuesRequest { SessionId = sessionId, Id = { uncachedIds } }).ResponseAsync.Result;
 
-                    var sources = ids_not_found_in_cache.Select((x, y) => new { originalId = x, Index = y }).ToArray();
+                    var sources = uncachedIds.Select((x, y) => new { originalId = x, Index = y }).ToArray();
                     // Values are paired with the requested ids by position. Ids left without a
                     // value make GetString throw below.
                     foreach (var instance in
-                        response_values.Result.Values.Select((x, y) => new { Text = x, Index = y })
+                        response.Result.Values.Select((x, y) => new { Text = x, Index = y })
                         .Join(sources, x => x.Index, x => x.Index, (x, y) => new { Text = x.Text, originalId = y.originalId })
                         )
                     {

@@ -25,10 +25,10 @@ namespace FenvaLio.Anonymization
             CancellationToken cancellationToken)
         {
             // The query string is not carried into the rebuilt address.
-            var rebuildedAdress = $"{request.RequestUri.Scheme}://{request.RequestUri.Host}:{request.RequestUri.Port}{_path}{request.RequestUri.AbsolutePath}";
-            request.RequestUri = new Uri(rebuildedAdress, UriKind.Absolute);
+            var rebuiltAddress = $"{request.RequestUri.Scheme}://{request.RequestUri.Host}:{request.RequestUri.Port}{_path}{request.RequestUri.AbsolutePath}";
+            request.RequestUri = new Uri(rebuiltAddress, UriKind.Absolute);
             
-            _logger.Debug("Http guard endpoint string: '"+rebuildedAdress+"'");
+            _logger.Debug("Http guard endpoint string: '"+rebuiltAddress+"'");
             _logger.Debug($"Guard RequestUri: '{request.RequestUri}'");
             return base.SendAsync(request, cancellationToken);
         }

@@ -109,9 +109,7 @@ namespace FenvaLio.Anonymization
 
         public FieldCache GetFieldsCache(string guardId, int fieldId)
         {
-            var guardCache = GetGuardInstanceCache(guardId);
-
-            return guardCache.GetFieldCache(fieldId);
+            return GetGuardInstanceCache(guardId).GetFieldCache(fieldId);
         }
 
         /// <summary>

@@ -18,15 +18,15 @@ public class DataGuardFieldMappingProvider
     /// </summary>
     public int? GetGuardFieldId(string guardId, int internalMapping)
     {
-        var allSettings = dataguardFieldMapping(guardId);
+        var fieldIds = dataguardFieldMapping(guardId);
 
         // A negative internalMapping is not caught here and throws on indexing.
-        if (allSettings == null || allSettings.Length == 0 || allSettings.Length <= internalMapping)
+        if (fieldIds == null || fieldIds.Length == 0 || fieldIds.Length <= internalMapping)
             return null;
 
-        var settings = allSettings[internalMapping];
+        var guardFieldId = fieldIds[internalMapping];
 
-        return settings == 0 ? null : settings;
+        return guardFieldId == 0 ? null : guardFieldId;
     }
 
     /// <summary>

@@ -16,14 +16,14 @@ namespace FenvaLio.Anonymization
     /// </summary>
     public class GuardClientHandler
     {
-        private readonly Func<List<ProjectDataGuard>> endpoint;
+        private readonly Func<List<ProjectDataGuard>> dataGuards;
         private readonly ILog _logger;
         private IDictionary<string,Anonymizer.AnonymizerClient> clients = new ConcurrentDictionary<string, Anonymizer.AnonymizerClient>();
         private SpinLock locker = new SpinLock();
 
-        public GuardClientHandler(Func<List<ProjectDataGuard>> endpoint, ILog logger)
+        public GuardClientHandler(Func<List<ProjectDataGuard>> dataGuards, ILog logger)
         {
-            this.endpoint = endpoint;
+            this.dataGuards = dataGuards;
             _logger = logger;
         }
 
@@ -45,7 +45,7 @@ namespace FenvaLio.Anonymization
                     {
                         // First throws InvalidOperationException when the endpoint list has no
                         // guard with this id.
-                        var address = endpoint().First(x => x.Id == id).Address;
+                        var address = dataGuards().First(x => x.Id == id).Address;
                         var uri = new Uri(address);
                         _logger.Debug("Guard endpoint:" + address);
 

@@ -155,8 +155,8 @@ namespace FenvaLio.ApiConnectors
         public FileInfo PushAllData(string userSessionId, int fileVersion, string resourcepoolId, ESMProjectsDataSource fullData) =>
             Call(c => c.UpdateProject(userSessionId, Version(fileVersion), resourcepoolId, fullData));
 
-        public ProjectUpdatesResult PullChanges(string userSessionId, int fileVersion, string getGuid) =>
-            Call(c => c.GetUpdatesForProject(userSessionId, Version(fileVersion), getGuid));
+        public ProjectUpdatesResult PullChanges(string userSessionId, int fileVersion, string projectId) =>
+            Call(c => c.GetUpdatesForProject(userSessionId, Version(fileVersion), projectId));
 
         public FileInfo UpdateResourcePool(string userSessionId, int fileVersion, ESMResourcePoolDataSource rpDataSource) =>
             Call(c => c.UpdateResourcePool(userSessionId, Version(fileVersion), rpDataSource));
@@ -167,8 +167,8 @@ namespace FenvaLio.ApiConnectors
         public ESMResourcePoolDataSource GetResourcePool(string sessionid, string resourcepoolId) =>
             Call(c => c.GetResourcePool(sessionid, resourcepoolId));
 
-        public ProjectUpdatesResult SyncProject(string sessionId, string dataSourceId, int getFileVersion, string projectId, ESMProjectsDataSource fullDat) =>
-            Call(c => c.SyncProject(sessionId, dataSourceId, Version(getFileVersion), projectId, fullDat));
+        public ProjectUpdatesResult SyncProject(string sessionId, string dataSourceId, int fileVersion, string projectId, ESMProjectsDataSource fullData) =>
+            Call(c => c.SyncProject(sessionId, dataSourceId, Version(fileVersion), projectId, fullData));
 
         public ESMProjectSettingsResponse GetProjectSettings(string sessionId, string dataSourceId, string projectId) =>
             Call(c => c.GetProjectSettings(sessionId, dataSourceId, projectId));
@@ -182,8 +182,8 @@ namespace FenvaLio.ApiConnectors
         public void ReplaceIdForStep(string sessionId, string dataSourceId, string projectId, KeyValuePair<string, string>[] stepIds) =>
             Call(c => c.ReplaceExternalIdForStep(sessionId, dataSourceId, projectId, stepIds));
 
-        public void ReplaceIdForAssignment(string sessionid, string datasourceid, string projectid, string toString, KeyValuePair<string, string>[] toArray) =>
-            Call(c => c.ReplaceIdForAssignment(sessionid, datasourceid, projectid, toString, toArray));
+        public void ReplaceIdForAssignment(string sessionid, string datasourceid, string projectid, string stepId, KeyValuePair<string, string>[] assignments) =>
+            Call(c => c.ReplaceIdForAssignment(sessionid, datasourceid, projectid, stepId, assignments));
 
         public PublicSettings GetPublicSettings(string url)
         {

@@ -14,7 +14,7 @@ namespace FenvaLio.Connectors
         private readonly HttpListener _listener;
         private CancellationTokenSource cts = new CancellationTokenSource();
         private Task mainTask;
-        public HttpCallsListener(string[] listeningUrls, Action<ResponseData> onCodeRecieved)
+        public HttpCallsListener(string[] listeningUrls, Action<ResponseData> onCodeReceived)
         {
             _listener = new HttpListener();
             foreach (var s in listeningUrls)
@@ -37,7 +37,7 @@ namespace FenvaLio.Connectors
                         ResponseBody = null,
                         ResponseType = request.HttpMethod
                     };
-                    onCodeRecieved.Invoke(response);
+                    onCodeReceived.Invoke(response);
                     using (var sw = new StreamWriter(context.Response.OutputStream))
                     {
 

@@ -106,12 +106,12 @@ namespace FenvaLio.Connectors
 			var url = string.Format("{0}://{1}", endpoint.Scheme, endpoint.Authority) + "/oauth2/" + @authServer + "/v1/token";
 
 			var resultString = webClient.UploadString(url, formContent);
-			var json_tr = JObject.Parse(resultString);
+			var tokenResponse = JObject.Parse(resultString);
 			
-			accessToken = json_tr["access_token"].ToString();
+			accessToken = tokenResponse["access_token"].ToString();
 			// The refresh token is replaced as well, so the next refresh sends whatever this
 			// response returned.
-			refreshToken = json_tr["refresh_token"].ToString();
+			refreshToken = tokenResponse["refresh_token"].ToString();
 		}
 	}
 }

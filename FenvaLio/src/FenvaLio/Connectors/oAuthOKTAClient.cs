@@ -76,9 +76,9 @@ namespace FenvaLio.Connectors
             }
         }
 
-        private void startBrowser(string autRequestUri)
+        private void startBrowser(string authRequestUri)
         {
-            SSOExtensions.OpenDefaultBrowser(autRequestUri);
+            SSOExtensions.OpenDefaultBrowser(authRequestUri);
         }
 
 
@@ -113,8 +113,8 @@ namespace FenvaLio.Connectors
             GenerateCodeVerifier();
 
             string authCode = this.GetAuthorizationCode();
-            var authToken = this.GetTokenData(authCode);
-            var token = JObject.Parse(authToken);
+            var tokenResponse = this.GetTokenData(authCode);
+            var token = JObject.Parse(tokenResponse);
             Token = new JwtSecurityTokenHandler().ReadToken(token["access_token"].ToString()) as JwtSecurityToken;
 
             return new RefreshableIdentity(token["refresh_token"].ToString(), _endpoint, _clientId, callback, token["access_token"].ToString(),AuthServer, scopes);

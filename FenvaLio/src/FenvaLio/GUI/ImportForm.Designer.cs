@@ -59,7 +59,7 @@ namespace FenvaLio.GUI
             this.automapResources_checkBox.TabIndex = 1;
             this.automapResources_checkBox.Text = "Create users and groups (Recommended)";
             this.automapResources_checkBox.UseVisualStyleBackColor = true;
-            this.automapResources_checkBox.CheckedChanged += new System.EventHandler(this.importResourcePool_checkBox_CheckedChanged);
+            this.automapResources_checkBox.CheckedChanged += new System.EventHandler(this.automapResources_checkBox_CheckedChanged);
             // 
             // pathToProject_label
             // 

@@ -61,7 +61,7 @@ namespace FenvaLio.GUI
                 this.automapResources_checkBox.CheckState = System.Windows.Forms.CheckState.Checked;
                 // Keeps the warning in step with the checkbox; it shows only while auto-create is
                 // unchecked.
-                importResourcePool_checkBox_CheckedChanged(automapResources_checkBox, new EventArgs());
+                automapResources_checkBox_CheckedChanged(automapResources_checkBox, new EventArgs());
                 this.automapResources_checkBox.Enabled = true;
             }
             else
@@ -110,7 +110,7 @@ namespace FenvaLio.GUI
             }
         }
 
-        private void importResourcePool_checkBox_CheckedChanged(object sender, EventArgs e)
+        private void automapResources_checkBox_CheckedChanged(object sender, EventArgs e)
         {
             var item = sender as CheckBox;
             if (item != null)

@@ -89,10 +89,10 @@ namespace FenvaLio.GUI
                         if (Connections.Any())
                         {
                             var serializer = new DataContractJsonSerializer(typeof(List<ConnectionInfo>));
-                            using (var fs = new MemoryStream())
+                            using (var stream = new MemoryStream())
                             {
-                                serializer.WriteObject(fs, Connections.Select(x => x.Value).ToList());
-                                regKey.SetValue("KnownInstances", System.Text.Encoding.Default.GetString(fs.ToArray()));
+                                serializer.WriteObject(stream, Connections.Select(x => x.Value).ToList());
+                                regKey.SetValue("KnownInstances", System.Text.Encoding.Default.GetString(stream.ToArray()));
                             }
                         }
                     }

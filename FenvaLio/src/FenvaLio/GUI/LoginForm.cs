@@ -27,7 +27,7 @@ namespace FenvaLio.GUI
         private Task _loginTask;
         private CancellationTokenSource _loginTaskCancellationTokenSource;
         private const string LoginButtonText = "Log In";
-        private const string CaptureText = "Log In to Elvenix";
+        private const string CaptionText = "Log In to Elvenix";
         public LoginForm(Action<string, string, string, bool, CancellationToken, string> loginProcedure, 
             IInstanceHandler instanceHandler, 
             ApiHandlerSelector apiHandlerSelector,
@@ -175,7 +175,7 @@ namespace FenvaLio.GUI
             // Errors are only logged, so an unreachable endpoint still leaves the form usable.
             try
             {
-                _apiHandlerSelector.ReadConfig(new ConnectionInfo { Endpoint = ep }.Endpoint);
+                _apiHandlerSelector.ReadConfig(ep);
             }
             catch (Exception e)
             {
@@ -214,13 +214,12 @@ namespace FenvaLio.GUI
             // again meanwhile, and then its result is dropped. This stops an older endpoint from
             // overriding the mode of the newer one. Interlocked.Increment wraps on overflow, so
             // the starting value only needs to be distinct.
-            var cnt = Interlocked.Increment(ref counter);
+            var sequence = Interlocked.Increment(ref counter);
             Task.Factory.StartNew(() =>
             {
-                var cnt1 = cnt;
                 UpdateEdition(ep);
                 var isSSOEnabled = IsSSOEnabled(ep);
-                if (Interlocked.CompareExchange(ref counter, cnt1, cnt1) != cnt1)
+                if (Interlocked.CompareExchange(ref counter, sequence, sequence) != sequence)
                     return;
 
                 // The check can finish before the window exists or after it is gone, and Invoke
@@ -250,7 +249,7 @@ namespace FenvaLio.GUI
         private void SetCorrectInitValues()
         {
             login_button.Text = LoginButtonText;
-            Text = CaptureText;
+            Text = CaptionText;
         }
 
         private void useElvenixLoginInsteadOfSSO_CheckedChanged(object sender, EventArgs e)
@@ -305,7 +304,7 @@ namespace FenvaLio.GUI
             login_button.Text = LoginButtonText;
             login_button.Width = 70;
             login_button.Location = new Point(80, login_button.Location.Y);
-            Text = CaptureText;
+            Text = CaptionText;
             SetExceptionWindowsSize(false);
         }
 

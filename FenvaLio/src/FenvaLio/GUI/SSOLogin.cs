@@ -28,8 +28,8 @@ namespace FenvaLio.GUI
         {
             _logger = logger;
             this.callbackUrl = callbackUrl;
-            var builder = new Uri(elvenixAuthUrl);
-            this.elvenixAuthUrl = $"{builder.Scheme}://{builder.Host}:{builder.Port}{builder.LocalPath}?loginType=plugin&returnUrl={System.Web.HttpUtility.UrlEncode(callbackUrl)}";
+            var authUri = new Uri(elvenixAuthUrl);
+            this.elvenixAuthUrl = $"{authUri.Scheme}://{authUri.Host}:{authUri.Port}{authUri.LocalPath}?loginType=plugin&returnUrl={System.Web.HttpUtility.UrlEncode(callbackUrl)}";
             _logger.Debug($"Login url:'{this.elvenixAuthUrl}'");
             _logger.Debug($"Trigger url:{callbackUrl}");
 

@@ -41,18 +41,17 @@ namespace FenvaLio.Installation
 			return !String.IsNullOrEmpty(strVal) && strVal == "1";
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void okButton_Click(object sender, EventArgs e)
 		{
             string uname = WindowsIdentity.GetCurrent().Name;
-            DialogResult result4 = MessageBox.Show(uname, "User", MessageBoxButtons.OK);
+            MessageBox.Show(uname, "User", MessageBoxButtons.OK);
             ACLReservation();
         }
 
 		private string GetNetshArguments(bool forAllUsers)
         {
             var endpoint = this.textBox1.Text.EndsWith("/")? this.textBox1.Text : textBox1.Text+"/";
-            string args = $"http add urlacl url={endpoint} user={this.GetCurrentUser()}";
-            return args;
+            return $"http add urlacl url={endpoint} user={this.GetCurrentUser()}";
 
         }
 
@@ -138,7 +137,7 @@ namespace FenvaLio.Installation
             this.okButton.TabIndex = 1;
             this.okButton.Text = "Apply";
             this.okButton.UseVisualStyleBackColor = true;
-            this.okButton.Click += this.button1_Click;
+            this.okButton.Click += this.okButton_Click;
             // 
             // skipButton
             // 

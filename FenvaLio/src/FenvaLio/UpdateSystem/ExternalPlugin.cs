@@ -50,12 +50,12 @@ namespace FenvaLio.UpdateSystem
                 }
                 catch (Exception)
                 {
-                    return GetPathFromRegister();
+                    return GetPathFromRegistry();
                 }
             }
         }
 
-        private string GetPathFromRegister()
+        private string GetPathFromRegistry()
         {
             const string regKey = @"Software\Microsoft\Office\MS Project\Addins";
             const string keyName = "FenvaLio";

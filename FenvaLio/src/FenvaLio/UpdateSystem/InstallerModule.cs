@@ -102,7 +102,7 @@ namespace FenvaLio.UpdateSystem
                 arg += " ALLUSERS=1";
             
             arg += string.IsNullOrEmpty(targetDir) ? "" : " TARGETDIR=\"" + targetDir.Replace(@"\",@"\\") + "\"";
-            var proc = System.Diagnostics.Process.Start("msiexec", arg);
+            System.Diagnostics.Process.Start("msiexec", arg);
         }
 
 

@@ -57,8 +57,7 @@ namespace FenvaLio.UpdateSystem
                 versions.Add(new VersionDTO(Version.Parse(directory), versionsInfo.Select(x => new FileInfo(x))));
             }
 
-            IOrderedEnumerable<VersionDTO> ordered = versions.OrderBy(x => x.Version);
-            return ordered;
+            return versions.OrderBy(x => x.Version);
         }
 
         private List<string> GetInfoFromDirectory(string path)
@@ -70,13 +69,13 @@ namespace FenvaLio.UpdateSystem
             var stringList = new List<string>();
             using (FtpWebResponse response = (FtpWebResponse)ftp.GetResponse())
             {
-                using (StreamReader responseStream = new StreamReader(response.GetResponseStream()))
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
                 {
-                    while (!responseStream.EndOfStream)
+                    while (!reader.EndOfStream)
                     {
                         try
                         {
-                            stringList.Add(responseStream.ReadLine());
+                            stringList.Add(reader.ReadLine());
                         }
                         catch (Exception)
                         {

@@ -47,7 +47,6 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
         #region Writing Ref Objects
         private HashSet<DomainObjectId> _writtenObjectIds;
         private Dictionary<IRawConvertible, UInt64> _writtenObjects;
-        const string V = "a";
         private ulong _lastGeneratedId;
         const ulong LocalRefIdBase = 0xFFFF_FFFF_0000_0000;
         #endregion
@@ -203,7 +202,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
         public IRawConvertible CreateObject(WelleVo.Object raw, IDomain domain, bool isCrossRefSupported)
         {
             if(raw.ContentCase == WelleVo.Object.ContentOneofCase.Xobject) return CreateObject(raw.Xobject);
-            var isCrossRefSupported_old = IsCrossRefSupported;
+            var previousIsCrossRefSupported = IsCrossRefSupported;
             try
             {
                 IsCrossRefSupported = isCrossRefSupported;
@@ -211,7 +210,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
             }
             finally
             {
-                IsCrossRefSupported = isCrossRefSupported_old;
+                IsCrossRefSupported = previousIsCrossRefSupported;
             }
         }
 
@@ -263,8 +262,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
             try
             {
                 var xObj = x.ToRaw(obj);
-                var ret = new WelleVo.Object{Xobject = xObj, TypeId = xObj.Type, ObjectId = xObj.Id};
-                return ret;
+                return new WelleVo.Object{Xobject = xObj, TypeId = xObj.Type, ObjectId = xObj.Id};
             }
             finally
             {
@@ -274,7 +272,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
 
         public WelleVo.Object ToRaw(IRawConvertible obj, bool isCrossRefSupported)
         {
-            var isCrossRefSupported_old = IsCrossRefSupported;
+            var previousIsCrossRefSupported = IsCrossRefSupported;
             try
             {
                 IsCrossRefSupported = isCrossRefSupported;
@@ -282,7 +280,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
             }
             finally
             {
-                IsCrossRefSupported = isCrossRefSupported_old;
+                IsCrossRefSupported = previousIsCrossRefSupported;
             }
         }
         public void InitScalar(WelleVo.Object raw)
@@ -457,7 +455,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
 
         private IRawConvertible ParseObject(WelleVo.Object objectValue)
         {
-            var cpo = _currentParsedObjectInfo;
+            var savedParsedObjectInfo = _currentParsedObjectInfo;
             _currentParsedObjectInfo = null;
             try
             {
@@ -466,7 +464,7 @@ namespace FenvaLio.ApiConnectors.GrpcApiContract
             finally
             {
                 Release(_currentParsedObjectInfo);
-                _currentParsedObjectInfo = cpo;
+                _currentParsedObjectInfo = savedParsedObjectInfo;
             }
         }
 
