@@ -108,7 +108,7 @@ namespace FenvaLio
             // Timescale values come in minutes. Each day is divided by 60 and scaled by rate, so
             // 480 at rate 1 becomes 8. Blank or non-numeric days become 0, which keeps one slot
             // per day.
-            var perDayValue = data.OfType<TimeScaleValue>().Select(x => decimal.TryParse(x.Value.ToString(), out decimal result) ? result / 60 * rate : 0).ToArray();
+            var perDayValue = data.OfType<TimeScaleValue>().Select(x => decimal.TryParse(x.Value.ToString(), out decimal result) ? result / MinutesPerHour * rate : 0).ToArray();
 
             if (cleanworklog)
                 self.CleanFutureWorklogs();

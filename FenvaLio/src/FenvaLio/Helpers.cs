@@ -33,7 +33,7 @@ namespace FenvaLio
 
             // Splits on dots and always drops the last part as the extension. A name with no dot,
             // or only dots, leaves no parts, and the index below then throws.
-            var tmp = filename
+            var nameParts = filename
                 .Split(new[] {DomainSeparator}, StringSplitOptions.RemoveEmptyEntries)
                 .Reverse()
                 .Skip(1)
@@ -41,32 +41,32 @@ namespace FenvaLio
                 .ToList();
 
             // A single part with no '#' is a tenant name on the default domain.
-            if (tmp.Count() == 1 && !tmp[0].Contains(PathSeparator))
+            if (nameParts.Count() == 1 && !nameParts[0].Contains(PathSeparator))
             {
-                return string.Format(EndpointTemplateDefault, tmp[0]);
+                return string.Format(EndpointTemplateDefault, nameParts[0]);
             }
 
-            for (var i = 0; i < tmp.Count - 1; i++)
+            for (var i = 0; i < nameParts.Count - 1; i++)
             {
-                sb.Append(tmp[i]);
+                sb.Append(nameParts[i]);
                 sb.Append(DomainSeparator);
             }
 
             // "##" marks a port; single '#' characters stand for '/' in the path.
-            if (tmp[tmp.Count - 1].Contains(PathSeparator))
+            if (nameParts[nameParts.Count - 1].Contains(PathSeparator))
             {
-                var pathData = tmp[tmp.Count - 1].Split(new[] { PortSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                var pathData = nameParts[nameParts.Count - 1].Split(new[] { PortSeparator }, StringSplitOptions.RemoveEmptyEntries);
                 if (pathData.Length != 1)
                 {
                     sb.Append(pathData.First());
 
-                    var ds = pathData[1].Split(new[] { PathSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                    var portAndPath = pathData[1].Split(new[] { PathSeparator }, StringSplitOptions.RemoveEmptyEntries);
 
-                    sb.Append(":" + ds[0]);
+                    sb.Append(":" + portAndPath[0]);
 
                     // "host##8080.mpp" has no path after the port, so it gets ":8080/pluginapi".
-                    if (ds.Length > 1)
-                        ds
+                    if (portAndPath.Length > 1)
+                        portAndPath
                             .Skip(1)
                             .Aggregate(sb, (x, y) => x.Append("/" + y));
                     else
@@ -74,7 +74,7 @@ namespace FenvaLio
                 }
                 else
                 {
-                    pathData = tmp[tmp.Count - 1].Split(new[] { PathSeparator }, StringSplitOptions.RemoveEmptyEntries);
+                    pathData = nameParts[nameParts.Count - 1].Split(new[] { PathSeparator }, StringSplitOptions.RemoveEmptyEntries);
                     sb.Append(pathData.First());
 
                     pathData
@@ -85,7 +85,7 @@ namespace FenvaLio
             }
             else
             {
-                sb.Append(tmp[tmp.Count - 1]);
+                sb.Append(nameParts[nameParts.Count - 1]);
                 sb.Append(DefaultPath);
             }
 

@@ -46,15 +46,15 @@ namespace FenvaLio
         {
             if (IsForAllUsers())
             {
-                using (var userHkcu = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                using (var localMachine64 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
                 {
-                    if (!RegistryExists(userHkcu,
+                    if (!RegistryExists(localMachine64,
                         "Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio"))
                     {
-                        using (var userItemKey = userHkcu.CreateSubKey("Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio",
+                        using (var addinKey = localMachine64.CreateSubKey("Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio",
                                    RegistryKeyPermissionCheck.ReadWriteSubTree))
                         {
-                            if (userItemKey != null)
+                            if (addinKey != null)
                             {
                                 using (var packageItemKey =
                                        Microsoft.Win32.Registry.LocalMachine.OpenSubKey(
@@ -65,7 +65,7 @@ namespace FenvaLio
                                         foreach (var item in packageItemKey.GetValueNames())
                                         {
                                             // Keeps each value's registry kind, not only its data.
-                                            userItemKey.SetValue(item, packageItemKey.GetValue(item), packageItemKey.GetValueKind(item));
+                                            addinKey.SetValue(item, packageItemKey.GetValue(item), packageItemKey.GetValueKind(item));
                                         }
                                 }
                             }
@@ -118,14 +118,14 @@ namespace FenvaLio
             // skip it.
             try
             {
-                using (var userHkcu = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
+                using (var localMachine64 = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, RegistryView.Registry64))
                 {
-                    if (RegistryExists(userHkcu,
+                    if (RegistryExists(localMachine64,
                         "Software\\Microsoft\\Office\\MS Project\\Addins\\FenvaLio"))
                     {
-                        using (var userItemKey = userHkcu.OpenSubKey("Software\\Microsoft\\Office\\MS Project\\Addins\\",
+                        using (var addinsKey = localMachine64.OpenSubKey("Software\\Microsoft\\Office\\MS Project\\Addins\\",
                                    RegistryKeyPermissionCheck.ReadWriteSubTree))
-                            userItemKey?.DeleteSubKey("FenvaLio", false);
+                            addinsKey?.DeleteSubKey("FenvaLio", false);
                     }
                 }
 

@@ -24,55 +24,55 @@ namespace FenvaLio
         {
             // The path is lowercased up front, so every returned path, including the unchanged
             // fallbacks, comes back in lower case.
-            string _originalPath = originalPath.ToLower();
+            string lowerPath = originalPath.ToLower();
             Uri fileUri;
-            if (_originalPath.StartsWith("file:") && Uri.TryCreate(_originalPath, UriKind.Absolute, out fileUri) && fileUri.IsFile)
-                _originalPath = fileUri.LocalPath.ToLower();
+            if (lowerPath.StartsWith("file:") && Uri.TryCreate(lowerPath, UriKind.Absolute, out fileUri) && fileUri.IsFile)
+                lowerPath = fileUri.LocalPath.ToLower();
             StringBuilder sb = new StringBuilder(512);
             int size = sb.Capacity;
 
-            if (_originalPath.Length > 2 && (_originalPath[1] == ':' || _originalPath.StartsWith("file:")))
+            if (lowerPath.Length > 2 && (lowerPath[1] == ':' || lowerPath.StartsWith("file:")))
             {
-                char c = _originalPath[0];
+                char c = lowerPath[0];
                 if (c >= 'a' && c <= 'z' || c >= 'A' && c <= 'Z')
                 {
                     #region C: drive special
 
                     DriveInfo[] di = DriveInfo.GetDrives();
 
-                    IEnumerable<DriveInfo> driveNames = from dI in di
+                    IEnumerable<DriveInfo> fixedDrives = from dI in di
                                                         where dI.DriveType == DriveType.Fixed
-                                                        where dI.Name.Substring(0,1).Equals(_originalPath.Substring(0, 1), StringComparison.InvariantCultureIgnoreCase)
+                                                        where dI.Name.Substring(0,1).Equals(lowerPath.Substring(0, 1), StringComparison.InvariantCultureIgnoreCase)
                                                         select dI;
 
                     // A fixed local disk becomes its administrative share on this machine, e.g.
                     // "c:\data\x.doc" gives "\\machinename\c$\data\x.doc".
-                    if (driveNames.Any())
+                    if (fixedDrives.Any())
                     { 
                         //Drive is physical drive on the local computer
-                        return @"\\" + GetLocalIPAddress() + "\\" + _originalPath.Substring(0, 1) + "$" + _originalPath.Substring(2);
+                        return @"\\" + GetMachineName() + "\\" + lowerPath.Substring(0, 1) + "$" + lowerPath.Substring(2);
                     }
 
                     #endregion
 
                     // Only the drive letter and colon are passed; any nonzero result, such as a
                     // drive that is not mapped, returns the path unchanged.
-                    int error = PInvoke.WNetGetConnection(_originalPath.Substring(0,2), sb, ref size);
+                    int error = PInvoke.WNetGetConnection(lowerPath.Substring(0,2), sb, ref size);
                     if (error != 0)
-                        return _originalPath;
+                        return lowerPath;
 
                     // The mapped share root from WNetGetConnection is joined with the path minus
                     // its drive root, e.g. "z:\docs\a.txt" on "\\server\share" gives
                     // "\\server\share\docs\a.txt".
-                    return Path.Combine(sb.ToString().TrimEnd(new char[]{}), Path.GetFullPath(_originalPath).Substring(Path.GetPathRoot(_originalPath).Length));
+                    return Path.Combine(sb.ToString().TrimEnd(new char[]{}), Path.GetFullPath(lowerPath).Substring(Path.GetPathRoot(lowerPath).Length));
                 }
 
             }
 
-            return _originalPath;
+            return lowerPath;
         }
 
-        public static string GetLocalIPAddress()
+        public static string GetMachineName()
         {
             return System.Environment.MachineName;
         }
@@ -106,7 +106,6 @@ namespace FenvaLio
 
             if (returnSize == 0)
             {
-                int errorno = Marshal.GetLastWin32Error();
                 return false;
             }
 

@@ -62,28 +62,28 @@ namespace FenvaLio
             }
 
 
-            foreach (var fields in Settings.GetTaskFields())
+            foreach (var field in Settings.GetTaskFields())
             {
-                if (fields.Type == TaskFieldValueType.String)
+                if (field.Type == TaskFieldValueType.String)
                 {
-                    dest.SetTaskEnterpriseStringFieldValue(src.GetTaskEnterpriseStringFieldValue(_application, fields.ColumnName), _application, fields.ColumnName);
+                    dest.SetTaskEnterpriseStringFieldValue(src.GetTaskEnterpriseStringFieldValue(_application, field.ColumnName), _application, field.ColumnName);
                 }
-                else if (fields.Type == TaskFieldValueType.Boolean)
+                else if (field.Type == TaskFieldValueType.Boolean)
                 {
-                    dest.SetTaskEnterpriseBoolFieldValue(src.GetTaskEnterpriseBooleanFieldValue(_application, fields.ColumnName), _application, fields.ColumnName);
+                    dest.SetTaskEnterpriseBoolFieldValue(src.GetTaskEnterpriseBooleanFieldValue(_application, field.ColumnName), _application, field.ColumnName);
                 } 
-                else if (fields.Type == TaskFieldValueType.Double)
+                else if (field.Type == TaskFieldValueType.Double)
                 {
-                    dest.SetTaskDoubleFieldValue(src.GetTaskDoubleFieldValue(fields.ColumnName), fields.ColumnName);
+                    dest.SetTaskDoubleFieldValue(src.GetTaskDoubleFieldValue(field.ColumnName), field.ColumnName);
                 }
-                else if (fields.Type == TaskFieldValueType.Integer)
+                else if (field.Type == TaskFieldValueType.Integer)
                 {
                     // Integer custom fields are not copied.
                     continue;
                 }
-                else if (fields.Type == TaskFieldValueType.DateTime)
+                else if (field.Type == TaskFieldValueType.DateTime)
                 {
-                    dest.SetTaskDateTimeFieldValue(src.GetTaskDateTimeFiledValue(fields.ColumnName), fields.ColumnName);
+                    dest.SetTaskDateTimeFieldValue(src.GetTaskDateTimeFiledValue(field.ColumnName), field.ColumnName);
                 }
             }
 
@@ -161,13 +161,13 @@ namespace FenvaLio
             return retList;
         }
 
-        void AddPredecessorsForTask(_IProjectDoc project, Task tsk, ESMStepLink[] esmSummaryStepLinks)
+        void AddPredecessorsForTask(_IProjectDoc project, Task tsk, ESMStepLink[] stepLinks)
         {
             // An empty link array leaves tsk unchanged.
-            if (!esmSummaryStepLinks.Any()) return;
+            if (!stepLinks.Any()) return;
             // The dictionary acts as a set of step ids; ToDictionary throws if the same stepId
             // appears twice.
-            var map = esmSummaryStepLinks.Select(x => x.stepId).ToDictionary(x => x, x => x);
+            var map = stepLinks.Select(x => x.stepId).ToDictionary(x => x, x => x);
             foreach (Task otherTask in project.Tasks)
             {
                 // A step id counts as a match only when it equals the task's UniqueID in its

@@ -349,8 +349,7 @@ namespace FenvaLio
             var serverPublicKey = SecurityExtensions.GetRSAPublicKey(endpoint, apiHandlerSelector.UseInternalCertificate);
             if(string.IsNullOrEmpty(password))
                 throw new Exception("Password field can't be empty");
-            var login = _apiHandler.Login2(serverPublicKey.Encrypt(username), serverPublicKey.Encrypt(password), endpoint, props);
-            return login;
+            return _apiHandler.Login2(serverPublicKey.Encrypt(username), serverPublicKey.Encrypt(password), endpoint, props);
         }
         string SAMLLoginAndGetSessionToken(string endpoint, CancellationToken ct)
         {
@@ -427,11 +426,11 @@ namespace FenvaLio
             var res = _apiHandler.PullChanges(User.SessionId, GetFileVersion(_application.ActiveProject), projectId);
             bool continueOffline;
             var resourcesHelper = CreateResourcesHelper();
-            string lockedUTs;
+            string statistics;
             UpdateDataAndSave(_application.ActiveProject, Deanonymized(res.Data), resourcesHelper, out continueOffline,
-                new UCLTAssignmentIdsHolder(new string[0]), out lockedUTs);
+                new UCLTAssignmentIdsHolder(new string[0]), out statistics);
             SetVersion(res.FileInfo.Version);
-            MessageBox.Show(lockedUTs, @"Elvenix");
+            MessageBox.Show(statistics, @"Elvenix");
         }
 
         ResourcesHelper CreateResourcesHelper() {

@@ -19,7 +19,7 @@ namespace FenvaLio
         /// sets the buttons it uses, so the result does not depend on the state left by the
         /// previous project.
         /// </summary>
-        public void MyDelegaete(Project p)
+        public void UpdateButtons(Project p)
         {
             try
             {
@@ -27,8 +27,8 @@ namespace FenvaLio
                 this.addResourcePool.Visible = false;
                 this.AdvancedButton.Checked = false;
                 this.AdvancedButton.Visible = false;
-                var fileChecked = this.model.IfFileAdded(p);
-                if (fileChecked)
+                var fileAdded = this.model.IfFileAdded(p);
+                if (fileAdded)
                 {
                     this.addToElvenixButton.Visible = false;
                     this.addToElvenixButton.Enabled = false;
@@ -204,8 +204,7 @@ namespace FenvaLio
             // suffix is turned into a local path, and its directory is the install folder.
             var manifest = reg.GetValue("Manifest").ToString()
                 .Split(new string[]{"|vstolocal"}, StringSplitOptions.RemoveEmptyEntries).First();
-            var FullName = new FileInfo(new Uri(manifest).LocalPath).Directory;
-            return FullName;
+            return new FileInfo(new Uri(manifest).LocalPath).Directory;
         }
 
         private void Update_Click(object sender, RibbonControlEventArgs e)
@@ -214,7 +213,7 @@ namespace FenvaLio
             {
                 Log.Debug("Pulling File changes");
                 this.model.PullFileChanges();
-                this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                 this.RibbonUI.Invalidate();
             }
             catch (Exception exception)
@@ -230,7 +229,7 @@ namespace FenvaLio
                         this.model.DiscardUserSession();
                         this.model.User.SetSessionExpired();
                         this.model.PullFileChanges();
-                        this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                        this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                         this.RibbonUI.Invalidate();
                     }
                     catch (Exception exception1)
@@ -247,7 +246,7 @@ namespace FenvaLio
             {
                 Log.Debug("Sync changes");
                 this.model.SyncProject(true);
-                this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                 this.RibbonUI.Invalidate();
             }
             catch (Exception exception)
@@ -262,7 +261,7 @@ namespace FenvaLio
                         this.model.DiscardUserSession();
                         this.model.User.SetSessionExpired();
                         this.model.SyncProject(true);
-                        this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                        this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                         this.RibbonUI.Invalidate();
                     }
                     catch (Exception exception1)
@@ -282,7 +281,7 @@ namespace FenvaLio
                 // and pushes.
                 if (this.model.HasProjectVersion())
                     this.addToElvenixButton.Label = "Save && Push to Elvenix";
-                this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                 this.RibbonUI.Invalidate();
             }
             catch (Exception exception)
@@ -296,7 +295,7 @@ namespace FenvaLio
                         this.model.DiscardUserSession();
                         this.model.User.SetSessionExpired();
                         this.model.AddOrUpdateOpenFile(true);
-                        this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                        this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                         this.RibbonUI.Invalidate();
                     }
                     catch (Exception exception1)
@@ -311,7 +310,7 @@ namespace FenvaLio
         {
             try
             {
-                // The ribbon is not refreshed through MyDelegaete here, because pushing does not
+                // The ribbon is not refreshed through UpdateButtons here, because pushing does not
                 // change which buttons apply. The retry path refreshes it anyway.
                 this.model.PushChanges();
                 this.RibbonUI.Invalidate();
@@ -327,7 +326,7 @@ namespace FenvaLio
                         this.model.DiscardUserSession();
                         this.model.User.SetSessionExpired();
                         this.model.PushChanges();
-                        this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                        this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                         this.RibbonUI.Invalidate();
                     }
                     catch (Exception exception1)
@@ -377,7 +376,7 @@ namespace FenvaLio
                 // Adding the resource pool uses the same upload call as adding an ordinary
                 // project.
                 this.model.AddOrUpdateOpenFile(true);
-                this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                 this.RibbonUI.Invalidate();
             }
             catch (Exception exception)
@@ -391,7 +390,7 @@ namespace FenvaLio
                         this.model.DiscardUserSession();
                         this.model.User.SetSessionExpired();
                         this.model.AddOrUpdateOpenFile(true);
-                        this.MyDelegaete(Globals.ThisAddIn.Application.ActiveProject);
+                        this.UpdateButtons(Globals.ThisAddIn.Application.ActiveProject);
                         this.RibbonUI.Invalidate();
                     }
                     catch (Exception exception1)
@@ -411,8 +410,8 @@ namespace FenvaLio
             // The assignments collection is untyped, so each item is cast to Assignment.
             foreach (var task in Globals.ThisAddIn.Application.ActiveProject.GetTasks())
             {
-                foreach (var assigment in task.Assignments)
-                    sb.AppendLine($"{((Assignment)assigment).Index};{((Assignment)assigment).UniqueID}");
+                foreach (var assignment in task.Assignments)
+                    sb.AppendLine($"{((Assignment)assignment).Index};{((Assignment)assignment).UniqueID}");
             }
             // The relative file name resolves against the process's current directory. An existing
             // file with the same project GUID is overwritten.

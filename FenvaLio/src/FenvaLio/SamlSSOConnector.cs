@@ -9,7 +9,7 @@ namespace FenvaLio
     {
         private readonly string elvenixAuthUrl;
         private readonly string callbackUrl;
-        private CancellationTokenSource cancellationToken = new CancellationTokenSource();
+        private CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
 
         public SamlSSOConnector(string elvenixAuthUrl, string callbackUrl)
         {
@@ -36,7 +36,7 @@ namespace FenvaLio
 
                 // The wait ends when either the caller's token or Stop cancels it.
                 var responseData = listener.GetResponseFromListener(
-                    CancellationTokenSource.CreateLinkedTokenSource(ct, cancellationToken.Token).Token);
+                    CancellationTokenSource.CreateLinkedTokenSource(ct, cancellationTokenSource.Token).Token);
 
                 var result = HttpUtility.ParseQueryString(responseData.ResponseUri.Query).Get("sessionId");
                 var error = HttpUtility.ParseQueryString(responseData.ResponseUri.Query).Get("errorMessage");
@@ -57,7 +57,7 @@ namespace FenvaLio
         /// </summary>
         public void Stop()
         {
-            cancellationToken?.Cancel();
+            cancellationTokenSource?.Cancel();
         }
 
         private void OpenBrowser(string url)

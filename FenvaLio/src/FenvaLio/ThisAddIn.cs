@@ -28,7 +28,7 @@ namespace FenvaLio
             var ribbon = Globals.Ribbons.RibbonMSP;
             ribbon.model = _model;
             if (this.Application.ActiveProject != null)
-                ribbon.MyDelegaete(this.Application.ActiveProject);
+                ribbon.UpdateButtons(this.Application.ActiveProject);
             Log.Debug("FenvaLio started");
         }
 
