@@ -35,7 +35,7 @@ namespace FenvaLio
 {
     public partial class PluginModel
     {
-        private void UpdateDataAndSave(_IProjectDoc projects, IDictionary<string, ESMProjectStepsUpdate> changes, ResourcesHelper rHelper, out bool shouldRedoSync, UCLTAssignmentIdsHolder ucltAssignments, out string statistics)
+        private void UpdateDataAndSave(_IProjectDoc project, IDictionary<string, ESMProjectStepsUpdate> changes, ResourcesHelper rHelper, out bool shouldRedoSync, UCLTAssignmentIdsHolder ucltAssignments, out string statistics)
         {
             // Stays true on every path except the "no updates" return below, so a caller runs the
             // sync again after an early exit or an exception.
@@ -44,31 +44,31 @@ namespace FenvaLio
             bool needCorrectIfZero = true;
             // The user's calculation mode is saved so the finally block can put it back. Work runs
             // in manual mode so the project is not rescheduled after each field write.
-            PjCalculation calculationFlag = projects.Application.Calculation;
+            PjCalculation calculationFlag = project.Application.Calculation;
             try
             {
-                projects.Application.Calculation = PjCalculation.pjManual;
-                string projectsUid = projects.GetGuid();
-                int _defaultMultiplier = projects.GetDefaultMiltiplier();
+                project.Application.Calculation = PjCalculation.pjManual;
+                string projectUid = project.GetGuid();
+                int defaultMultiplier = project.GetDefaultMiltiplier();
                 // This return still runs the finally block, so FillZeroes runs (needCorrectIfZero
                 // is still true) and the project is recalculated.
-                if (!changes.ContainsKey(projectsUid))
+                if (!changes.ContainsKey(projectUid))
                     return;
-                if (projects.GetProjectEnterpriseStringFieldValue(Settings.ProjectBookingIdColumnName) != changes[projectsUid].bookingId)
-                    projects.SetProjectEnterpriseFieldValue(changes[projectsUid].bookingId, Settings.ProjectBookingIdColumnName);
-                if (projects.GetProjectTags(Settings.ProjectTagsColumnName) != changes[projectsUid].tags)
-                    projects.SetProjectTags(changes[projectsUid].tags, Settings.ProjectTagsColumnName);
-                if (projects.GetProjectEnterpriseStringFieldValue(Settings.ProjectAttributesColumnName) != changes[projectsUid].attributes)
-                    projects.SetProjectEnterpriseFieldValue(changes[projectsUid].attributes, Settings.ProjectAttributesColumnName);
-                if (projects.GetProjectEnterpriseStringFieldValue(Settings.ProjectTypeColumnName) != changes[projectsUid].projectType)
-                    projects.SetProjectEnterpriseFieldValue(changes[projectsUid].projectType, Settings.ProjectTypeColumnName);
-                if (projects.GetProjectEnterpriseStringFieldValue(Settings.SAPInternalProjectTypeColumnName) != changes[projectsUid].sapInternalProjectType)
-                    projects.SetProjectEnterpriseFieldValue(changes[projectsUid].sapInternalProjectType, Settings.SAPInternalProjectTypeColumnName);
-                if (projects.GetCalendarId(Settings) != changes[projectsUid].calendarId)
-                    projects.SetCalendarById(changes[projectsUid].calendarId, Settings);
-                if (changes[projectsUid].groupId != null && projects.GetProjectEnterpriseStringFieldValue(Settings.ProjectGroupIdColumnName) != changes[projectsUid].groupId)
-                    projects.SetProjectEnterpriseFieldValue(changes[projectsUid].groupId, Settings.ProjectGroupIdColumnName);
-                var updates = changes[projectsUid];
+                if (project.GetProjectEnterpriseStringFieldValue(Settings.ProjectBookingIdColumnName) != changes[projectUid].bookingId)
+                    project.SetProjectEnterpriseFieldValue(changes[projectUid].bookingId, Settings.ProjectBookingIdColumnName);
+                if (project.GetProjectTags(Settings.ProjectTagsColumnName) != changes[projectUid].tags)
+                    project.SetProjectTags(changes[projectUid].tags, Settings.ProjectTagsColumnName);
+                if (project.GetProjectEnterpriseStringFieldValue(Settings.ProjectAttributesColumnName) != changes[projectUid].attributes)
+                    project.SetProjectEnterpriseFieldValue(changes[projectUid].attributes, Settings.ProjectAttributesColumnName);
+                if (project.GetProjectEnterpriseStringFieldValue(Settings.ProjectTypeColumnName) != changes[projectUid].projectType)
+                    project.SetProjectEnterpriseFieldValue(changes[projectUid].projectType, Settings.ProjectTypeColumnName);
+                if (project.GetProjectEnterpriseStringFieldValue(Settings.SAPInternalProjectTypeColumnName) != changes[projectUid].sapInternalProjectType)
+                    project.SetProjectEnterpriseFieldValue(changes[projectUid].sapInternalProjectType, Settings.SAPInternalProjectTypeColumnName);
+                if (project.GetCalendarId(Settings) != changes[projectUid].calendarId)
+                    project.SetCalendarById(changes[projectUid].calendarId, Settings);
+                if (changes[projectUid].groupId != null && project.GetProjectEnterpriseStringFieldValue(Settings.ProjectGroupIdColumnName) != changes[projectUid].groupId)
+                    project.SetProjectEnterpriseFieldValue(changes[projectUid].groupId, Settings.ProjectGroupIdColumnName);
+                var updates = changes[projectUid];
                 // Only the shiftTasks flag of this project decides whether FillZeroes runs in the
                 // finally block.
                 needCorrectIfZero = updates.shiftTasks;
@@ -88,17 +88,17 @@ namespace FenvaLio
                 }
 
                 int reassignedResources = 0;
-                var addedStepIds = AddNewSteps(projects, updates.newSteps, rHelper, ucltAssignments);
+                var addedStepIds = AddNewSteps(project, updates.newSteps, rHelper, ucltAssignments);
 
                 // The tasks collection can hold null entries, such as blank rows, so they are
                 // filtered out before keying by UniqueID.
-                var tasks = projects.Tasks.Cast<Task>().Where(x => x != null).ToList();
+                var tasks = project.Tasks.Cast<Task>().Where(x => x != null).ToList();
                 var tasksMap = tasks.ToDictionary(x => x.UniqueID.ToString(), x => x);
                 var projectWrapper = new ProjectWrapper(tasks, _defaultProjectSettings);
 
                 if (Enumerable.Any(addedStepIds))
                 {
-                    _apiHandler.UpdateTaskIds(User.SessionId, projectsUid, projectsUid, addedStepIds.ToArray() );
+                    _apiHandler.UpdateTaskIds(User.SessionId, projectUid, projectUid, addedStepIds.ToArray() );
                     // The returned pairs are inverted so that step links and summary references
                     // holding the value side are rewritten to the key side before any linking or
                     // moving runs.
@@ -122,11 +122,11 @@ namespace FenvaLio
                
 
 
-                var useConstrainedDates = projects.UseConstrainedDates(Settings);
+                var useConstrainedDates = project.UseConstrainedDates(Settings);
                 var setActualStartEndDatesFromElvenix = Settings.AllowSetActualStartEndDatesFromElvenix;
                 // Read again because AddNewSteps inserted tasks after the first snapshot was
                 // taken.
-                tasks = projects.Tasks.Cast<Task>().Where(x => x != null).ToList();
+                tasks = project.Tasks.Cast<Task>().Where(x => x != null).ToList();
 
                 // This is an inner join on id against UniqueID, so steps with no matching task in
                 // the file are skipped.
@@ -149,15 +149,15 @@ namespace FenvaLio
                             ? step.system.GetListOfAssignmentsFromBudgetTask()
                             : step.system.assignments;
                         var stepAssignmentsCP = tempAssignment.ToList();
-                        var realAssignmetsCP = step.vc.Assignments.Cast<Assignment>().Where(x => x.IsInternalAssignment(Settings) == false).ToDictionary(x => x.UniqueID.ToString(), x => x);
-                        var nonExistingAssignmentsCP = stepAssignmentsCP.Where(x => !realAssignmetsCP.ContainsKey(x.id)).ToArray();
+                        var realAssignmentsCP = step.vc.Assignments.Cast<Assignment>().Where(x => x.IsInternalAssignment(Settings) == false).ToDictionary(x => x.UniqueID.ToString(), x => x);
+                        var nonExistingAssignmentsCP = stepAssignmentsCP.Where(x => !realAssignmentsCP.ContainsKey(x.id)).ToArray();
                         // New assignments get new UniqueIDs in the file. The old-to-new pairs are
                         // sent back so the server can track them.
                         var addedAssignIDsCP = AddNewAssignments(step.vc, nonExistingAssignmentsCP, rHelper, false, ucltAssignments);
                         if (addedAssignIDsCP.Any())
                         {
-                            _apiHandler.UpdateAssignmentIds(User.SessionId, projectsUid,
-                                projectsUid, step.system.id,
+                            _apiHandler.UpdateAssignmentIds(User.SessionId, projectUid,
+                                projectUid, step.system.id,
                                 addedAssignIDsCP.Select(x => new KeyValuePair<string, string>(x.OldId, x.NewId)).ToArray());
                         }
                         continue;
@@ -187,9 +187,9 @@ namespace FenvaLio
                             // Work is total = actual + remaining, each scaled by the project
                             // multiplier. For example, actual 2, remaining 3 and multiplier 60
                             // give ActualWork 120, RemainingWork 180 and Work 300.
-                            step.vc.RemainingWork = assignment.remainingWork * _defaultMultiplier;
-                            step.vc.ActualWork = (double)assignment.actualWork * _defaultMultiplier;
-                            step.vc.Work = (double)assignment.actualWork * _defaultMultiplier + assignment.remainingWork * _defaultMultiplier;
+                            step.vc.RemainingWork = assignment.remainingWork * defaultMultiplier;
+                            step.vc.ActualWork = assignment.actualWork * defaultMultiplier;
+                            step.vc.Work = assignment.actualWork * defaultMultiplier + assignment.remainingWork * defaultMultiplier;
                             continue;
                         }
                         catch (Exception e)
@@ -206,17 +206,16 @@ namespace FenvaLio
                         ? step.system.GetListOfAssignmentsFromBudgetTask()
                         : step.system.assignments;
                     var stepAssignments = tempStepAssignment.ToList();
-                    var sb = step.vc.Assignments.Cast<Assignment>();
                     // Internal assignments are left out, so they are never deleted, updated or
                     // counted as matches.
-                    var realAssignmets = sb.Where(x => x.IsInternalAssignment(Settings) == false).ToDictionary(x => x.UniqueID.ToString(), x => x);
-                    var nonExistingAssignments = stepAssignments.Where(x => !realAssignmets.ContainsKey(x.id)).ToArray();
-                    var assignmnetsToRemove = realAssignmets.Where(x => !stepAssignments.Any(t => t.id == x.Key)).ToArray();
-                    var assignmnetsToUpdate = stepAssignments.Where(x => realAssignmets.ContainsKey(x.id)).ToArray();
+                    var realAssignments = step.vc.Assignments.Cast<Assignment>().Where(x => x.IsInternalAssignment(Settings) == false).ToDictionary(x => x.UniqueID.ToString(), x => x);
+                    var nonExistingAssignments = stepAssignments.Where(x => !realAssignments.ContainsKey(x.id)).ToArray();
+                    var assignmentsToRemove = realAssignments.Where(x => !stepAssignments.Any(t => t.id == x.Key)).ToArray();
+                    var assignmentsToUpdate = stepAssignments.Where(x => realAssignments.ContainsKey(x.id)).ToArray();
 
                     // Stale assignments are deleted before new ones are added, so the task only
                     // briefly holds both sets.
-                    foreach (var needRemove in assignmnetsToRemove)
+                    foreach (var needRemove in assignmentsToRemove)
                     {
                         needRemove.Value.Delete();
                     }
@@ -224,12 +223,12 @@ namespace FenvaLio
                     var addedAssignIDs = AddNewAssignments(step.vc, nonExistingAssignments, rHelper, false, ucltAssignments);
                     if (addedAssignIDs.Any())
                     {
-                        _apiHandler.UpdateAssignmentIds(User.SessionId, projectsUid,
-                            projectsUid, step.system.id,
+                        _apiHandler.UpdateAssignmentIds(User.SessionId, projectUid,
+                            projectUid, step.system.id,
                             addedAssignIDs.Select(x => new KeyValuePair<string, string>(x.OldId, x.NewId)).ToArray());
                     }
 
-                    foreach (var assignment in assignmnetsToUpdate)
+                    foreach (var assignment in assignmentsToUpdate)
                     {
                         // Ids that are not numeric are logged and skipped instead of failing the
                         // task.
@@ -241,82 +240,78 @@ namespace FenvaLio
 
                         try
                         {
-                            if (realAssignmets.ContainsKey(assignment.id))
+                            if (realAssignments.ContainsKey(assignment.id))
                             {
-                                if (realAssignmets[assignment.id].IsInternalAssignment(Settings))
+                                if (realAssignments[assignment.id].IsInternalAssignment(Settings))
                                     continue;
-                                var task = realAssignmets[assignment.id].Task;
+                                var task = realAssignments[assignment.id].Task;
                                 // Actual dates and duration are captured before work is written,
                                 // because changing work can move them. They are restored further
                                 // down when actual dates come from the service.
-                                var ras = task.ActualStart;
-                                var aff = task.ActualFinish;
-                                var dur = task.Duration;
-
-                                var tempRes = task;
-                                var res_eff = rHelper.GetResource(assignment.resourceId, realAssignmets[assignment.id]);
-                                if (realAssignmets[assignment.id].ResourceType.IsWork())
+                                var savedActualStart = task.ActualStart;
+                                var savedActualFinish = task.ActualFinish;
+                                var savedDuration = task.Duration;
+                                var resource = rHelper.GetResource(assignment.resourceId, realAssignments[assignment.id]);
+                                if (realAssignments[assignment.id].ResourceType.IsWork())
                                 {
                                     if(Settings.SetAssignmentUnitsEnabled)
-                                        realAssignmets[assignment.id].Units = assignment.assignmentUnits;
-                                    realAssignmets[assignment.id].ActualWork = (double)assignment.actualWork * _defaultMultiplier;
-                                    realAssignmets[assignment.id].RemainingWork = assignment.remainingWork * _defaultMultiplier;
-                                    realAssignmets[assignment.id].Work = (double)assignment.actualWork * _defaultMultiplier + assignment.remainingWork * _defaultMultiplier;
+                                        realAssignments[assignment.id].Units = assignment.assignmentUnits;
+                                    realAssignments[assignment.id].ActualWork = assignment.actualWork * defaultMultiplier;
+                                    realAssignments[assignment.id].RemainingWork = assignment.remainingWork * defaultMultiplier;
+                                    realAssignments[assignment.id].Work = assignment.actualWork * defaultMultiplier + assignment.remainingWork * defaultMultiplier;
                                     if (Settings.EnableSuggestedResource)
-                                        realAssignmets[assignment.id].SetSuggestedResource(rHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
-                                    realAssignmets[assignment.id].SetAssignmentStringFieldValue(assignment.hid, Settings.BudgetHidFieldName);
-                                    realAssignmets[assignment.id].SetAssignmentStringFieldValue(assignment.relatedBudgetHid, Settings.BudgetRelatedHidFieldName);
-                                    realAssignmets[assignment.id].SetBudgetInfoFromAssignment(assignment, Settings);
+                                        realAssignments[assignment.id].SetSuggestedResource(rHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
+                                    realAssignments[assignment.id].SetAssignmentStringFieldValue(assignment.hid, Settings.BudgetHidFieldName);
+                                    realAssignments[assignment.id].SetAssignmentStringFieldValue(assignment.relatedBudgetHid, Settings.BudgetRelatedHidFieldName);
+                                    realAssignments[assignment.id].SetBudgetInfoFromAssignment(assignment, Settings);
                                     // Work was just assigned, so a task flagged as a milestone is
                                     // turned back into a normal task.
                                     if (task.Milestone)
                                         task.Milestone = false;
                                 }
-                                else if (realAssignmets[assignment.id].ResourceType.IsMaterial())
+                                else if (realAssignments[assignment.id].ResourceType.IsMaterial())
                                 {
                                     if(Settings.SetAssignmentUnitsForMaterialEnabled)
-                                        realAssignmets[assignment.id].Units = assignment.assignmentUnits;
-                                    var rate = realAssignmets[assignment.id].GetRate(Settings);
+                                        realAssignments[assignment.id].Units = assignment.assignmentUnits;
+                                    var rate = realAssignments[assignment.id].GetRate(Settings);
                                     // Material work is a quantity converted by the assignment rate
                                     // and passed as text with the material label. For example,
                                     // quantity 10 at rate 2 with label "kg" gives "5 kg".
-                                    realAssignmets[assignment.id].RemainingWork = assignment.remainingWork /*is a quantity*/ / rate + " " + res_eff.MaterialLabel;
-                                    realAssignmets[assignment.id].ActualWork = (double)assignment.actualWork /*is a quantity*/ / rate + " " + res_eff.MaterialLabel;
-                                    realAssignmets[assignment.id].Work = (double)assignment.actualWork / rate  /*is a quantity*/ + assignment.remainingWork /*is a quantity*/ / rate + " " + res_eff.MaterialLabel;
+                                    realAssignments[assignment.id].RemainingWork = assignment.remainingWork /*is a quantity*/ / rate + " " + resource.MaterialLabel;
+                                    realAssignments[assignment.id].ActualWork = assignment.actualWork /*is a quantity*/ / rate + " " + resource.MaterialLabel;
+                                    realAssignments[assignment.id].Work = assignment.actualWork / rate  /*is a quantity*/ + assignment.remainingWork /*is a quantity*/ / rate + " " + resource.MaterialLabel;
                                     if (Settings.EnableSuggestedResource)
-                                        realAssignmets[assignment.id].SetSuggestedResource(rHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
-                                    realAssignmets[assignment.id].SetAssignmentStringFieldValue(assignment.hid, Settings.BudgetHidFieldName);
-                                    realAssignmets[assignment.id].SetAssignmentStringFieldValue(assignment.relatedBudgetHid, Settings.BudgetRelatedHidFieldName);
-                                    realAssignmets[assignment.id].SetBudgetInfoFromAssignment(assignment, Settings);
+                                        realAssignments[assignment.id].SetSuggestedResource(rHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
+                                    realAssignments[assignment.id].SetAssignmentStringFieldValue(assignment.hid, Settings.BudgetHidFieldName);
+                                    realAssignments[assignment.id].SetAssignmentStringFieldValue(assignment.relatedBudgetHid, Settings.BudgetRelatedHidFieldName);
+                                    realAssignments[assignment.id].SetBudgetInfoFromAssignment(assignment, Settings);
                                     if (task.Milestone)
                                         task.Milestone = false;
                                 }
                                 // If the resource type is the same, the resource is swapped in
                                 // place. Only a real change of ResourceID is counted as a
                                 // reassignment.
-                                if (realAssignmets[assignment.id].ResourceType == res_eff.Type)
+                                if (realAssignments[assignment.id].ResourceType == resource.Type)
                                 {
-                                    if (realAssignmets[assignment.id].ResourceID != res_eff.ID)
+                                    if (realAssignments[assignment.id].ResourceID != resource.ID)
                                         reassignedResources++;
-                                    rHelper.TrySetResource(res => realAssignmets[assignment.id].ResourceID = res.ID, ref res_eff);
+                                    rHelper.TrySetResource(res => realAssignments[assignment.id].ResourceID = res.ID, ref resource);
                                 }
                                 else
                                 {
                                     // If the resource type differs, the assignment is deleted and
                                     // added again to the same task, with units, work and budget
                                     // fields written afresh for the new type.
-                                    realAssignmets[assignment.id].Delete();
-                                    // tempRes holds the task because the assignment that owned it
-                                    // has just been deleted.
-                                    var tempAssignment = rHelper.TrySetResource(res => tempRes.Assignments.Add(tempRes.ID, res.ID, Type.Missing), ref res_eff);
-                                    if (res_eff.Type.IsMaterial())
+                                    realAssignments[assignment.id].Delete();
+                                    var tempAssignment = rHelper.TrySetResource(res => task.Assignments.Add(task.ID, res.ID, Type.Missing), ref resource);
+                                    if (resource.Type.IsMaterial())
                                     {
                                         if (Settings.SetAssignmentUnitsForMaterialEnabled)
                                             tempAssignment.Units = assignment.assignmentUnits;
                                         var rate = tempAssignment.GetRate(Settings);
-                                        tempAssignment.ActualWork = (double)assignment.actualWork /*is a quantity*/ / rate + " " + res_eff.MaterialLabel;
-                                        tempAssignment.RemainingWork = assignment.remainingWork /*is a quantity*/ / rate + " " + res_eff.MaterialLabel;
-                                        tempAssignment.Work = (double)assignment.actualWork / rate /*is a quantity*/ + assignment.remainingWork /*is a quantity*/ / rate + " " + res_eff.MaterialLabel;
+                                        tempAssignment.ActualWork = assignment.actualWork /*is a quantity*/ / rate + " " + resource.MaterialLabel;
+                                        tempAssignment.RemainingWork = assignment.remainingWork /*is a quantity*/ / rate + " " + resource.MaterialLabel;
+                                        tempAssignment.Work = assignment.actualWork / rate /*is a quantity*/ + assignment.remainingWork /*is a quantity*/ / rate + " " + resource.MaterialLabel;
                                         if (Settings.EnableSuggestedResource)
                                             tempAssignment.SetSuggestedResource(rHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
                                         if (task.Milestone)
@@ -326,13 +321,13 @@ namespace FenvaLio
                                         // necessary.
                                         shouldRedoSync = true;
                                     }
-                                    else if (res_eff.Type.IsWork())
+                                    else if (resource.Type.IsWork())
                                     {
                                         if (Settings.SetAssignmentUnitsEnabled)
                                             tempAssignment.Units = assignment.assignmentUnits;
-                                        tempAssignment.ActualWork = (double)assignment.actualWork * _defaultMultiplier;
-                                        tempAssignment.RemainingWork = assignment.remainingWork * _defaultMultiplier;
-                                        tempAssignment.Work = (double)assignment.actualWork * _defaultMultiplier + assignment.remainingWork * _defaultMultiplier;
+                                        tempAssignment.ActualWork = assignment.actualWork * defaultMultiplier;
+                                        tempAssignment.RemainingWork = assignment.remainingWork * defaultMultiplier;
+                                        tempAssignment.Work = assignment.actualWork * defaultMultiplier + assignment.remainingWork * defaultMultiplier;
                                         if (Settings.EnableSuggestedResource)
                                             tempAssignment.SetSuggestedResource(rHelper, string.IsNullOrEmpty(assignment.suggestedResourceId) ? assignment.suggestedGroupId : assignment.suggestedResourceId, Settings.SuggestedResourceFieldName);
                                         if (task.Milestone)
@@ -357,13 +352,13 @@ namespace FenvaLio
                                         // Captured dates are put back only if they were real
                                         // dates. A value equal to the NA marker is left as the
                                         // scheduler set it.
-                                        if (!(ras ?? Extensions.NADate).ToString().Equals(Extensions.NADate))
-                                            task.ActualStart = ras;
-                                        if (!(aff ?? Extensions.NADate).ToString().Equals(Extensions.NADate))
-                                            task.ActualFinish = aff;
+                                        if (!(savedActualStart ?? Extensions.NADate).ToString().Equals(Extensions.NADate))
+                                            task.ActualStart = savedActualStart;
+                                        if (!(savedActualFinish ?? Extensions.NADate).ToString().Equals(Extensions.NADate))
+                                            task.ActualFinish = savedActualFinish;
                                         // Restoring duration keeps the task length from changing
                                         // because work changed.
-                                        task.Duration = dur;
+                                        task.Duration = savedDuration;
                                     }
                                     else
                                     {
@@ -408,10 +403,10 @@ namespace FenvaLio
                             // sync.
                             step.vc.Deadline = DateTime.MinValue.ToDateOrNA();
                             step.vc.Duration = 0;
-                            var resources = step.vc.Assignments.Cast<Assignment>().ToDictionary(x => x.UniqueID.ToString(), x => x);
-                            foreach (var reas in resources)
+                            var assignments = step.vc.Assignments.Cast<Assignment>().ToDictionary(x => x.UniqueID.ToString(), x => x);
+                            foreach (var assignment in assignments)
                             {
-                                reas.Value.Delete();
+                                assignment.Value.Delete();
                             }
                             step.vc.SetTaskBooleanFieldValue(false, Settings.TaskIsBudgetFieldName);
                         }
@@ -423,9 +418,9 @@ namespace FenvaLio
 
                 // Steps with generated ids are never handled as milestones.
                 var skipId = Constants.GetGeneratedIds().ToDictionary(x => x, x => x);
-                var tasksMilestonUpdates = updates.steps.Where(x => !skipId.ContainsKey(x.id)).OfType<ESMMilestone>().Join(tasks, x => x.id, y => y.UniqueID.ToString(),
+                var tasksMilestoneUpdates = updates.steps.Where(x => !skipId.ContainsKey(x.id)).OfType<ESMMilestone>().Join(tasks, x => x.id, y => y.UniqueID.ToString(),
                         (x, y) => new { system = x, vc = y });
-                foreach (var step in tasksMilestonUpdates)
+                foreach (var step in tasksMilestoneUpdates)
                 {
                     if (!step.vc.Active)
                         continue;
@@ -446,10 +441,10 @@ namespace FenvaLio
                         // assignment is removed.
                         step.vc.Deadline = step.system.deadline.ToDateOrNA();
                         step.vc.Duration = 0;
-                        var resources = step.vc.Assignments.Cast<Assignment>().ToDictionary(x => x.UniqueID.ToString(), x => x);
-                        foreach (var reas in resources)
+                        var assignments = step.vc.Assignments.Cast<Assignment>().ToDictionary(x => x.UniqueID.ToString(), x => x);
+                        foreach (var assignment in assignments)
                         {
-                            reas.Value.Delete();
+                            assignment.Value.Delete();
                         }
                         step.vc.SetTaskBooleanFieldValue(false, Settings.TaskIsBudgetFieldName);
                     }
@@ -459,7 +454,7 @@ namespace FenvaLio
                 }
 
                 // Read again because the passes above may have deleted or changed tasks.
-                tasks = projects.Tasks.Cast<Task>().Where(x => x != null).ToList();
+                tasks = project.Tasks.Cast<Task>().Where(x => x != null).ToList();
                 tasksMap = tasks.ToDictionary(x => x.UniqueID.ToString(), x => x);
 
                 var removedDependences = new Dictionary<string, List<string>>();
@@ -519,9 +514,9 @@ namespace FenvaLio
                 // deps1 and deps2 start as identical snapshots. deps1 is then edited (failed links
                 // added back, ids renamed), and deps2 stays as the baseline it is compared
                 // against.
-                var deps1 = projects.GetTasks().ToDictionary(
+                var deps1 = project.GetTasks().ToDictionary(
                     x => x.UniqueID.ToString(), x => new TaskWrapper(x, null).GetRawPredecessors().ToList());
-                var deps2 = projects.GetTasks().ToDictionary(
+                var deps2 = project.GetTasks().ToDictionary(
                     x => x.UniqueID.ToString(), x => new TaskWrapper(x, null).GetRawPredecessors().ToList());
                 foreach (var rp in removedDependences)
                 {
@@ -548,15 +543,15 @@ namespace FenvaLio
                         {
                             var changedId = MoveStepToAnotherSummary(string.IsNullOrEmpty(task.system.system.summaryId)
                                         ? null
-                                        : projects.GetTasks().FirstOrDefault(x => x.UniqueID.ToString() == task.system.system.summaryId),
-                                        task.system.vc, projects.Tasks);
+                                        : project.GetTasks().FirstOrDefault(x => x.UniqueID.ToString() == task.system.system.summaryId),
+                                        task.system.vc, project.Tasks);
                             // Moving a task can give it and its subtasks new UniqueIDs. The map is
                             // rebuilt, the server is told, and every reference held here is
                             // renamed to the new ids.
                             if (changedId.Any())
                             {
-                                tasksMap = projects.Tasks.Cast<Task>().Where(x => x != null).ToDictionary(x => x.UniqueID.ToString(), x => x);
-                                _apiHandler.ReplaceIdForStep(User.SessionId, projectsUid, projectsUid, changedId.ToArray());
+                                tasksMap = project.Tasks.Cast<Task>().Where(x => x != null).ToDictionary(x => x.UniqueID.ToString(), x => x);
+                                _apiHandler.ReplaceIdForStep(User.SessionId, projectUid, projectUid, changedId.ToArray());
                                 var changedStepId = changedId.ToDictionary(x => x.Value, x => x.Key);
                                 foreach (var pair in changedStepId)
                                 {
@@ -618,7 +613,7 @@ namespace FenvaLio
                     }
                 }
 
-                tasks = projects.Tasks.Cast<Task>().Where(x => x != null).ToList();
+                tasks = project.Tasks.Cast<Task>().Where(x => x != null).ToList();
                 tasksMap = tasks.ToDictionary(x => x.UniqueID.ToString(), x => x);
                 // Links are redone only for tasks whose planned predecessor list now differs from
                 // the snapshot. COM errors on single links are logged and skipped.
@@ -644,7 +639,7 @@ namespace FenvaLio
                 {
                     DialogResult dialogResult = DialogResult.Yes;
                     // Only tasks that are active and listed as removed are deleted.
-                    var toRemove = projects.GetTasks().ToList().Where(t => updates.removedSteps.Contains(t.UniqueID.ToString()) && t.Active).ToList();
+                    var toRemove = project.GetTasks().ToList().Where(t => updates.removedSteps.Contains(t.UniqueID.ToString()) && t.Active).ToList();
                     // The user is asked to confirm only when more than 10 tasks would be removed.
                     // Answering No keeps all of them, and the file is still saved.
                     if (toRemove.Count() > 10)
@@ -701,8 +696,8 @@ namespace FenvaLio
                 // restores the user's calculation mode and then forces one full recalculation.
                 if (needCorrectIfZero)
                     FillZeroes(false, null, null, false);
-                projects.Application.Calculation = calculationFlag;
-                projects.Application.CalculateProject();
+                project.Application.Calculation = calculationFlag;
+                project.Application.CalculateProject();
             }
         }
     }
