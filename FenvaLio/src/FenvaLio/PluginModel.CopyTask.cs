@@ -168,11 +168,11 @@ namespace FenvaLio
             // The dictionary acts as a set of step ids; ToDictionary throws if the same stepId
             // appears twice.
             var map = stepLinks.Select(x => x.stepId).ToDictionary(x => x, x => x);
-            foreach (Task otherTask in project.Tasks)
+            foreach (var otherTask in project.GetTasks())
             {
                 // A step id counts as a match only when it equals the task's UniqueID in its
                 // string form.
-                if (otherTask == null || !map.ContainsKey(otherTask.UniqueID.ToString()))
+                if (!map.ContainsKey(otherTask.UniqueID.ToString()))
                 {
                     continue;
                 }
