@@ -35,6 +35,7 @@ namespace Enterprise.Tests
             Assert.Contains("\"subUsers\" : [7]", json);
             Assert.Contains("\"color\" : { \"_type\":\"Color\", \"id\" : 1, \"value\" : 255 }", json);
             Assert.Contains("\"subGroups\" : [3, 4]", json);
+            Assert.Contains("\"isSuperGroup\" : true", json);
             Assert.Contains("\"tags\" : [\"x\\\"y\"]", json);
             Assert.Contains("\"attributeIds\" : []", json);
             Assert.Contains("\"customFields\" : []", json);

@@ -84,8 +84,11 @@ namespace DomainDTO
         /// </summary>
         public static StringBuilder AppendJSONStringValue<T>(this StringBuilder sb, T value)
         {
-            // Generic callers such as collections reach here with strings too; they are quoted.
+            // Generic callers such as collections reach here with strings, booleans and DTO scalars
+            // too; strings are quoted, booleans lower-cased and scalars written as JSON objects.
             if (value is string s) return sb.AppendJSONStringValue(s);
+            if (value is bool b) return sb.Append(b ? "true" : "false");
+            if (value is DomainScalarDTO dto) return sb.AppendJSONString(dto);
             return sb.AppendJSONString(value);
         }
     }
