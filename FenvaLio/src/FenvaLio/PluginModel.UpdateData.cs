@@ -488,7 +488,7 @@ namespace FenvaLio
                             task.vc.UnlinkPredecessors(t);
                     }
 
-                    foreach (var pair in task.system.stepLinks.Select(x => x.stepId))
+                    foreach (var pair in (task.system.stepLinks ?? new ESMStepLink[0]).Select(x => x.stepId))
                     {
                         if (tasksMap.ContainsKey(pair))
                         {
