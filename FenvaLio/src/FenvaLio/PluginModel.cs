@@ -262,13 +262,14 @@ namespace FenvaLio
                 return;
             }
 
-            //we trust the server certificates to authenticate
+            //we trust the login server's certificate to authenticate; other hosts keep the usual check
             if (_allowSelfSigned)
             {
+                var trustedHost = new Uri(endpoint).Host;
                 ServicePointManager.ServerCertificateValidationCallback += (sender, certificate, chain, sslPolicyErrors) =>
                 {
                     Log.Debug("sslPolicyError :" + sslPolicyErrors);
-                    return true;
+                    return sslPolicyErrors == SslPolicyErrors.None || (sender as HttpWebRequest)?.RequestUri.Host == trustedHost;
                 };
                 _allowSelfSigned = false; //we do not need to set it back, only once per application run.
             }
