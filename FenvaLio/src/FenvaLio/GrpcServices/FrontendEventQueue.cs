@@ -66,7 +66,7 @@ namespace FenvaLio.GrpcServices
 
                     var options = new GrpcChannelOptions
                     {
-                        Credentials = ChannelCredentials.Insecure,
+                        Credentials = ChannelCredentials.SecureSsl,
                         ServiceConfig = new ServiceConfig {MethodConfigs = {config}},
                         MaxRetryBufferSize = 10000000
                     };
