@@ -84,11 +84,10 @@ namespace DomainDTO
         /// </summary>
         public static StringBuilder AppendJSONStringValue<T>(this StringBuilder sb, T value)
         {
-            // Generic callers such as collections reach here with strings, booleans and DTO scalars
-            // too; strings are quoted, booleans lower-cased and scalars written as JSON objects.
+            // Generic callers such as collections reach here with strings and booleans too; strings
+            // are quoted and booleans lower-cased. DTO scalars write their JSON through ToString.
             if (value is string s) return sb.AppendJSONStringValue(s);
             if (value is bool b) return sb.Append(b ? "true" : "false");
-            if (value is DomainScalarDTO dto) return sb.AppendJSONString(dto);
             return sb.AppendJSONString(value);
         }
     }
